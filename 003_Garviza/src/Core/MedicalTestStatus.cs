@@ -1,0 +1,11 @@
+namespace Garviza.Core
+{
+    /// <summary>
+    /// Result state of a medical test.
+    /// </summary>
+    public enum MedicalTestStatus
+    {
+        Completed,
+        Waiting
+    }
+}

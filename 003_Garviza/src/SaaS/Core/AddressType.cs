@@ -1,0 +1,11 @@
+namespace Garviza.SaaS.Core
+{
+    /// <summary>
+    /// Home address or any other address.
+    /// </summary>
+    public enum AddressType
+    {
+        MyHomeAddress,
+        OtherAddress
+    }
+}

@@ -1,0 +1,11 @@
+namespace Garviza.SaaS.Core
+{
+    /// <summary>
+    /// Picks which agreement page is shown.
+    /// </summary>
+    public enum ServiceAgreementPage
+    {
+        Main,
+        General
+    }
+}

@@ -1,0 +1,11 @@
+namespace Garviza.SaaS.Core
+{
+    /// <summary>
+    /// Main and hint text styles.
+    /// </summary>
+    public enum TextStyleType
+    {
+        Main,
+        Hint
+    }
+}

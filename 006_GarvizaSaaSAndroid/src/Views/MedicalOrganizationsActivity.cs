@@ -1,0 +1,39 @@
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Graphics;
+using Android.OS;
+using Android.Provider;
+using SolmeTix.Extended.Android;
+using SolmeTix.SystemExtentions;
+using System;
+using System.Drawing;
+using Garviza.SaaS.Core;
+using Info.Hoang8f.Android.Segmented;
+
+namespace Garviza.SaaS.Android.Views
+{
+    [Activity(Theme = "@style/Theme.AppCompat.Light.Main")]
+
+    public class MedicalOrganizationsActivity : BindableActivity<MedicalOrganizationsPageVM>
+    {
+        public MedicalOrganizationsActivity(IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public MedicalOrganizationsActivity()
+        {
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            // Must run after base.OnCreate, which is where the bound layout is inflated; before
+            // that the lookup finds no view.
+            var Page_MedicalOrganizations_SegmentedGroup = FindViewById<SegmentedGroup>(Resource.Id.Page_MedicalOrganizations_SegmentedGroup);
+            // Tint is set in code as RGB 66, 165, 245, a light blue, cast to a packed ARGB int.
+            Page_MedicalOrganizations_SegmentedGroup.SetTintColor((int)(new global::Android.Graphics.Color(66, 165, 245)));
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using SolmeTix;
+using SolmeTix.Extended.Core;
+using Garviza.SaaS.Core.ViewModels;
+
+namespace Garviza.SaaS.Core
+{
+    public class AddDmsBindingController : FrameController<AddDMSPageVM>
+    {
+        protected override void Bind()
+        {
+            // The blue button starts hidden and is shown only once the field holds text.
+            Frame.NextCommandBlue.Execute = OnNextPageClick;
+            Frame.NextCommandBlue.SetHidden(true);
+			
+            Frame.Items.DataSource = new ExtendedItemVM[]
+            {
+                new FillDividerItemVM(),
+				_item = new TitleWithTextFieldItemVM("Номер полиса ДМС", "Введите номер полиса ДМС")
+            }.ToObservableCollection();
+
+			_item.Text.InputType = InputType.NumberPad;
+            SubscribeOnPropertyChanged(_item.Text, "Text", () => { ItemChanged(); });
+        }
+		
+        private void ItemChanged()
+        {
+            // Clearing the field returns early, so the buttons keep the state they had for the
+            // last non-empty text.
+            if (_item.Text.Text.IsNullOrEmpty())
+            {
+                return;
+            }
+
+            var textLength = _item.Text.Text.Length;
+            // Any single character is enough to enable the blue button.
+            Frame.NextCommandGrey.SetHidden(textLength >= 1);
+            Frame.NextCommandBlue.SetHidden(textLength < 1);
+        }
+
+        private void OnNextPageClick()
+        {
+            var text = _item.Text.Text;
+
+			// The entered number goes back to the scenario under the key "DMS".
+			Frame.Scenario.Complete(Frame, "DMS", text);
+        }
+
+	    private TitleWithTextFieldItemVM _item;
+
+        protected override void Unbind()
+		{
+			// Editing is turned off before unbinding so the keyboard does not stay open after the
+			// page leaves.
+			Frame.Keyboard.Editing = false;
+			base.Unbind();
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Garviza.SaaS.Core
+{
+    /// <summary>
+    /// Opens a uri in a browser.
+    /// </summary>
+    public interface IBrowser
+    {
+        void ShowBrowser(string uri);
+    }
+}

@@ -1,0 +1,20 @@
+using SolmeTix;
+
+namespace Garviza.SaaS.Core.ViewModels.Controllers
+{
+    /// <summary>
+    /// Shows the insurance name as the item title.
+    /// </summary>
+    public class InsuranceUpdateController : PartController<SingleTitleItemVM, InsuranceItemPart>
+    {
+        protected override void Bind()
+        {
+            Update(Part);
+        }
+
+        private void Update(InsuranceItemPart dto)
+        {
+            RunOnUIThread(() => { Frame.Title.Text = dto.Name; });
+        }
+    }
+}
