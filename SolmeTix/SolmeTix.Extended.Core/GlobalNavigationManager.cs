@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SolmeTix;
+
+namespace SolmeTix.Extended.Core
+{
+    /// <summary>
+    /// Page stacks of page view models: each navigation is a stack, the top navigation is shown. A
+    /// page is bound when shown and unbound when closed. The platform shows the pages through
+    /// OnPageShown and OnPageClosed.
+    /// </summary>
+    [Service]
+    public class GlobalNavigationManager : IGlobalNavigationManager
+    {
+        private readonly List<Navigation> _navigations = new List<Navigation>();
+
+        public INavigationManager CurrentManager
+        {
+            get { return _navigations.LastOrDefault(); }
+        }
+
+        public ExtendedPageVM CurrentPageVM
+        {
+            get { return _navigations.LastOrDefault()?.Pages.LastOrDefault(); }
+        }
+
+        /// <summary>
+        /// With no flags the page replaces every navigation.
+        /// </summary>
+        public void ShowView<T>(NavParams navParams = NavParams.None, object transitionStyle = null, Action<IPageVMBundle> modificator = null) where T : ExtendedPageVM, new()
+        {
+            var replace = navParams == NavParams.None || _navigations.Count == 0;
+            Show(new T(), modificator, replace ? navParams | NavParams.ClearStack : navParams);
+        }
+
+        public void ShowView<T>(Action<IPageVMBundle> modificator) where T : ExtendedPageVM, new()
+        {
+            ShowView<T>(NavParams.None, null, modificator);
+        }
+
+        public void ShowViews(params ShowInfo[] views)
+        {
+            for (var i = 0; i < views.Length; i++)
+                Show(views[i].Create(), views[i].Modificator, i == 0 ? NavParams.ClearStack : NavParams.None);
+        }
+
+        public void GoBack()
+        {
+            _navigations.LastOrDefault()?.GoBack();
+        }
+
+        public void GoBackToRoot()
+        {
+            _navigations.LastOrDefault()?.GoBackToRoot();
+        }
+
+        /// <summary>
+        /// Closes the pages and navigations above the nearest page of type T.
+        /// </summary>
+        public void GoBackTo<T>() where T : ExtendedPageVM
+        {
+            if (FindView<T>() == null)
+                return;
+            while (!(CurrentPageVM is T))
+                CloseTopAndResume();
+        }
+
+        public object FindView<T>() where T : ExtendedPageVM
+        {
+            return _navigations.SelectMany(x => x.Pages).LastOrDefault(x => x is T);
+        }
+
+        public void Close()
+        {
+            _navigations.LastOrDefault()?.Close();
+        }
+
+        protected virtual void OnPageShown(ExtendedPageVM page)
+        {
+        }
+
+        protected virtual void OnPageClosed(ExtendedPageVM page)
+        {
+        }
+
+        internal void Show(ExtendedPageVM page, Action<IPageVMBundle> modificator, NavParams navParams)
+        {
+            var bundle = new PageVMBundle();
+            modificator?.Invoke(bundle);
+
+            if (navParams.HasFlag(NavParams.ClearStack) || navParams.HasFlag(NavParams.NavigateToMainPage))
+            {
+                while (_navigations.Count > 0)
+                    CloseTop();
+            }
+            if (navParams.HasFlag(NavParams.RemovePrevious) && CurrentPageVM != null)
+                CloseTop();
+            if (_navigations.Count == 0 || navParams.HasFlag(NavParams.CreateNewNavigation))
+                _navigations.Add(new Navigation(this));
+
+            var navigation = _navigations.Last();
+            var previous = CurrentPageVM;
+            if (previous != null)
+                previous.Active = false;
+            page.NavigationManager = navigation;
+            page.PassArguments(bundle);
+            navigation.Pages.Add(page);
+            page.Active = true;
+            FrameBinder.Bind(page);
+            OnPageShown(page);
+        }
+
+        private void CloseTop()
+        {
+            var navigation = _navigations.Last();
+            var page = navigation.Pages.Last();
+            page.Active = false;
+            navigation.Pages.RemoveAt(navigation.Pages.Count - 1);
+            if (navigation.Pages.Count == 0)
+                _navigations.Remove(navigation);
+            FrameBinder.Unbind(page);
+            OnPageClosed(page);
+        }
+
+        private void CloseTopAndResume()
+        {
+            CloseTop();
+            var current = CurrentPageVM;
+            if (current != null)
+            {
+                current.Active = true;
+                current.OnResume();
+            }
+        }
+
+        private class Navigation : INavigationManager
+        {
+            private readonly GlobalNavigationManager _global;
+
+            public Navigation(GlobalNavigationManager global)
+            {
+                _global = global;
+            }
+
+            public List<ExtendedPageVM> Pages { get; } = new List<ExtendedPageVM>();
+
+            private bool IsTop
+            {
+                get { return _global._navigations.LastOrDefault() == this; }
+            }
+
+            public void ShowView<T>(NavParams navParams = NavParams.None, object transitionStyle = null, Action<IPageVMBundle> modificator = null) where T : ExtendedPageVM, new()
+            {
+                _global.Show(new T(), modificator, navParams);
+            }
+
+            public void ShowView<T>(Action<IPageVMBundle> modificator) where T : ExtendedPageVM, new()
+            {
+                ShowView<T>(NavParams.None, null, modificator);
+            }
+
+            public void GoBack()
+            {
+                if (IsTop)
+                    _global.CloseTopAndResume();
+            }
+
+            public void GoBackToRoot()
+            {
+                while (IsTop && Pages.Count > 1)
+                    _global.CloseTopAndResume();
+            }
+
+            public void GoBackTo<T>() where T : ExtendedPageVM
+            {
+                _global.GoBackTo<T>();
+            }
+
+            public object FindView<T>() where T : ExtendedPageVM
+            {
+                return _global.FindView<T>();
+            }
+
+            public void Close()
+            {
+                while (_global._navigations.Contains(this))
+                    _global.CloseTopAndResume();
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace SolmeTix
+{
+    public static class Log
+    {
+        public static void Message(string message)
+        {
+            Console.Error.WriteLine(message);
+        }
+    }
+}
