@@ -1,0 +1,8 @@
+namespace SolmeTix.Maps.Core
+{
+    public enum UserTrackingMode
+    {
+        None,
+        Follow,
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace SolmeTix.Network.Core
+{
+    public interface INetworkService
+    {
+        NetworkStatus LastNetworkStatus { get; }
+
+        event Action StatusChanged;
+    }
+
+    public enum NetworkStatus
+    {
+        NotReachable,
+        Reachable,
+    }
+}
