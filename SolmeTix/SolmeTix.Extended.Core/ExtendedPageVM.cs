@@ -13,7 +13,10 @@ namespace SolmeTix.Extended.Core
         private readonly List<Type> _requestedViewExtentions = new List<Type>();
         private bool _active;
 
-        public abstract ITextFrame Title { get; }
+        public virtual ITextFrame Title
+        {
+            get { return null; }
+        }
 
         public Scenario Scenario { get; internal set; }
 

@@ -3,6 +3,14 @@ using System.Reflection;
 
 namespace SolmeTix.Extended.Core
 {
+    /// <summary>
+    /// The view model is shown by the view of its base type.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class UseBaseTypeForNameAttribute : Attribute
+    {
+    }
+
     public static class PageHelper
     {
         public static bool ShouldExtractOnlyAttributedAssemblies { get; set; }

@@ -26,12 +26,4 @@ namespace SolmeTix
     public class RunsAfterAllAttribute : Attribute
     {
     }
-
-    /// <summary>
-    /// The view model is shown by the view of its base type.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Class)]
-    public class UseBaseTypeForNameAttribute : Attribute
-    {
-    }
 }
