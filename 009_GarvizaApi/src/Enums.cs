@@ -58,7 +58,8 @@ namespace Garviza.Api
         APPROVED = 3,
         DECLINED = 4,
         CANCELLED = 5,
-        COMPLETED = 6
+        COMPLETED = 6,
+        EXPERT = 7
     }
 
     public enum VaccinationCardType

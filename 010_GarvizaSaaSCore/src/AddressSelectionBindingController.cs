@@ -82,7 +82,7 @@ namespace Garviza.SaaS.Core
 				{
                     // For a general consultation the address is used only if it has an apartment;
                     // other service types accept it without one.
-                    if (this.Frame.Scenario.GetMedServiceType() != MedServiceType.GeneralConsult || !string.IsNullOrEmpty(address.Apartment))
+                    if (this.Frame.Scenario.GetMedServiceType() != MedServiceType.DOCTOR_REQUEST || !string.IsNullOrEmpty(address.Apartment))
                     {
                         var addressSO = new AddressSO()
                         {

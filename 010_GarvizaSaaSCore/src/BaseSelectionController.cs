@@ -4,19 +4,15 @@ using SolmeTix;
 using SolmeTix.Cookies;
 
 using Garviza.SaaS.Core;
-using SolmeTix.Tasks;
 
 using System.Linq;
 using Garviza.Api;
-using Garviza.LocalData;
 using System.Threading.Tasks;
 using System.Threading;
 using SolmeTix.LazyProvider;
 using System.Collections.ObjectModel;
 
-using SolmeTix.BusinessFlow;
 using SolmeTix.Device;
-using SolmeTix.Device.Netstandard;
 
 using SolmeTix.Extended.Core;
 

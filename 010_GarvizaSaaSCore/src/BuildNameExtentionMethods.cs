@@ -101,11 +101,11 @@ namespace Garviza.SaaS.Core
         {
             switch( type )
             {
-                case MedServiceType.CallAtHome: return "Вызов врача на дом";
-                case MedServiceType.Consultation: return "Телемедицинская консультация";
-                case MedServiceType.LimbovoReservation: return "Запись на профосмотр";
-                case MedServiceType.QueueReservation: return "Запись в лист ожидания";
-                case MedServiceType.RegistrationInClinic: return "Запись на прием";
+                case MedServiceType.DOCTOR_REQUEST: return "Вызов врача на дом";
+                case MedServiceType.CONSULTATION: return "Телемедицинская консультация";
+                case MedServiceType.EXAMINATION: return "Запись на профосмотр";
+                case MedServiceType.Waitlist: return "Запись в лист ожидания";
+                case MedServiceType.Appointment: return "Запись на прием";
                 default: return "Неизвестно";
             }
         }
@@ -114,13 +114,13 @@ namespace Garviza.SaaS.Core
         {
             switch( day )
             {
-                case Weekdays.Monday: return "Понедельник";
-                case Weekdays.Tuesday: return "Вторник";
-                case Weekdays.Wednesday: return "Среда";
-                case Weekdays.Thursday: return "Четверг";
-                case Weekdays.Friday: return "Пятница";
-                case Weekdays.Saturday: return "Суббота";
-                case Weekdays.Sunday: return "Воскресенье";
+                case Weekdays.MONDAY: return "Понедельник";
+                case Weekdays.TUESDAY: return "Вторник";
+                case Weekdays.WEDNESDAY: return "Среда";
+                case Weekdays.THURSDAY: return "Четверг";
+                case Weekdays.FRIDAY: return "Пятница";
+                case Weekdays.SATURDAY: return "Суббота";
+                case Weekdays.SUNDAY: return "Воскресенье";
 
                 default: return "Неизвестно";
             }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using SolmeTix;
 using SolmeTix.Extended.Core;
 using Garviza.SaaS.Core.ViewModels;
@@ -100,7 +101,17 @@ namespace Garviza.SaaS.Core
 
         protected override void Bind()
         {
-   
+            Frame.ChooseButton.Execute = OnChooseButtonClicked;
+            Frame.Cities.ItemClick = SelectItem;
+            Frame.Cities.Filter = MatchesSearch;
+            Frame.Cities.AttachEmptySourceFrame(Frame.EmptyMessage);
+            Frame.SearchField.KeyUp = () =>
+            {
+                Frame.Cities.Refilter();
+                return Task.CompletedTask;
+            };
+
+            LoadData(RecreateToken());
         }
 
         private bool MatchesSearch(RegionTitleItemVM item)

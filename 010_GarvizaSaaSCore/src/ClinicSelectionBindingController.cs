@@ -65,13 +65,13 @@ namespace Garviza.SaaS.Core
                     this.ShowClinics(task);
                     break;
 
-                case MedServiceType.Garviza:
+                case MedServiceType.CONSULTATION:
                     var getGarvizaClinicsTask = CoreContext.Api.GetGarvizaClinics(cancelationToken, sessionId, payMethod, insuranceId);
                     this.ShowClinics(getGarvizaClinicsTask);
                     break;
 
-                case MedServiceType.Laboratory:
-                    // Laboratory reuses the appointment request with no user or insurance filter.
+                case MedServiceType.HomeService:
+                    // HomeService reuses the appointment request with no user or insurance filter.
                     this.ShowClinics(CoreContext.Api.GetAppointmentClinics(cancelationToken, sessionId, payMethod, null, null));
                     break;
 

@@ -31,10 +31,10 @@ namespace Garviza.SaaS.Core
             this.Frame.Items.DataSource = new ObservableCollection<ExtendedItemVM>()
             {
                 new TitleWithLabelItemVM("Первичная консультация")
-                .WithPart(new GarvizaConsultationTypeItemPart(GarvizaConsultationType.FirstConsultation)),
+                .WithPart(new GarvizaConsultationTypeItemPart(GarvizaConsultationType.PRIMARY)),
 
                 new TitleWithLabelItemVM("Повторная консультация")
-                .WithPart(new GarvizaConsultationTypeItemPart(GarvizaConsultationType.ReConsultation))
+                .WithPart(new GarvizaConsultationTypeItemPart(GarvizaConsultationType.SECONDARY))
             };
         }
 

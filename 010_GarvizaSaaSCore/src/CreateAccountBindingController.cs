@@ -65,7 +65,7 @@ namespace Garviza.SaaS.Core
 
             // A fresh token is passed with each request; the loading indicator is attached to the
             // call.
-            CoreContext.Api.CreateAccount(RecreateToken(), name, secondName, login, password, UserType.Patient).OnFaultOnUI((ex) =>
+            CoreContext.Api.CreateAccount(RecreateToken(), name, secondName, login, password, UserType.PATIENT).OnFaultOnUI((ex) =>
             {
                 // The innermost exception is reported so the user sees the underlying message.
                 ex = ex.GetBaseException();

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Threading;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.SaaS.Core.ViewModels;
 
 namespace Garviza.SaaS.Core

@@ -1,10 +1,6 @@
 using System.Linq;
 using System.Threading;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 
@@ -98,7 +94,7 @@ namespace Garviza.SaaS.Core
                     ShowDoctors(CoreContext.Api.GetAppointmentDoctors(cancelationToken, sessionId, specializationId, null, null));
 
                     break;
-                case MedServiceType.Garviza:
+                case MedServiceType.CONSULTATION:
                     ShowDoctors(CoreContext.Api.GetGarvizaDoctors(cancelationToken, sessionId, specializationId));
 
                     break;

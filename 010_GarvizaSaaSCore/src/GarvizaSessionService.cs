@@ -292,7 +292,7 @@ namespace Garviza.SaaS.Core
         #endregion
         protected override UserDTO CreateDemoData()
         {
-            return new UserDTO { Id = "1234", Type = UserType.Doctor, Status = UserStatus.Active, LastUpdateDate = DateTime.Today };
+            return new UserDTO { Id = "1234", Type = UserType.DOCTOR, Status = UserStatus.ONLINE, LastUpdateDate = DateTime.Today };
         }
 
         #endregion

@@ -1,9 +1,6 @@
 using System.Linq;
 using System.Threading;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.SaaS.Core.ViewModels;
 
 namespace Garviza.SaaS.Core

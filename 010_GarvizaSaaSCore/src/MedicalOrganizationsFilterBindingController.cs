@@ -38,10 +38,10 @@ namespace Garviza.SaaS.Core
 					// Type items come first, then one item per city returned by the server.
 					var source = new ObservableCollection<TitleWithRadioButtonItemVM>
 					{
-						CreateItem(MedOrganisationType.Clinic, _typeCategory),
-						CreateItem(MedOrganisationType.Hospital, _typeCategory),
-						CreateItem(MedOrganisationType.Dentistry, _typeCategory),
-						CreateItem(MedOrganisationType.Ambulance, _typeCategory)
+						CreateItem(MedOrganisationType.CLINIC, _typeCategory),
+						CreateItem(MedOrganisationType.HOSPITAL, _typeCategory),
+						CreateItem(MedOrganisationType.DENTISTRY, _typeCategory),
+						CreateItem(MedOrganisationType.AMBULANCE, _typeCategory)
 					};
 					cities.Foreach(x => source.Add(CreateItem(x, _cityCategory)));
 					foreach (var item in source)
@@ -152,13 +152,13 @@ namespace Garviza.SaaS.Core
 		{
 			switch (type)
 			{
-				case MedOrganisationType.Clinic:
+				case MedOrganisationType.CLINIC:
 					return "Поликлиника";
-				case MedOrganisationType.Hospital:
+				case MedOrganisationType.HOSPITAL:
 					return "Стационар";
-				case MedOrganisationType.Dentistry:
+				case MedOrganisationType.DENTISTRY:
 					return "Стоматология";
-				case MedOrganisationType.Ambulance:
+				case MedOrganisationType.AMBULANCE:
 					return "Скорая помощь";
 				default:
 					// Unknown types get an empty title and match no item.

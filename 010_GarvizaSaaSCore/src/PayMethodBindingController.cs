@@ -1,10 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Threading;
 using SolmeTix;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 
@@ -27,10 +24,10 @@ namespace Garviza.SaaS.Core
             Frame.Items.DataSource = new ObservableCollection<ExtendedItemVM>();
 
             // The scenario's pay method type is a flag set; each allowed method becomes one row,
-            // in the order Cash, CreditCard, QrCode. If no flag is set, the empty message shows.
-            CheckAndShowItems(PayMethodType.Cash);
-            CheckAndShowItems(PayMethodType.CreditCard);
-            CheckAndShowItems(PayMethodType.QrCode);
+            // in the order OMS, DMS, CHARGEABLE. If no flag is set, the empty message shows.
+            CheckAndShowItems(PayMethodType.OMS);
+            CheckAndShowItems(PayMethodType.DMS);
+            CheckAndShowItems(PayMethodType.CHARGEABLE);
         }
 
         private void CheckAndShowItems(PayMethodType payMethodType)

@@ -1,6 +1,7 @@
 using SolmeTix;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 
@@ -9,6 +10,21 @@ namespace Garviza.SaaS.Core
     public class RegionSelectionPageController : FrameController<RegionSelectionPageVM>
     {
         private RegionTitleItemVM _selected;
+
+        protected override void Bind()
+        {
+            this.Frame.ChooseButton.Execute = this.OnChooseButtonClicked;
+            this.Frame.Regions.ItemClick = this.SelectItem;
+            this.Frame.Regions.Filter = this.IsMatchingSearch;
+            this.Frame.Regions.AttachEmptySourceFrame(this.Frame.EmptyMessage);
+            this.Frame.SearchField.KeyUp = () =>
+            {
+                this.Frame.Regions.Refilter();
+                return Task.CompletedTask;
+            };
+
+            this.LoadData(this.RecreateToken());
+        }
 
         private bool FilterItem(RegionTitleItemVM item, string searchText)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SolmeTix.Extended.Core;
 using SolmeTix.Network.Core;
-using SolmeTix.Network.Core.Interactions;
 using Plugin.FilePicker.Abstractions;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
@@ -21,7 +20,7 @@ namespace Garviza.SaaS.Core
         {
             //Выбрали страницу выбора адреса 
             Scenario.InitWithValue(pageVM, "SESSION_ID", Guid.NewGuid().ToString()).
-                ThenAddValue("MED_SERVICE_TYPE", MedServiceType.District).
+                ThenAddValue("MED_SERVICE_TYPE", MedServiceType.DISTRICT_CONSULTATION).
             ThenShowOfPlatformType<AddressSelectionPageVM>().ThenSelectAddress().
             ThenShow<ClinicDistrictsPageVM>().ThenShow<DoctorSchedulePageVM>().Run();
         }
@@ -31,7 +30,7 @@ namespace Garviza.SaaS.Core
             //Выбрали страницу выбора адреса
             //Пользователь попал страницу с причиной вызова врача 
             pageVM.CreateSelectUserOrChildScenario(payMethodTypes, UserAgeType.Adult | UserAgeType.Child).
-            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.InHome).
+            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.DOCTOR_REQUEST).
             ThenShow<AddressSelectionPageVM>().ThenSelectAddress().
             ThenAddOrSelectPhone().
             ThenShow<AddReasonCallingDoctorPageVM>().ThenShow<DoctorSchedulePageVM>().
@@ -42,7 +41,7 @@ namespace Garviza.SaaS.Core
         public static void Appointment(ExtendedPageVM pageVM, PayMethodType payMethodTypes)
         {
             pageVM.CreateSelectUserOrChildScenario(payMethodTypes, UserAgeType.Adult | UserAgeType.Child).
-            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Offline).
+            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Appointment).
             Then((frame, scenario) => { if (scenario.GetPayMethodType() == PayMethodType.DMS)
             { scenario.Show<InsuranceSelectionPageVM>(frame.NavigationManager); }
             else { scenario.Complete(frame); } }).
@@ -56,7 +55,7 @@ namespace Garviza.SaaS.Core
 
         public static void DoctorSchedule(ExtendedPageVM pageVM)
         {
-            Scenario.InitWithValue(pageVM, "SESSION_ID", Guid.NewGuid().ToString()).ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Schedule).
+            Scenario.InitWithValue(pageVM, "SESSION_ID", Guid.NewGuid().ToString()).ThenAddValue("MED_SERVICE_TYPE", MedServiceType.HomeService).
             ThenShowOfPlatformType<ClinicSelectionPageVM>().ThenShow<SpecializationSelectionPageVM>().ThenShow<DoctorSelectionPageVM>().
             ThenShow<DoctorSchedulePageVM>().
             Run();
@@ -70,7 +69,7 @@ namespace Garviza.SaaS.Core
         public static void Examination(ExtendedPageVM pageVM, PayMethodType payMethodTypes)
         {
             pageVM.CreateSelectUserOrChildScenario(payMethodTypes, UserAgeType.Adult | UserAgeType.OtherAdult | UserAgeType.Child).
-            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Examination).
+            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.EXAMINATION).
             Then((frame, scenario) => { if (scenario.GetPayMethodType() == PayMethodType.DMS)
             { scenario.Show<InsuranceSelectionPageVM>(frame.NavigationManager); }
             else { scenario.Complete(frame); } }).
@@ -81,7 +80,7 @@ namespace Garviza.SaaS.Core
         public static void Waitlist(ExtendedPageVM pageVM, PayMethodType payMethodTypes)
         {
             pageVM.CreateSelectUserOrChildScenario(payMethodTypes, UserAgeType.Adult | UserAgeType.Child).
-            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.WaitList).
+            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Waitlist).
             ThenAddOrSelectPhone().
             ThenShow<ClinicSelectionPageVM>().ThenShow<SpecializationSelectionPageVM>().
             ThenShow<DoctorSelectionPageVM>().
@@ -159,7 +158,7 @@ namespace Garviza.SaaS.Core
         public static void Garvizaicine(ExtendedPageVM pageVM, PayMethodType payMethodTypes)
         {
             pageVM.CreateSelectUserOrChildScenario(payMethodTypes, UserAgeType.Adult | UserAgeType.Child).
-            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.Garvizaicine).
+            ThenAddValue("MED_SERVICE_TYPE", MedServiceType.CONSULTATION).
             Then((frame, scenario) => { if (scenario.GetPayMethodType() == PayMethodType.DMS)
             { scenario.Show<InsuranceSelectionPageVM>(frame.NavigationManager); }
             else { scenario.Complete(frame); } }).

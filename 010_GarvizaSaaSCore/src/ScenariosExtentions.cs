@@ -335,15 +335,15 @@ namespace Garviza.SaaS.Core
 						return;
 					}
 				}
-				// Only Doctor and Sms service types have an address form; any other type throws,
-				// so a new service type needs its own case here.
+				// Only DOCTOR_REQUEST and DISTRICT_CONSULTATION service types have an address form; any
+				// other type throws, so a new service type needs its own case here.
 				switch (scenario.GetMedServiceType())
 				{
-					case MedServiceType.Doctor:
+					case MedServiceType.DOCTOR_REQUEST:
 						scenario.ShowInputFormPage(frame.NavigationManager, InputFormPageType.Address_Doctor_Request);
 						break;
 						
-						case MedServiceType.Sms: 
+						case MedServiceType.DISTRICT_CONSULTATION: 
 						scenario.ShowInputFormPage(frame.NavigationManager, InputFormPageType.Address_District);
 						break;
 												

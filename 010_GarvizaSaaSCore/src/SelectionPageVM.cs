@@ -1,15 +1,12 @@
 using SolmeTix.Extended.Core;
-using Garviza.LocalData;
 using Garviza.SaaS.Core.ViewModels;
 
 using SolmeTix;
 using SolmeTix.Cookies;
 using SolmeTix.Device;
-using SolmeTix.Device.Netstandard;
 
 using Garviza.SaaS.Core;
 using Garviza.Api;
-using SolmeTix.AddressBook;
 using SolmeTix.Maps;
 using SolmeTix.LazyProvider;
 

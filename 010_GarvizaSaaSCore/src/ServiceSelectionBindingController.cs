@@ -2,11 +2,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using SolmeTix;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 

@@ -6,9 +6,7 @@ using SolmeTix.Cookies;
 using Garviza.SaaS.Core;
 using Garviza.Api;
 
-using SolmeTix.Tasks;
 
-using Garviza.LocalData;
 using System.Collections.ObjectModel;
 using System;
 using System.Linq;

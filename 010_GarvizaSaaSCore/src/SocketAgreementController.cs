@@ -27,7 +27,7 @@ namespace Garviza.SaaS.Core
                 ((Frame)SolmeTix.Extended.Core.AppContext.Application.Model).As<IUserAgreementDialog>().ShowUserAgreementNotification(appDTO.TermsOfUse.Url).WaitForResult().OnCompletedOnUI(result => 
                 {
                     // Any result other than Ok is treated as a refusal.
-                    if (result == NotificationResult.Ok)
+                    if (result == NotificationResult.Yes)
                     {
                         CoreContext.Api.AcceptAgreement(CancellationToken.None, userId, agreementVersion)
                             .OnFaultOnUI(ex => Logout("Не удалось принять пользовательское соглашение"));

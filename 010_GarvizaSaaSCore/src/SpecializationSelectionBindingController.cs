@@ -1,11 +1,7 @@
 using System.Linq;
 using System.Threading;
 using SolmeTix;
-using SolmeTix.DataBindings;
 using SolmeTix.Extended.Core;
-using SolmeTix.Tools;
-using SolmeTix.Tools.ListFrame;
-using ListFramePluginCore;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 
@@ -65,7 +61,7 @@ namespace Garviza.SaaS.Core
                     ShowSpecialization(cancelationToken, CoreContext.Api.GetAppointmentSpecializations(cancelationToken, sessionId, clinicId, Frame.Scenario.GetGarvizaConsultationType(), null));
 
                     break;
-                case MedServiceType.Garviza:
+                case MedServiceType.CONSULTATION:
                     // Garviza rows come from a separate consultations call that also shows the
                     // price.
                     ShowSpecialization(cancelationToken);

@@ -5,12 +5,10 @@ using Garviza.SaaS.Core.ViewModels;
 using Garviza.Api;
 using System.Threading;
 
-using Garviza.LocalData;
 
 using SolmeTix.LazyProvider;
 using System.Collections.ObjectModel;
 using SolmeTix.Device;
-using SolmeTix.Device.Netstandard;
 
 using SolmeTix.Extended.Core;
 

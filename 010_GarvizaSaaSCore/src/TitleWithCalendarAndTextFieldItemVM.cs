@@ -2,7 +2,6 @@ using SolmeTix;
 using Garviza.SaaS.Core;
 using SolmeTix.Extended.Core;
 using System;
-using SolmeTix.Tasks;
 
 
 namespace Garviza.SaaS.Core

@@ -1,6 +1,5 @@
 using SolmeTix;
 using Garviza.SaaS.Core;
-using SolmeTix.Tasks;
 using SolmeTix.Extended.Core;
 
 

@@ -30,5 +30,10 @@ namespace SolmeTix.LazyProvider
         void SubscribeOnAllUpdates<T>(Action<object, T> handler) where T : class;
 
         void UnSubscribeOfAllUpdates<T>(Action<object, T> handler) where T : class;
+
+        /// <summary>
+        /// Forgets every cached object; subscriptions stay.
+        /// </summary>
+        void Clear();
     }
 }

@@ -49,6 +49,14 @@ namespace SolmeTix.LazyProvider
             }
         }
 
+        public void Clear()
+        {
+            lock (_sync)
+            {
+                _objects.Clear();
+            }
+        }
+
         public T FindObject<T>(Expression<Func<T, bool>> predicate) where T : class
         {
             var match = predicate.Compile();

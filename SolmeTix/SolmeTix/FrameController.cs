@@ -137,6 +137,11 @@ namespace SolmeTix
             RunWhenUnbind(subscription.Dispose);
         }
 
+        public void SubscribeOn<TMessage>(Action handler)
+        {
+            SubscribeOn<TMessage>(x => handler());
+        }
+
         public void Publish(object message)
         {
             GlobalMessageBus.Publish(message);

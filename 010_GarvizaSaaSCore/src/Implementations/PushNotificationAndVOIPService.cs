@@ -6,9 +6,7 @@ using System.Threading.Tasks;
 
 using Garviza.Api;
 
-using Garviza.LocalData;
 
-using static SolmeTix.DebugHelpers;
 
 namespace Garviza.SaaS.Core.Implementations
 {

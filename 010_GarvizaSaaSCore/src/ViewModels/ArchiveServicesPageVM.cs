@@ -5,7 +5,6 @@ using SolmeTix.Cookies;
 
 using Garviza.SaaS.Core;
 using SolmeTix.LazyProvider;
-using SolmeTix.Tasks;
 
 namespace Garviza.SaaS.Core.ViewModels
 {

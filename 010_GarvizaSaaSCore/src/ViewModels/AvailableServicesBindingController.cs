@@ -6,14 +6,11 @@ using SolmeTix.Cookies;
 using Garviza.SaaS.Core;
 using Garviza.Api;
 
-using SolmeTix.Tasks;
 
-using Garviza.LocalData;
 using System;
 
 
 using SolmeTix.Extended.Core;
-using SolmeTix.BusinessFlow;
 using System.Linq;
 
 namespace Garviza.SaaS.Core.ViewModels
@@ -35,7 +32,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 .WaitForResult()
                 .OnCompletedOnUI((result) =>
                 {
-                    if (result == NotificationResult.Positive)
+                    if (result == NotificationResult.Yes)
                     {
                         CoreContext.GlobalNavigationManager.ShowView<MainPageVM>(
                                                                      modificator: bundle =>
@@ -69,12 +66,12 @@ namespace Garviza.SaaS.Core.ViewModels
                         Scenarios.Appointment(Frame, payMethods);
                         break;
                     }
-                case MedServiceType.ClinicalExaminations:
+                case MedServiceType.DOCTOR_REQUEST:
                     {
                         Scenarios.DoctorRequest(Frame, payMethods);
                         break;
                     }
-                case MedServiceType.Examination:
+                case MedServiceType.EXAMINATION:
                     {
                         Scenarios.Examination(Frame, payMethods);
                         break;
@@ -84,7 +81,7 @@ namespace Garviza.SaaS.Core.ViewModels
                         Scenarios.Waitlist(Frame, payMethods);
                         break;
                     }
-                case MedServiceType.Garvizaicine:
+                case MedServiceType.CONSULTATION:
                     {
                         Scenarios.Garvizaicine(Frame, payMethods);
                         break;

@@ -5,9 +5,7 @@ using SolmeTix.Cookies;
 
 using Garviza.SaaS.Core;
 using SolmeTix.LazyProvider;
-using SolmeTix.Tasks;
 using Garviza.Api;
-using SolmeTix.Localization;
 
 namespace Garviza.SaaS.Core.ViewModels
 {

@@ -4,7 +4,6 @@ using System;
 using System.Threading.Tasks;
 using System.Threading;
 using SolmeTix;
-using SolmeTix.Navigation;
 using SolmeTix.LazyProvider;
 using SolmeTix.Chat;
 
@@ -34,7 +33,7 @@ namespace Garviza.SaaS.Core.ViewModels
       if (currentFirstItem != null)
       {
         var id = currentFirstItem.As<ChatMessageItemPart>().MessageLOM.Id.ToString();
-        filter = new MessagesFilter().AddId(id, Relation.Less);
+        filter = new MessagesFilter().AddId(id, Relation.LessThan);
       }
       // The 300 ms wait is cancelled with the token, so a newer page request drops this one before
       // it reaches the server.
@@ -49,7 +48,7 @@ namespace Garviza.SaaS.Core.ViewModels
       // This assumes currentFirstItem is not null and has a ChatMessageItemPart; only messages
       // with greater ids are asked for.
       var id = currentFirstItem.As<ChatMessageItemPart>().MessageLOM.Id.ToString();
-      return CoreContext.Api.GetChatMessages(token, Frame.ChatId, filter: new MessagesFilter().AddId(id, Relation.Greater), instanceIds: new[] { Frame.InstanceId });
+      return CoreContext.Api.GetChatMessages(token, Frame.ChatId, filter: new MessagesFilter().AddId(id, Relation.GreaterThan), instanceIds: new[] { Frame.InstanceId });
     }
 
     protected override void OnNextPageLoadingCompleted(ChatMessageDTO[] messages)

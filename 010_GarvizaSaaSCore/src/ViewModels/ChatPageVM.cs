@@ -1,15 +1,12 @@
 using Garviza.Api;
 using SolmeTix;
 using SolmeTix.Chat;
-using SolmeTix.Navigation;
-using SolmeTix.Composition;
 using SolmeTix.Extended.Core;
 using SolmeTix.LazyProvider;
 using Plugin.Permissions.Abstractions;
 using Plugin.Media.Abstractions;
 using Plugin.Media;
 using Plugin.FilePicker;
-using SolmeTix.TrueConfApi;
 using TrueConfXamarinSDK;
 
 namespace Garviza.SaaS.Core.ViewModels

@@ -32,7 +32,7 @@ namespace Garviza.SaaS.Core.ViewModels
 			{
 				// Loading needs the page active and some network; without a connection the request
 				// is skipped.
-				if (Frame.Active && Status != NetworkStatus.None)
+				if (Frame.Active && Status != NetworkStatus.NotReachable)
 					Part.LoadNewMessages();
             }
             else

@@ -173,7 +173,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // because any change made there cannot be seen here, so the user has to start the
             // action again.
             if (await Frame.SimpleInteractions.AskUser(askMessage, negativeText: "Нет", positiveText: "Да").WaitForResult() ==
-                NotificationResult.Positive)
+                NotificationResult.Yes)
             {
                 CrossPermissions.Current.OpenAppSettings();
             }

@@ -104,7 +104,7 @@ namespace Garviza.SaaS.Core.ViewModels
         void UpdateView(ChatLOM chat)
         {
             Frame.ChangeableTitle.Text = ChatMessagesHelper.BuildTitle(chat);
-            Frame.IsChatOpened.Value = chat.Status == ChatStatus.Open;
+            Frame.IsChatOpened.Value = chat.Status == ChatStatus.Active;
         }
 
         void IVCSManager.OpenVCS(string conferenceId) => OpenVCS(conferenceId);

@@ -19,7 +19,7 @@ namespace Garviza.SaaS.Core.ViewModels
 
         void OnNetworkStatusChanged()
         {
-            if (Status == NetworkStatus.Off)
+            if (Status == NetworkStatus.NotReachable)
             {
                 Frame.ChangeableTitle.Text = "Ожидание сети...";
             } else

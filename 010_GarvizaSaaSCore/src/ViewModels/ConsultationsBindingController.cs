@@ -18,7 +18,7 @@ namespace Garviza.SaaS.Core.ViewModels
             Frame.Authorization.Execute = OnAuthorization;
             Frame.AddNewSupportChat.Execute = OnAddNewSupportChat;
             SubscribeOnEvent(CoreContext.ApiSocketTracker, nameof(CoreContext.ApiSocketTracker.ChatCreated), OnChatCreated);
-            SubscribeOnEvent(CoreContext.ApiSocketTracker, nameof(CoreContext.ApiSocketTracker.ChatNotificationCountUpdated), OnNotificationCountUpdated);
+            SubscribeOnEvent(CoreContext.ApiSocketTracker, nameof(CoreContext.ApiSocketTracker.ChatNotificationCountUpdated), (Action<ChatNotificationStateDTO>)OnNotificationCountUpdated);
             SubscribeOnEvent(CoreContext.ApiSocketTracker, nameof(CoreContext.ApiSocketTracker.ChatStatusUpdated), OnChatStatusUpdated);
             GlobalMessageBus.SubscribeOn<NotificationCountGloabalMessage>(OnNotificationCountUpdated);
             // The empty message is tied to the list's data source, so it shows whenever the list

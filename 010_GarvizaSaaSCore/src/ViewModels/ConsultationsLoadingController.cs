@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using SolmeTix;
 using SolmeTix.Extended.Core;
+using AppContext = SolmeTix.Extended.Core.AppContext;
 using Garviza.Api;
 
 namespace Garviza.SaaS.Core.ViewModels

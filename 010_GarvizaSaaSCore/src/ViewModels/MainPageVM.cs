@@ -1,6 +1,5 @@
 using SolmeTix;
 using SolmeTix.Extended.Core;
-using SolmeTix.SystemExtentions;
 
 namespace Garviza.SaaS.Core.ViewModels
 {

@@ -1,5 +1,4 @@
 using SolmeTix;
-using SolmeTix.Api;
 using SolmeTix.Extended.Core;
 using Garviza.Api;
 
@@ -23,10 +22,10 @@ namespace Garviza.SaaS.Core.ViewModels
             switch (service.Type)
             {
                 case MedServiceType.CONSULTATION: type = "Телемедицинская консультация"; break;
-                case MedServiceType.NEW_APPOINTMENT: type = "Запись на прием"; break;
-                case MedServiceType.FAST_SEARCH_HELP: type = "Вызов врача"; break;
-                case MedServiceType.PROFESSIONAL_VIEW: type = "Запись на профосмотр"; break;
-                case MedServiceType.WAITING_LIST: type = "Запись в лист ожидания"; break;
+                case MedServiceType.Appointment: type = "Запись на прием"; break;
+                case MedServiceType.DOCTOR_REQUEST: type = "Вызов врача"; break;
+                case MedServiceType.EXAMINATION: type = "Запись на профосмотр"; break;
+                case MedServiceType.Waitlist: type = "Запись в лист ожидания"; break;
             }
             Frame.ChangeableTitle.Text = type;
 
@@ -47,7 +46,7 @@ namespace Garviza.SaaS.Core.ViewModels
             var address = service.Address;
             switch (service.Type)
             {
-                case MedServiceType.NEW_APPOINTMENT:
+                case MedServiceType.Appointment:
                     // Every type except the waiting list reads ScheduleDate.Value, so these
                     // bookings must carry a date.
                     Frame.Items.DataSource = new ExtendedItemVM[]
@@ -71,7 +70,7 @@ namespace Garviza.SaaS.Core.ViewModels
                     }
                     .ToObservableCollection();
                     break;
-                case MedServiceType.FAST_SEARCH_HELP:
+                case MedServiceType.DOCTOR_REQUEST:
                     Frame.Items.DataSource = new ExtendedItemVM[]
                     {
                         new TitleWithIconItemVM(type, service.Type),
@@ -82,7 +81,7 @@ namespace Garviza.SaaS.Core.ViewModels
                     }
                     .ToObservableCollection();
                     break;
-                case MedServiceType.PROFESSIONAL_VIEW:
+                case MedServiceType.EXAMINATION:
                     Frame.Items.DataSource = new ExtendedItemVM[]
                     {
                         new TitleWithIconItemVM(type, service.Type),
@@ -93,7 +92,7 @@ namespace Garviza.SaaS.Core.ViewModels
                     }
                     .ToObservableCollection();
                     break;
-                case MedServiceType.WAITING_LIST:
+                case MedServiceType.Waitlist:
                     // Waiting-list entries store a date range and a time window instead of a
                     // single date. Each part falls back to "any" when it is missing.
                     string dateText;
@@ -124,7 +123,7 @@ namespace Garviza.SaaS.Core.ViewModels
 
             // Finished or cancelled services hide the button. Any other status shows and enables
             // it, including for non-creators.
-            if (service.Status == MedServiceStatus.FINISHED || service.Status == MedServiceStatus.CANCELED)
+            if (service.Status == MedServiceStatus.COMPLETED || service.Status == MedServiceStatus.CANCELLED)
             {
                 Frame.CancelAppointment.Hide();
             }
@@ -140,7 +139,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 .WaitForResult()
                 .OnCompletedOnUI(result =>
                 {
-                    if (result == NotificationResult.SUCCESS)
+                    if (result == NotificationResult.Yes)
                     {
                         // The flag is set on the main thread, and the delete request is sent
                         // without waiting for that to run.
@@ -157,7 +156,7 @@ namespace Garviza.SaaS.Core.ViewModels
                                 GlobalMessageBus.Publish(new MedServiceGlobalMessage()
                                 {
                                     ServiceId = Frame.AppointmentId,
-                                    Status = MedServiceStatus.CANCELED
+                                    Status = MedServiceStatus.CANCELLED
                                 });
                                 Frame.GetDefaultNavigationManager().GoBack();
                             })

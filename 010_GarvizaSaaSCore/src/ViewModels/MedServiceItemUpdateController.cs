@@ -29,44 +29,44 @@ namespace Garviza.SaaS.Core.ViewModels
                 // outside these cases leaves the previous text and colour as they were.
                 switch (medService.Status)
                 {
-                    case Api.MedServiceStatus.Created:
+                    case Api.MedServiceStatus.UNDER_CONSIDERATION:
                         Frame.StatusImage.ShowAndEnable();
                         Frame.StatusText.Status.Value = ServiceStatusColor.Blue;
-                        if (medService.PayMethod == Api.PayMethodType.ByInsurance)
+                        if (medService.PayMethod == Api.PayMethodType.DMS)
                             Frame.StatusText.Text = "На согласовании страховой";
                         else
                             Frame.StatusText.Text = "На согласовании";
                         break;
-                    case Api.MedServiceStatus.Completed:
+                    case Api.MedServiceStatus.APPROVED:
                         Frame.StatusImage.ShowAndEnable();
                         Frame.StatusText.Status.Value = ServiceStatusColor.Green;
-                        if (medService.PayMethod == Api.PayMethodType.ByInsurance)
+                        if (medService.PayMethod == Api.PayMethodType.DMS)
                             Frame.StatusText.Text = "Согласовано страховой";
                         else
                             Frame.StatusText.Text = "Заявка принята";
                         break;
-                    case Api.MedServiceStatus.Failed:
+                    case Api.MedServiceStatus.DECLINED:
                         Frame.StatusImage.ShowAndEnable();
                         Frame.StatusText.Status.Value = ServiceStatusColor.Red;
-                        if (medService.PayMethod == Api.PayMethodType.ByInsurance)
+                        if (medService.PayMethod == Api.PayMethodType.DMS)
                             Frame.StatusText.Text = "Отклонено страховой";
                         else
                             Frame.StatusText.Text = "Заявка отклонена";
                         break;
                     // Cancelled and rendered requests hide the image and share text for both
                     // payment methods.
-                    case Api.MedServiceStatus.Canceled:
+                    case Api.MedServiceStatus.CANCELLED:
                         Frame.StatusImage.Hide();
                         Frame.StatusText.Status.Value = ServiceStatusColor.Gray;
-                        if (medService.PayMethod == Api.PayMethodType.ByInsurance)
+                        if (medService.PayMethod == Api.PayMethodType.DMS)
                             Frame.StatusText.Text = "Заявка отменена";
                         else
                             Frame.StatusText.Text = "Заявка отменена";
                         break;
-                    case Api.MedServiceStatus.Completed_Rendered:
+                    case Api.MedServiceStatus.COMPLETED:
                         Frame.StatusImage.Hide();
                         Frame.StatusText.Status.Value = ServiceStatusColor.Gray;
-                        if (medService.PayMethod == Api.PayMethodType.ByInsurance)
+                        if (medService.PayMethod == Api.PayMethodType.DMS)
                             Frame.StatusText.Text = "Услуга оказана";
                         else
                             Frame.StatusText.Text = "Услуга оказана";

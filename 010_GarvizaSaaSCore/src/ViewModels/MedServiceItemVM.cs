@@ -72,11 +72,11 @@ namespace Garviza.SaaS.Core.ViewModels
         /// <summary>
         ///     Статус заявки
         /// </summary>
-        public ValueFrame<MedServiceStatus> Status { get; } = new ValueFrame<MedServiceStatus> {Value = MedServiceStatus.Created};
+        public ValueFrame<MedServiceStatus> Status { get; } = new ValueFrame<MedServiceStatus> {Value = MedServiceStatus.UNDER_CONSIDERATION};
 
         /// <summary>
         ///     Тип услуги
         /// </summary>
-        public ValueFrame<MedServiceType> MedType { get; } = new ValueFrame<MedServiceType> {Value = MedServiceType.Consultation};
+        public ValueFrame<MedServiceType> MedType { get; } = new ValueFrame<MedServiceType> {Value = MedServiceType.CONSULTATION};
     }
 }

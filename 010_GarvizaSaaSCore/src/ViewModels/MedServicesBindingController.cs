@@ -27,7 +27,7 @@ namespace Garviza.SaaS.Core.ViewModels
         /// Ended goes through the status path.
         /// </summary>
         void AppointmentGlobalMessageReceived(MedServiceGlobalMessage message) {
-            if (message.Status != MedServiceStatus.Canceled && message.Status != MedServiceStatus.Ended) {
+            if (message.Status != MedServiceStatus.CANCELLED && message.Status != MedServiceStatus.COMPLETED) {
                 AddNewService(message.ServiceId);
             } else {
                 ServiceStatusUpdated(message.ServiceId, message.Status);
@@ -75,7 +75,7 @@ namespace Garviza.SaaS.Core.ViewModels
         void ServiceStatusUpdated(string serviceId, MedServiceStatus serviceStatus) {
             RunOnUIThread(() =>
             {
-                if (serviceStatus == MedServiceStatus.Canceled)
+                if (serviceStatus == MedServiceStatus.CANCELLED)
                 {
                     Frame.MedServices.DataSource.RemoveAll((x) => x.As<MedServiceItemPart>().MedServiceId == serviceId);
                 }

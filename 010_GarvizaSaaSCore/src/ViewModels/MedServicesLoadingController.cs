@@ -4,6 +4,7 @@ using System.Security;
 using System.Threading.Tasks;
 using SolmeTix;
 using SolmeTix.Extended.Core;
+using AppContext = SolmeTix.Extended.Core.AppContext;
 using Garviza.Api;
 
 namespace Garviza.SaaS.Core.ViewModels
@@ -56,7 +57,7 @@ namespace Garviza.SaaS.Core.ViewModels
             {
                 // Canceled and Ended services are dropped and the rest are sorted by ScheduleDate,
                 // the same rule the server load uses.
-                Frame.MedServices.DataSource = medServices.Where(x => x.Status != MedServiceStatus.Canceled && x.Status != MedServiceStatus.Ended).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
+                Frame.MedServices.DataSource = medServices.Where(x => x.Status != MedServiceStatus.CANCELLED && x.Status != MedServiceStatus.COMPLETED).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
             }).AttachIndicator(Frame.LoadingIndicator);
         }
 
@@ -120,7 +121,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 .OnFaultOnUI(Frame.HandleException)
                 .OnCompletedOnUI((MedServiceDTO[] medService) =>
                 {
-                    Frame.MedServices.DataSource = medService.Where(x => x.Status != MedServiceStatus.Canceled && x.Status != MedServiceStatus.Ended).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
+                    Frame.MedServices.DataSource = medService.Where(x => x.Status != MedServiceStatus.CANCELLED && x.Status != MedServiceStatus.COMPLETED).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
 
                 })
                 .OnCompleted((MedServiceDTO[] medService) =>

@@ -88,7 +88,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 }
 
                 // Runs on every path so the refresh spinner always stops.
-                Frame.Refreshable.EndRefresh(isSuccessfuly: true);
+                Frame.Refreshable.EndRefresh(result: true);
             });
         }
 
@@ -105,7 +105,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 new TitleWithLabelItemVM("Отчество", PersonalData.MiddleName.ToDashIfNull(), true),
                 new FillDividerItemVM(),
                 new TitleWithLabelItemVM("Дата рождения", PersonalData.BirthDate.ToDashIfNull(), true),
-                new TitleWithLabelItemVM("Пол", (PersonalData.Sex == Gender.NoData) ? "–" : ((PersonalData.Sex == Gender.Male) ? "Мужской" : "Женский"), true),
+                new TitleWithLabelItemVM("Пол", (PersonalData.Sex == Gender.Unknown) ? "–" : ((PersonalData.Sex == Gender.Male) ? "Мужской" : "Женский"), true),
                 new TitleWithLabelItemVM("СНИЛС", PersonalData.Snils.ToDashIfNull(), true),
                 new TitleWithLabelItemVM("Email", PersonalData.Email.ToDashIfNull(), true)
             };

@@ -88,7 +88,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 .WaitForResult()
                 .OnCompleted(result =>
                 {
-                    if (result == NotificationResult.Confirmed)
+                    if (result == NotificationResult.Yes)
                     {
                         // The completion callback may run off the UI thread, so navigation is
                         // marshalled back to it.
@@ -129,7 +129,7 @@ namespace Garviza.SaaS.Core.ViewModels
                 WaitForResult().
                 OnCompleted(result =>
                 {
-                    if (result == NotificationResult.Confirmed)
+                    if (result == NotificationResult.Yes)
                     {
                         // Sign-out happens only after explicit confirmation; other results do
                         // nothing.

@@ -25,7 +25,7 @@ namespace Garviza.SaaS.Core.ViewModels
             string serviceTypeName = "Услуга";
             switch (Frame.Scenario.GetMedServiceType())
             {
-                case MedServiceType.APPOINTMENT:
+                case MedServiceType.Appointment:
                     serviceTypeName = "Запись на прием";
                     break;
 
@@ -41,7 +41,7 @@ namespace Garviza.SaaS.Core.ViewModels
                     serviceTypeName = "Запись на профосмотр";
                     break;
 
-                case MedServiceType.WAITLIST_ENTRY:
+                case MedServiceType.Waitlist:
                     serviceTypeName = "Запись в лист ожидания";
                     break;
             }
@@ -59,7 +59,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // Each service type has its own row set; an unlisted type leaves Items unchanged.
             switch (type)
             {
-                case MedServiceType.APPOINTMENT:
+                case MedServiceType.Appointment:
                     var patientName = Frame.Scenario.GetPatient().BuildName();
                     var clinic = Frame.Scenario.GetClinicName().ToDashIfNull();
                     // A missing schedule date falls back to DateTime.MinValue before conversion to
@@ -115,7 +115,7 @@ namespace Garviza.SaaS.Core.ViewModels
                         new TitleWithLabelItemVM("Дата", scheduleDate4, true),
                     }.ToObservableCollection();
                     break;
-                case MedServiceType.WAITLIST_ENTRY:
+                case MedServiceType.Waitlist:
                     var patientName5 = Frame.Scenario.GetPatient().BuildName();
                     var startDate = Frame.Scenario.GetStartDate();
                     var endDate = Frame.Scenario.GetEndDate();
@@ -157,7 +157,7 @@ namespace Garviza.SaaS.Core.ViewModels
             
             switch (Frame.Scenario.GetMedServiceType())
             {
-                case MedServiceType.APPOINTMENT:
+                case MedServiceType.Appointment:
                     var requestAppointment = CoreContext.Api.CreateAppointment(token,
                                                                                sessionId,
                                                                                scheudleId,
@@ -200,7 +200,7 @@ namespace Garviza.SaaS.Core.ViewModels
                                             }));
                     break;
 
-                case MedServiceType.WAITLIST_ENTRY:
+                case MedServiceType.Waitlist:
                     // The waiting-list entry is not posted here; completing the scenario hands the
                     // result back to its caller.
                     Frame.Scenario.Complete(Frame);

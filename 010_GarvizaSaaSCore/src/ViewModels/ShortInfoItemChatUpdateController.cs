@@ -27,7 +27,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // Doctor is the first known user who is both a participant and a doctor; an empty list
             // skips the search.
             var doctor = chat.Participants.IsNullOrEmpty() ? null : CoreContext.LazyProvider.FindObject<UserLOM>(x => 
-                   chat.Participants.Contains(x.Id) && x.Type == UserType.Doctor);
+                   chat.Participants.Contains(x.Id) && x.Type == UserType.DOCTOR);
 
             RunOnUIThread(() =>
             {

@@ -28,7 +28,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 		{
 			// Completed and expert statuses are inserted by date; every other status goes to the
 			// status path, which ignores it.
-			if (message.Status == MedServiceStatus.Completed || message.Status == MedServiceStatus.Expert)
+			if (message.Status == MedServiceStatus.COMPLETED || message.Status == MedServiceStatus.EXPERT)
 			{
 				this.AddNewService(message.ServiceId);
 				return;
@@ -69,8 +69,8 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 		{
 			this.RunOnUIThread(() =>
 			{
-				if (serviceStatus != MedServiceStatus.Completed &&
-					serviceStatus != MedServiceStatus.Expert)
+				if (serviceStatus != MedServiceStatus.COMPLETED &&
+					serviceStatus != MedServiceStatus.EXPERT)
 				{
 					return;
 				}
@@ -96,7 +96,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 				NavParams.weakAction |
 				NavParams.unique,
 				transitionStyle: null,
-				completion: bundle =>
+				modificator: bundle =>
 				{
 					// The details page reads the service id under the key "AppointmentId".
 					bundle.SetString("AppointmentId", itemVM.As<MedServiceItemPart>().MedServiceId);

@@ -48,7 +48,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 							// sorts oldest first, so the order depends on which source filled the
 							// list last.
 							this.Frame.MedServices.DataSource = medServices
-								.Where(x => x.Status == MedServiceStatus.Completed || x.Status == MedServiceStatus.Expert)
+								.Where(x => x.Status == MedServiceStatus.COMPLETED || x.Status == MedServiceStatus.EXPERT)
 								.OrderByDescending(x => x.ScheduleDate)
 								.Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
 
@@ -76,7 +76,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 				NavParams.weakAction | 
 				NavParams.unique, 
 				transitionStyle: null, 
-				completion: bundle =>
+				modificator: bundle =>
 				{
 					// Asks the main page to go back here once sign-in is closed.
 					bundle.SetBool("ShouldGoBackOnClosing", true);
@@ -139,7 +139,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 				.OnCompletedOnUI((MedServiceDTO[] medService) =>
 				{
 					this.Frame.MedServices.DataSource = medService
-						.Where(x => x.Status == MedServiceStatus.Completed || x.Status == MedServiceStatus.Expert)
+						.Where(x => x.Status == MedServiceStatus.COMPLETED || x.Status == MedServiceStatus.EXPERT)
 						.OrderBy(x => x.ScheduleDate)
 						.Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id)))
 						.ToObservableCollection();

@@ -53,7 +53,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 		{
             var cancellationToken = this.RecreateToken();
 
-			Task<UserDTO[]> getChildren = CoreContext.Api.GetUsers(cancellationToken, UserType.Child, "", "", AppSettings.CurrentRegion);
+			Task<UserDTO[]> getChildren = CoreContext.Api.GetUsers(cancellationToken, UserType.PATIENT, "", "", AppSettings.CurrentRegion);
 
 			getChildren
                 .OnContinue(() => refreshable?.EndRefresh(true))

@@ -21,7 +21,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
             // Doctor and clinic may be null; every value then passes on as null.
             var sessionData = new MedServiceSessionData()
             {
-                Type = MedServiceType.Polyclinic,
+                Type = MedServiceType.DISTRICT_CONSULTATION,
                 DoctorId = districtItem.Doctor?.Id,
                 ClinicId = districtItem.Clinic?.Id,
                 SpecializationId = districtItem.Doctor?.PositionId

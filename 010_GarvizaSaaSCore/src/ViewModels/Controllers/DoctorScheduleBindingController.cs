@@ -5,12 +5,6 @@ using SolmeTix;
 using SolmeTix.Extended.Core;
 using Newtonsoft.Json;
 using Garviza.Api;
-using Garviza.SaaS.Core.Api.GetPosibleAppointmentDoctorRequest;
-using Garviza.SaaS.Core.Api.GetGarvizaScheduleQueryRequest;
-using Garviza.SaaS.Core.ViewModels.Controllers.AppointmentDoctor;
-using Garviza.SaaS.Core.ViewModels.Controllers.Districts;
-using Garviza.SaaS.Core.ViewModels.Controllers.Examination;
-using Garviza.SaaS.Core.ViewModels.Controllers.OnlineDoctor;
 
 namespace Garviza.SaaS.Core.ViewModels.Controllers
 {
@@ -42,11 +36,11 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			Frame.Scenario.Set("SLOT_ID", JsonConvert.SerializeObject(scheduleTimeItemPart.SlotIdDTO));
 			Frame.Scenario.Set("SCHEDULE_ID", scheduleTimeItemPart.ScheduleDTO.Id);
 			Frame.Scenario.Set("SCHEDULE_DATE", scheduleTimeItemPart.ScheduleDTO.ScheduleDate);
-			// Second and district consultations cannot be booked from here: the user is sent to
-			// the services tab instead of completing the scenario.
+			// Schedule lookups and district consultations cannot be booked from here: the user is sent
+			// to the services tab instead of completing the scenario.
 			switch (Frame.Scenario.GetMedServiceType())
 			{
-				case MedServiceType.SECOND_CONSULTATION:
+				case MedServiceType.HomeService:
 				case MedServiceType.DISTRICT_CONSULTATION:
 					Frame.SimpleInteractions.AskUser("Для записи на прием перейдите на вкладку Услуги", null, "Отмена", "Перейти")
 					.WaitForResult()
@@ -83,17 +77,17 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			var medServiceType = Frame.Scenario.GetMedServiceType();
 			switch (medServiceType)
 			{
-				case MedServiceType.GARVIZA_CONSULTATION:
+				case MedServiceType.CONSULTATION:
 					// The window is now to now plus 30 days, e.g. 1st 10:00 to 31st 10:00 of a
 					// 31-day month.
 					ShowScheduleDate(CoreContext.Api.GetGarvizaSchedule(cancelationToken, sessionId, doctorId,
 						 DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0))), cancelationToken);
 					break;
-				case MedServiceType.FIRST_CONSULTATION:
+				case MedServiceType.Appointment:
 					ShowScheduleDate(CoreContext.Api.GetAppointmentSchedule(cancelationToken, sessionId, doctorId,
 						 DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0))), cancelationToken);
 					break;
-				case MedServiceType.SECOND_CONSULTATION:
+				case MedServiceType.HomeService:
 					ShowScheduleDate(CoreContext.Api.GetAppointmentSchedule(cancelationToken, sessionId, doctorId,
 						 DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0))), cancelationToken);
 					break;
@@ -122,7 +116,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 					.WithPart(new ScheduleItemPart(timeAndID, new SlotIdDTO { SlotId = timeAndID.Id })))
 						.OnContinueOnUI(() => { Frame.LoadingIndicator.Exists = false; });
 					break;
-				case MedServiceType.DISPANCER_CONSULTATION:
+				case MedServiceType.EXAMINATION:
 					ShowScheduleDate(CoreContext.Api.GetExaminationSchedule(cancelationToken, sessionId, clinicId, doctorId, serviceId,
 						DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0))), cancelationToken);
 					break;

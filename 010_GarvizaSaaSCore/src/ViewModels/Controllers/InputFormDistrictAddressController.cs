@@ -3,7 +3,6 @@ using System.Linq;
 using SolmeTix;
 using SolmeTix.Extended.Core;
 using Garviza.Api;
-using Garviza.SaaS.Core.Infrastructure.SimpleObjects;
 
 namespace Garviza.SaaS.Core.ViewModels.Controllers
 {

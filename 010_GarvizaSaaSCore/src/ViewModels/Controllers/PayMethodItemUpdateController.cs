@@ -28,7 +28,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
                         Frame.Title.Text = "Обязательное медицинское страхование";
                         return;
 
-                    case PayMethodType.Paid:
+                    case PayMethodType.CHARGEABLE:
                         Frame.Title.Text = "Платное лечение";
                         return;
                 }

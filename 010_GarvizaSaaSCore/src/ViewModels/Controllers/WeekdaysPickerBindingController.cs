@@ -18,13 +18,13 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
             // order the user ticked them in.
             Frame.Items.DataSource = new ObservableCollection<TitleWithRadioButtonItemVM>()
             {
-                CreateItem(Weekdays.Monday),
-                CreateItem(Weekdays.Tuesday),
-                CreateItem(Weekdays.Wednesday),
-                CreateItem(Weekdays.Thursday),
-                CreateItem(Weekdays.Friday),
-                CreateItem(Weekdays.Saturday),
-                CreateItem(Weekdays.Sunday)
+                CreateItem(Weekdays.MONDAY),
+                CreateItem(Weekdays.TUESDAY),
+                CreateItem(Weekdays.WEDNESDAY),
+                CreateItem(Weekdays.THURSDAY),
+                CreateItem(Weekdays.FRIDAY),
+                CreateItem(Weekdays.SATURDAY),
+                CreateItem(Weekdays.SUNDAY)
             };
 
             Frame.Next.Execute = CompleteChoice;

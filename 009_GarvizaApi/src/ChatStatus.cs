@@ -1,0 +1,8 @@
+namespace Garviza.Api
+{
+    public enum ChatStatus
+    {
+        Active,
+        Closed
+    }
+}

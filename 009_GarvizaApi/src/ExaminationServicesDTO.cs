@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class ExaminationServicesDTO
+    {
+        public ExaminationServiceDTO[] Services { get; set; }
+    }
+}

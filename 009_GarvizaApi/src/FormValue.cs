@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class FormValue
+    {
+        public string[] Values { get; set; }
+    }
+}

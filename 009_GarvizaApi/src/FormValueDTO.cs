@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class FormValueDTO
+    {
+        public FormValue Form { get; set; }
+    }
+}

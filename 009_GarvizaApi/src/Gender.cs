@@ -1,0 +1,9 @@
+namespace Garviza.Api
+{
+    public enum Gender
+    {
+        Unknown,
+        Male,
+        Female
+    }
+}

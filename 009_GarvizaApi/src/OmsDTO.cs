@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class OmsDTO
+    {
+        public string Number { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class SendMessageDTO
+    {
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Garviza.Api
+{
+    public class SlotIdDTO
+    {
+        public string SlotId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Garviza.Api
+{
+    public class Submitted
+    {
+        public string UserId { get; set; }
+        public string[] Values { get; set; }
+    }
+}

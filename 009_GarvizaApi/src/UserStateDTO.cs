@@ -1,0 +1,9 @@
+namespace Garviza.Api
+{
+    /// <summary>
+    /// Payload of the user status socket event.
+    /// </summary>
+    public class UserStateDTO
+    {
+    }
+}
