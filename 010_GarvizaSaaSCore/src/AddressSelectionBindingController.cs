@@ -53,8 +53,7 @@ namespace Garviza.SaaS.Core
 				this._myAddressItemVM,
 
                 new TitleWithLabelItemVM(
-					"Другой адрес",
-					isDisable: false
+					"Другой адрес"
 				).WithPart(new AddressTypeItemPart(AddressType.OtherAddress))
             };
 		}

@@ -5,6 +5,7 @@ namespace Garviza.SaaS.Core
     /// </summary>
     public enum AddressType
     {
+        Unknown,
         MyHomeAddress,
         OtherAddress
     }

@@ -1,4 +1,5 @@
 using SolmeTix;
+using Garviza.SaaS.Core.ViewModels;
 using System;
 
 namespace Garviza.SaaS.Core

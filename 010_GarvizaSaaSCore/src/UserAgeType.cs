@@ -8,6 +8,7 @@ namespace Garviza.SaaS.Core
     [Flags]
     public enum UserAgeType
     {
+        None = 0,
         Adult = 1,
         OtherAdult = 2,
         Child = 4

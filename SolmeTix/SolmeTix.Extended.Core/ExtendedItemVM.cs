@@ -27,6 +27,12 @@ namespace SolmeTix.Extended.Core
         }
     }
 
+}
+
+namespace System
+{
+    using SolmeTix.Extended.Core;
+
     public static class ExtendedItemVMExtentions
     {
         public static TItem WithPart<TItem, TPart>(this TItem item, TPart part) where TItem : ExtendedItemVM

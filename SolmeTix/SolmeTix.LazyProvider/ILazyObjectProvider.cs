@@ -13,7 +13,7 @@ namespace SolmeTix.LazyProvider
 
         T FindObject<T>(Expression<Func<T, bool>> predicate) where T : class;
 
-        IEnumerable<T> FindAll<T>(Func<T, bool> predicate = null) where T : class;
+        T[] FindAll<T>(Func<T, bool> predicate = null) where T : class;
 
         void Update<T>(object id, T obj) where T : class;
 

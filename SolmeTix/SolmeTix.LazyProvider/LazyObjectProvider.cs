@@ -63,14 +63,14 @@ namespace SolmeTix.LazyProvider
             return FindAll(match).FirstOrDefault() ?? FindObject(typeof(T).Name, predicate);
         }
 
-        public IEnumerable<T> FindAll<T>(Func<T, bool> predicate = null) where T : class
+        public T[] FindAll<T>(Func<T, bool> predicate = null) where T : class
         {
-            List<T> objects;
+            T[] objects;
             lock (_sync)
             {
-                objects = _objects.Where(x => x.Key.Item1 == typeof(T)).Select(x => (T)x.Value).ToList();
+                objects = _objects.Where(x => x.Key.Item1 == typeof(T)).Select(x => (T)x.Value).ToArray();
             }
-            return predicate == null ? objects : objects.Where(predicate).ToList();
+            return predicate == null ? objects : objects.Where(predicate).ToArray();
         }
 
         public void Update<T>(object id, T obj) where T : class

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Newtonsoft.Json;
 
-namespace SolmeTix
+namespace System
 {
     public static class SystemExtentions
     {

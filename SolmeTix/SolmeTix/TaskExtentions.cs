@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using SolmeTix;
 
-namespace SolmeTix
+namespace System
 {
     /// <summary>
     /// Continuations that chain: each returns the task it was given. The …OnUI forms run on the

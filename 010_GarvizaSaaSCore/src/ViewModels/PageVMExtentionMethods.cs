@@ -25,7 +25,7 @@ namespace Garviza.SaaS.Core.ViewModels
             return navigationManager;
         }
 
-        public static void HandleException(Exception ex, ExtendedPageVM pageVM)
+        public static void HandleException(this Exception ex, ExtendedPageVM pageVM)
         {
             var lowestException = ex.GetLowestBaseException();
             Log.Message(string.Format("======> HANDLED EXCEPTION  {0}", lowestException));

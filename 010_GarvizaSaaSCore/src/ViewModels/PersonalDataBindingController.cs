@@ -124,9 +124,9 @@ namespace Garviza.SaaS.Core.ViewModels
                 "Укажите адрес для вызова участкового врача на дом",
                 "Адрес",
                 ShowAddressPage,
-                labelVisibity: !isAddressEmpty, 
-                dividerVisibility: true,
-                isEmpty: isAddressEmpty
+                hideMessage: isAddressEmpty, 
+                showDivider: true,
+                hintDisable: isAddressEmpty
                 ));
 
             if (!isAddressEmpty)
@@ -154,9 +154,9 @@ namespace Garviza.SaaS.Core.ViewModels
                 "Укажите номер телефона чтобы врач смог с вами связаться", 
                 phone, 
                 ShowPhonePage,
-                labelVisibity: false,
-                dividerVisibility: isPhoneEmpty,
-                isEmpty: true
+                hideMessage: true,
+                showDivider: isPhoneEmpty,
+                hintDisable: true
                 ));
 
             return items;
@@ -174,9 +174,9 @@ namespace Garviza.SaaS.Core.ViewModels
                 "Укажите номер полиса ОМС чтобы пользоваться услугами государственных клиник", 
                 OMS,
                 ShowOMSPage,
-                labelVisibity: false,
-                dividerVisibility: isOMSEmpty,
-                isEmpty: true
+                hideMessage: true,
+                showDivider: isOMSEmpty,
+                hintDisable: true
             ));
 
             return items;

@@ -129,6 +129,6 @@ namespace Garviza.SaaS.Core
         /// <summary>
         /// Если 'true', то на экранах записи на прием доступны только специалисты определенного учреждения
         /// </summary>
-        bool BelgorodStayHomeOnly { get; }
+        bool DaldenorStayHomeOnly { get; }
     }
 }

@@ -20,8 +20,8 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			Frame.ActionButton.Text = "Далее";
 			Frame.ActionButton.Execute = AcceptForm;
 			Frame.Items.DataSource = (new ObservableCollection<InputFormItemVM> {
-								_dateFromItemVM = new DatePickerItemVM("Дата приема с", true),
-								_dateToItemVM = new DatePickerItemVM("Дата прием по", true)
+								(_dateFromItemVM = new DatePickerItemVM("Дата приема с", true)),
+								(_dateToItemVM = new DatePickerItemVM("Дата прием по", true))
 			});
 		}
 

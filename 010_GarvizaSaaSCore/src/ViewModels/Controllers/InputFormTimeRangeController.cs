@@ -20,8 +20,8 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			Frame.ActionButton.Text = "Далее";
 			Frame.ActionButton.Execute = AcceptForm;
 			Frame.Items.DataSource = (new ObservableCollection<InputFormItemVM> {
-								_timeFromItemVM = new TimePickerItemVM("Время приема с", true),
-								_timeToItemVM = new TimePickerItemVM("Время прием по", true)
+								(_timeFromItemVM = new TimePickerItemVM("Время приема с", true)),
+								(_timeToItemVM = new TimePickerItemVM("Время прием по", true))
 			});
 		}
 

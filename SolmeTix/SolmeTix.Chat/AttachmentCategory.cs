@@ -1,0 +1,9 @@
+namespace SolmeTix.Chat
+{
+    public enum AttachmentCategory
+    {
+        Image,
+        Video,
+        Document,
+    }
+}
