@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 using SolmeTix;
 using SolmeTix.Chat;
 using SolmeTix.Http;
@@ -21,11 +20,11 @@ namespace Garviza.Api
     public class GarvizaApi : IGarvizaApi
     {
         /// <summary>
-        /// Enums travel by name, nulls are left out and dates are read as local time.
+        /// Enums travel as their numbers (Json.NET's default), nulls are left out and dates are read
+        /// as local time.
         /// </summary>
         internal static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings
         {
-            Converters = { new StringEnumConverter() },
             NullValueHandling = NullValueHandling.Ignore,
             DateTimeZoneHandling = DateTimeZoneHandling.Local
         };
@@ -253,7 +252,7 @@ namespace Garviza.Api
 
         /// <summary>
         /// Adds the query parameters that have a value; a negative number, a null or an empty
-        /// string is left out, and an array is joined with commas.
+        /// string is left out, an enum goes as its number and an array is joined with commas.
         /// </summary>
         private static string Url(string path, params (string Name, object Value)[] query)
         {
@@ -270,6 +269,8 @@ namespace Garviza.Api
                     return null;
                 case int number:
                     return number < 0 ? null : number.ToString(CultureInfo.InvariantCulture);
+                case Enum member:
+                    return member.ToString("D");
                 case DateTime date:
                     return date.ToString("yyyy-MM-ddTHH:mm:ss.fffK", CultureInfo.InvariantCulture);
                 case string[] values:

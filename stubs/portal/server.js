@@ -13,6 +13,18 @@ const parser = require('socket.io-parser');
 const port = Number(process.argv[2] || 5100);
 const bookingSessionMs = Number(process.env.BOOKING_SESSION_SECONDS || 900) * 1000;
 
+// Enums travel as the numbers of Garviza.Api's enums (data.json holds them too); these are the
+// members the server itself compares or sets.
+const UserType = { PATIENT: 1 };
+const UserStatus = { OFFLINE: 1 };
+const MedServiceType = { Appointment: 0, CONSULTATION: 1, DOCTOR_REQUEST: 2, EXAMINATION: 3, Waitlist: 4, DISTRICT_CONSULTATION: 5 };
+const MedServiceStatus = { UNDER_CONSIDERATION: 0, APPROVED: 3, CANCELLED: 5, COMPLETED: 6 };
+const PayMethodType = { OMS: 1, DMS: 2 };
+const ChatType = { Doctor: 0, Support: 1, TECHNICAL_SUPPORT: 2 };
+const ChatStatus = { Active: 0, Closed: 1 };
+const ConsultationStatus = { Scheduled: 1 };
+const CompatibilityStatus = { OPTIONAL_UPDATE: 1, MANDATORY_UPDATE: 2 };
+
 // Seed dates are written "today+N HH:MM" and become dates relative to the start.
 function resolveDates(value) {
   if (Array.isArray(value)) return value.map(resolveDates);
@@ -59,6 +71,8 @@ const byId = (list, id, what) => list.find(x => (x.Id || x._id) === id) || (() =
 const pick = (obj, keys) => Object.fromEntries(keys.filter(k => obj[k] !== undefined).map(k => [k, obj[k]]));
 const has = (text, part) => String(text || '').toLowerCase().includes(String(part).toLowerCase());
 const now = () => new Date().toISOString();
+// An enum number from the query string, undefined when absent.
+const queryEnum = value => (value === undefined || value === '' ? undefined : Number(value));
 
 const userOut = u => pick(u, ['Id', 'FirstName', 'LastName', 'MiddleName', 'Type', 'Status', 'LastUpdateDate', 'Snils', 'BirthDate', 'Phone', 'Email', 'Sex', 'Oms', 'Dms', 'Address', 'Children']);
 const doctorOut = d => pick(d, ['Id', 'FirstName', 'LastName', 'MiddleName', 'Position', 'PositionId']);
@@ -93,8 +107,8 @@ function appOut(req, version) {
   const number = v => v.split('.').map(Number).reduce((sum, part) => sum * 10000 + part, 0);
   const out = pick(app, ['IEMK_PATIENT_CARD_WS_URL', 'DISTRICT_SEARCH_AVAILABLE', 'SERVICE_HISTORY_AVAILABLE', 'INFO_CATALOGS_AVAILABLE', 'REGION_SELECTION_AVAILABLE']);
   out.TermsOfUse = { Version: app.TermsOfUse.Version, Url: `${req.protocol}://${req.get('host')}${app.TermsOfUse.Url}` };
-  if (version && number(version) < number(app.MinVersion)) out.Compatibility = 'MANDATORY_UPDATE';
-  else if (version && number(version) < number(app.Version)) out.Compatibility = 'OPTIONAL_UPDATE';
+  if (version && number(version) < number(app.MinVersion)) out.Compatibility = CompatibilityStatus.MANDATORY_UPDATE;
+  else if (version && number(version) < number(app.Version)) out.Compatibility = CompatibilityStatus.OPTIONAL_UPDATE;
   return out;
 }
 
@@ -180,7 +194,7 @@ const doctorsWith = (kind, clinicId, specializationId) => db.doctors.filter(d =>
   && (!clinicId || d.ClinicId === clinicId) && (!specializationId || d.PositionId === specializationId));
 
 const clinicsWith = (kind, payMethod, insuranceId) => db.clinics.filter(c => doctorsWith(kind, c.Id).length > 0
-  && (!payMethod || c.PayMethods.includes(payMethod)) && (payMethod !== 'DMS' || !insuranceId || c.Insurances.includes(insuranceId)));
+  && (!payMethod || c.PayMethods.includes(payMethod)) && (payMethod !== PayMethodType.DMS || !insuranceId || c.Insurances.includes(insuranceId)));
 
 function bookService(req, type, slotId, fields) {
   const slot = byId(slots, slotId, 'Время приёма');
@@ -189,7 +203,7 @@ function bookService(req, type, slotId, fields) {
   if (!isFree(slot)) throw fail(409, 'Это время уже занято');
   const patient = ownPatient(req.user, req.query.userId || req.booking.userId);
   const service = {
-    Id: newId(), Type: type, Status: 'APPROVED', PayMethod: req.booking.payMethod || 'OMS', PatientId: patient.Id,
+    Id: newId(), Type: type, Status: MedServiceStatus.APPROVED, PayMethod: req.booking.payMethod || PayMethodType.OMS, PatientId: patient.Id,
     CreatedBy: req.user.Id, CreatedDate: now(), LastUpdateDate: now(), DoctorId: doctor.Id, ClinicId: doctor.ClinicId,
     ScheduleDate: slot.ScheduleDate, ...fields
   };
@@ -258,7 +272,7 @@ api.post('/users', (req, res) => {
   if (!FirstName || !LastName || !Email || !Password) throw fail(400, 'Заполните имя, фамилию, e-mail и пароль');
   if (db.users.some(u => u.Email && u.Email.toLowerCase() === Email.toLowerCase())) throw fail(409, 'Пользователь с таким e-mail уже зарегистрирован');
   // Registration accepts the current terms of use.
-  db.users.push({ Id: newId(), FirstName, LastName, Email, Password, Type: Type || 'PATIENT', Status: 'OFFLINE', Children: [], Dms: [], AcceptedTerms: db.app.TermsOfUse.Version });
+  db.users.push({ Id: newId(), FirstName, LastName, Email, Password, Type: Type ?? UserType.PATIENT, Status: UserStatus.OFFLINE, Children: [], Dms: [], AcceptedTerms: db.app.TermsOfUse.Version });
   res.json({});
 });
 
@@ -267,8 +281,8 @@ api.get('/regions', (req, res) => res.json(db.regions));
 api.get('/cities', (req, res) => res.json(db.regions.flatMap(r => r.Cities).sort()));
 
 api.get('/clinics', (req, res) => {
-  const types = req.query.type ? req.query.type.split(/,\s*/) : null;
-  res.json(db.clinics.filter(c => (!req.query.city || c.City === req.query.city) && (!types || types.includes(c.Type))).map(clinicOut));
+  const type = queryEnum(req.query.type); // MedOrganisationType flags
+  res.json(db.clinics.filter(c => (!req.query.city || c.City === req.query.city) && (!type || (c.Type & type) !== 0)).map(clinicOut));
 });
 
 api.get('/geocode', (req, res) => {
@@ -287,7 +301,7 @@ api.get('/districts', (req, res) => {
   })));
 });
 
-api.get('/districts/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, 'DISTRICT_CONSULTATION', req.query)));
+api.get('/districts/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.DISTRICT_CONSULTATION, req.query)));
 
 // Routes that need the session cookie
 
@@ -336,9 +350,9 @@ api.put('/users/:userId', (req, res) => {
 });
 
 api.get('/users', (req, res) => {
-  const { type, filter, sort } = req.query;
+  const { filter, sort } = req.query, type = queryEnum(req.query.type);
   let users = (req.user.Children || []).map(id => byId(db.users, id, 'Пользователь'))
-    .filter(u => (!type || u.Type === type) && (!filter || has([u.LastName, u.FirstName, u.MiddleName].join(' '), filter)));
+    .filter(u => (type === undefined || u.Type === type) && (!filter || has([u.LastName, u.FirstName, u.MiddleName].join(' '), filter)));
   for (const field of String(sort || '').split(',').filter(Boolean).reverse()) {
     const name = field.replace(/^-/, ''), key = name[0].toUpperCase() + name.slice(1), sign = field[0] === '-' ? -1 : 1;
     users = users.slice().sort((a, b) => sign * String(a[key] || '').localeCompare(String(b[key] || '')));
@@ -356,11 +370,11 @@ api.get('/chats/:chatId', (req, res) => res.json(chatOut(ownChat(req.user, req.p
 api.post('/chats', (req, res) => {
   const { Type, Specialization, Mcod } = req.body || {};
   const clinic = Mcod ? db.clinics.find(c => c.Mcod === Mcod) || (() => { throw fail(404, `Клиника ${Mcod} не найдена`); })() : null;
-  const open = db.chats.find(c => c.Participants.includes(req.user.Id) && c.Type === Type && c.Status === 'Active' && (c.Mcod || null) === (Mcod || null));
+  const open = db.chats.find(c => c.Participants.includes(req.user.Id) && c.Type === Type && c.Status === ChatStatus.Active && (c.Mcod || null) === (Mcod || null));
   if (open) return res.json(chatOut(open, req.user));
-  const names = { Support: 'Поддержка', TECHNICAL_SUPPORT: 'Техническая поддержка' };
+  const names = { [ChatType.Support]: 'Поддержка', [ChatType.TECHNICAL_SUPPORT]: 'Техническая поддержка' };
   const chat = {
-    Id: newId(), Type, Name: clinic ? clinic.Name : names[Type] || Type, Status: 'Active', Participants: [req.user.Id, 'support'],
+    Id: newId(), Type, Name: clinic ? clinic.Name : names[Type] || String(Type), Status: ChatStatus.Active, Participants: [req.user.Id, 'support'],
     CreateBy: req.user.Id, CreatedDate: now(), Specialization, Mcod, Unread: {}, Messages: []
   };
   db.chats.push(chat);
@@ -377,7 +391,7 @@ api.get('/chats/:chatId/messages', (req, res) => {
 
 api.post('/chats/:chatId/messages', (req, res) => {
   const chat = ownChat(req.user, req.params.chatId);
-  if (chat.Status === 'Closed') throw fail(400, 'Чат закрыт');
+  if (chat.Status === ChatStatus.Closed) throw fail(400, 'Чат закрыт');
   const text = String((req.body || {}).Message || '').trim();
   if (!text) throw fail(400, 'Пустое сообщение');
   res.json(addMessage(chat, req.user, { Message: text }));
@@ -450,14 +464,14 @@ api.get('/services', (req, res) => {
 api.get('/services/available', (req, res) => res.json(db.availableServices
   .filter(s => !req.query.region || !s.Regions || s.Regions.includes(req.query.region)).map(s => pick(s, ['Name', 'Type', 'PayMethods']))));
 
-api.get('/services/costs', (req, res) => res.json(ownServices(req.user).filter(s => s.Cost && s.Status === 'COMPLETED')
-  .map(s => ({ Id: s.Id, Name: s.Subname || s.Type, ScheduleDate: s.ScheduleDate, Cost: s.Cost }))));
+api.get('/services/costs', (req, res) => res.json(ownServices(req.user).filter(s => s.Cost && s.Status === MedServiceStatus.COMPLETED)
+  .map(s => ({ Id: s.Id, Name: s.Subname || String(s.Type), ScheduleDate: s.ScheduleDate, Cost: s.Cost }))));
 
 api.delete('/services/:serviceId', (req, res) => {
   const service = byId(ownServices(req.user), req.params.serviceId, 'Услуга');
-  if (service.Status === 'COMPLETED') throw fail(400, 'Услуга уже оказана');
+  if (service.Status === MedServiceStatus.COMPLETED) throw fail(400, 'Услуга уже оказана');
   db.services.splice(db.services.indexOf(service), 1);
-  toUser(req.user.Id, 'service:status-updated', { ...serviceOut(service), Status: 'CANCELLED', LastUpdateDate: now() });
+  toUser(req.user.Id, 'service:status-updated', { ...serviceOut(service), Status: MedServiceStatus.CANCELLED, LastUpdateDate: now() });
   res.json({});
 });
 
@@ -478,13 +492,14 @@ booking.use((req, res, next) => {
 
 function clinicsFor(kind) {
   return (req, res) => {
-    Object.assign(req.booking, { kind, payMethod: req.query.payMethod, userId: req.query.userId, insuranceId: req.query.insuranceId });
-    res.json(clinicsWith(kind, req.query.payMethod, req.query.insuranceId).map(clinicOut));
+    const payMethod = queryEnum(req.query.payMethod);
+    Object.assign(req.booking, { kind, payMethod, userId: req.query.userId, insuranceId: req.query.insuranceId });
+    res.json(clinicsWith(kind, payMethod, req.query.insuranceId).map(clinicOut));
   };
 }
-booking.get('/appointment/clinics', clinicsFor('Appointment'));
-booking.get('/consultation/clinics', clinicsFor('CONSULTATION'));
-booking.get('/waitlist/clinics', clinicsFor('Waitlist'));
+booking.get('/appointment/clinics', clinicsFor(MedServiceType.Appointment));
+booking.get('/consultation/clinics', clinicsFor(MedServiceType.CONSULTATION));
+booking.get('/waitlist/clinics', clinicsFor(MedServiceType.Waitlist));
 
 function specializationsFor(kind) {
   return (req, res) => {
@@ -493,42 +508,43 @@ function specializationsFor(kind) {
     res.json(db.specializations.filter(s => ids.includes(s.Id)));
   };
 }
-booking.get('/appointment/specializations', specializationsFor('Appointment'));
-booking.get('/waitlist/positions', specializationsFor('Waitlist'));
+booking.get('/appointment/specializations', specializationsFor(MedServiceType.Appointment));
+booking.get('/waitlist/positions', specializationsFor(MedServiceType.Waitlist));
 
 booking.get('/consultation/types', (req, res) => {
   req.booking.clinicId = req.query.clinicId;
-  res.json(db.consultationTypes.filter(t => (!req.query.consultationType || t.Kind === req.query.consultationType)
-    && doctorsWith('CONSULTATION', req.query.clinicId, t.SpecializationId).length > 0).map(t => pick(t, ['Id', 'Name', 'Price'])));
+  const kind = queryEnum(req.query.consultationType);
+  res.json(db.consultationTypes.filter(t => (kind === undefined || t.Kind === kind)
+    && doctorsWith(MedServiceType.CONSULTATION, req.query.clinicId, t.SpecializationId).length > 0).map(t => pick(t, ['Id', 'Name', 'Price'])));
 });
 
-booking.get('/appointment/doctors', (req, res) => res.json(doctorsWith('Appointment', req.query.clinicId || req.booking.clinicId, req.query.specializationId).map(doctorOut)));
-booking.get('/waitlist/doctors', (req, res) => res.json(doctorsWith('Waitlist', req.booking.clinicId, req.query.specializationId).map(doctorOut)));
+booking.get('/appointment/doctors', (req, res) => res.json(doctorsWith(MedServiceType.Appointment, req.query.clinicId || req.booking.clinicId, req.query.specializationId).map(doctorOut)));
+booking.get('/waitlist/doctors', (req, res) => res.json(doctorsWith(MedServiceType.Waitlist, req.booking.clinicId, req.query.specializationId).map(doctorOut)));
 
 // The app passes the chosen consultation's id as the specialization.
 booking.get('/consultation/doctors', (req, res) => {
   const type = db.consultationTypes.find(t => t.Id === req.query.specializationId);
   req.booking.consultationTypeId = type && type.Id;
-  res.json(doctorsWith('CONSULTATION', req.booking.clinicId, type ? type.SpecializationId : req.query.specializationId).map(doctorOut));
+  res.json(doctorsWith(MedServiceType.CONSULTATION, req.booking.clinicId, type ? type.SpecializationId : req.query.specializationId).map(doctorOut));
 });
 
-booking.get('/appointment/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, 'Appointment', req.query)));
-booking.get('/consultation/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, 'CONSULTATION', req.query)));
-booking.get('/examination/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, 'EXAMINATION', req.query)));
-booking.get('/doctor-request/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, 'DOCTOR_REQUEST', req.query)));
+booking.get('/appointment/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.Appointment, req.query)));
+booking.get('/consultation/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.CONSULTATION, req.query)));
+booking.get('/examination/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.EXAMINATION, req.query)));
+booking.get('/doctor-request/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.DOCTOR_REQUEST, req.query)));
 
-booking.post('/appointment', (req, res) => res.json(serviceOut(bookService(req, 'Appointment', req.query.scheduleId, {}))));
+booking.post('/appointment', (req, res) => res.json(serviceOut(bookService(req, MedServiceType.Appointment, req.query.scheduleId, {}))));
 
 // A telemedicine consultation also opens a chat with the doctor and schedules the conference.
 booking.post('/consultation', (req, res) => {
   const type = db.consultationTypes.find(t => t.Id === req.booking.consultationTypeId);
-  const service = bookService(req, 'CONSULTATION', req.query.scheduleId, type ? { Subname: type.Name, Cost: Number(type.Price) } : {});
+  const service = bookService(req, MedServiceType.CONSULTATION, req.query.scheduleId, type ? { Subname: type.Name, Cost: Number(type.Price) } : {});
   const doctor = byId(db.doctors, service.DoctorId, 'Врач');
   const chat = {
-    Id: newId(), Type: 'Doctor', Name: [doctor.LastName, doctor.FirstName, doctor.MiddleName].join(' '), Status: 'Active',
+    Id: newId(), Type: ChatType.Doctor, Name: [doctor.LastName, doctor.FirstName, doctor.MiddleName].join(' '), Status: ChatStatus.Active,
     Participants: [req.user.Id, doctor.Id], CreateBy: doctor.Id, CreatedDate: now(), Specialization: doctor.Position, Unread: {}, Messages: []
   };
-  const consultation = { _id: newId(), ChatId: chat.Id, ConsultationDate: service.ScheduleDate, Status: 'Scheduled' };
+  const consultation = { _id: newId(), ChatId: chat.Id, ConsultationDate: service.ScheduleDate, Status: ConsultationStatus.Scheduled };
   Object.assign(consultation, { ConfUrl: `https://conf.example/c/${consultation._id}`, ConfUrlMobile: `trueconf:${consultation._id}@conf.example` });
   db.chats.push(chat);
   db.consultations.push(consultation);
@@ -543,7 +559,7 @@ booking.post('/doctor-request/init', (req, res) => {
   const patient = request.Patient || {};
   const child = patient.BirthdayDate && Date.now() - Date.parse(patient.BirthdayDate) < 18 * 365.25 * 86400000;
   const doctors = db.districts.filter(d => d.City === address.City && d.Streets.some(s => has(address.Street, s)))
-    .flatMap(d => d.DoctorIds).map(id => byId(db.doctors, id, 'Врач')).filter(d => d.Services.includes('DOCTOR_REQUEST'));
+    .flatMap(d => d.DoctorIds).map(id => byId(db.doctors, id, 'Врач')).filter(d => d.Services.includes(MedServiceType.DOCTOR_REQUEST));
   const doctor = doctors.find(d => (d.PositionId === 'spec-pediatrician') === Boolean(child));
   if (!doctor) throw fail(404, 'Адрес не относится ни к одному участку');
   Object.assign(req.booking, { request, doctorId: doctor.Id });
@@ -561,13 +577,13 @@ booking.post('/doctor-request', (req, res) => {
   const a = request.Address || {};
   const address = [a.City, a.Street, a.House && `д. ${a.House}`, a.Housing && `корп. ${a.Housing}`, a.Apartment && `кв. ${a.Apartment}`].filter(Boolean).join(', ');
   req.booking.userId = user.Id;
-  const service = bookService(req, 'DOCTOR_REQUEST', slot.Id, { Status: 'UNDER_CONSIDERATION', PayMethod: 'OMS', Address: address, Reason: request.Reason });
+  const service = bookService(req, MedServiceType.DOCTOR_REQUEST, slot.Id, { Status: MedServiceStatus.UNDER_CONSIDERATION, PayMethod: PayMethodType.OMS, Address: address, Reason: request.Reason });
   res.json(serviceOut(service));
 });
 
 booking.post('/examination/init', (req, res) => {
   req.booking.userId = ownPatient(req.user, (req.body || {}).Id).Id;
-  req.booking.kind = 'EXAMINATION';
+  req.booking.kind = MedServiceType.EXAMINATION;
   res.json({});
 });
 
@@ -575,7 +591,7 @@ booking.get('/examination/services', (req, res) => res.json({
   Services: db.examinationServices.map(s => ({
     Service: { Id: s.Id, Name: s.Name },
     Required: s.Required,
-    AvailableProviders: db.clinics.map(c => ({ Clinic: clinicOut(c), Doctors: doctorsWith('EXAMINATION', c.Id, s.SpecializationId).map(doctorOut) }))
+    AvailableProviders: db.clinics.map(c => ({ Clinic: clinicOut(c), Doctors: doctorsWith(MedServiceType.EXAMINATION, c.Id, s.SpecializationId).map(doctorOut) }))
       .filter(p => p.Doctors.length > 0)
   }))
 }));
@@ -584,7 +600,7 @@ booking.post('/examination', (req, res) => {
   const examination = byId(db.examinationServices, req.query.serviceId, 'Услуга');
   const slot = byId(slots, req.query.scheduleId, 'Время приёма');
   if (slot.DoctorId !== req.query.doctorId) throw fail(400, 'Это время другого врача');
-  res.json(serviceOut(bookService(req, 'EXAMINATION', slot.Id, { Subname: examination.Name })));
+  res.json(serviceOut(bookService(req, MedServiceType.EXAMINATION, slot.Id, { Subname: examination.Name })));
 });
 
 booking.post('/waitlist', (req, res) => {
@@ -592,9 +608,9 @@ booking.post('/waitlist', (req, res) => {
   const clinic = byId(db.clinics, entry.ClinicId, 'Клиника');
   const doctor = entry.DoctorId ? byId(db.doctors, entry.DoctorId, 'Врач') : null;
   const patient = ownPatient(req.user, req.query.userId);
-  const queue = db.services.filter(s => s.Type === 'Waitlist' && s.ClinicId === clinic.Id && s.SpecializationId === entry.SpecializationId);
+  const queue = db.services.filter(s => s.Type === MedServiceType.Waitlist && s.ClinicId === clinic.Id && s.SpecializationId === entry.SpecializationId);
   const service = {
-    Id: newId(), Type: 'Waitlist', Status: 'UNDER_CONSIDERATION', PayMethod: req.booking.payMethod || 'OMS', PatientId: patient.Id,
+    Id: newId(), Type: MedServiceType.Waitlist, Status: MedServiceStatus.UNDER_CONSIDERATION, PayMethod: req.booking.payMethod || PayMethodType.OMS, PatientId: patient.Id,
     CreatedBy: req.user.Id, CreatedDate: now(), LastUpdateDate: now(), ClinicId: clinic.Id, DoctorId: doctor && doctor.Id,
     SpecializationId: entry.SpecializationId, Schedule: entry.ScheduleDate, Phone: entry.Phone, PositionInQueue: queue.length + 1
   };
