@@ -1,5 +1,4 @@
 using Firebase.Messaging;
-using Java.Util;
 
 namespace Garviza.SaaS.Android
 {

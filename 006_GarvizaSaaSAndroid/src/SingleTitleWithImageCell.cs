@@ -3,8 +3,6 @@ using Android.Widget;
 using SolmeTix;
 using SolmeTix.Extended.Android;
 using SolmeTix.Maps;
-using SolmeTix.Maps.Controllers;
-using SolmeTix.Maps.ViewModel;
 using Java.Lang;
 using Garviza.SaaS.Core.ViewModels;
 

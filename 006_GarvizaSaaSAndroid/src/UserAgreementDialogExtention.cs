@@ -2,6 +2,7 @@ using SolmeTix.Extended.Android;
 using SolmeTix.Extended.Core;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Garviza.SaaS.Core;
 using SolmeTix.Android;
 

@@ -37,12 +37,22 @@ namespace SolmeTix
             return _bound.TryGetValue(frame, out _);
         }
 
+        /// <summary>
+        /// Binds the frame's controllers; a frame already bound gets the view for its controllers
+        /// that wait for one.
+        /// </summary>
         public static void Bind(object frame, object view = null)
         {
-            if (frame == null || IsBound(frame))
+            if (frame == null)
                 return;
             if (view != null)
                 _views.AddOrUpdate(view, frame);
+            if (_bound.TryGetValue(frame, out var bound))
+            {
+                if (view != null)
+                    bound.ForEach(x => x.AttachView(view));
+                return;
+            }
 
             List<Type> controllerTypes;
             lock (_controllers)

@@ -30,6 +30,14 @@ namespace SolmeTix
             get { return true; }
         }
 
+        /// <summary>
+        /// False when the binding outlives the frame: Unbind does not run when it closes.
+        /// </summary>
+        protected virtual bool NeedUnbind
+        {
+            get { return true; }
+        }
+
         protected abstract void Bind();
 
         protected virtual void Unbind()
@@ -52,7 +60,8 @@ namespace SolmeTix
             if (IsBound)
             {
                 IsBound = false;
-                Unbind();
+                if (NeedUnbind)
+                    Unbind();
             }
             else
             {
@@ -64,6 +73,15 @@ namespace SolmeTix
         internal virtual void Start(object frame, object view)
         {
             BindNow();
+        }
+
+        void IFrameControllerLifetime.AttachView(object view)
+        {
+            AttachView(view);
+        }
+
+        internal virtual void AttachView(object view)
+        {
         }
 
         internal void BindNow()
@@ -218,7 +236,12 @@ namespace SolmeTix
 
         internal override void Start(object frame, object view)
         {
-            if (view is TView typed)
+            AttachView(view);
+        }
+
+        internal override void AttachView(object view)
+        {
+            if (!IsBound && view is TView typed)
             {
                 View = typed;
                 BindNow();
@@ -229,6 +252,7 @@ namespace SolmeTix
     internal interface IFrameControllerLifetime
     {
         void Start(object frame, object view);
+        void AttachView(object view);
         void Stop();
     }
 }

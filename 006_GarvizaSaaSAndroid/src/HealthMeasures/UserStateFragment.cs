@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
-using AndroidX.RecyclerView.Widget;
 using SolmeTix.Extended.Android;
 using SolmeTix.Extended.Core;
 using Com.Telerik.Widget.Chart.Visualization.CartesianChart;

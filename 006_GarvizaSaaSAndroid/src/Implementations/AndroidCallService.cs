@@ -61,8 +61,8 @@ namespace Garviza.SaaS.Android.Implementations
             // the stored authorization header, and with neither it is not started here.
             if (CoreContext.SessionService.IsAutentificated)
                 CoreContext.ApiSocketTracker.StartTracking(CoreContext.HttpService.BaseUrl, true, null);
-            else if (!AppSettings.AuthorizationHeader.IsNullOrEmpty())
-                CoreContext.ApiSocketTracker.StartTracking(CoreContext.HttpService.BaseUrl, false, AppSettings.AuthorizationHeader);
+            else if (!AppSettings.CookieHeader.IsNullOrEmpty())
+                CoreContext.ApiSocketTracker.StartTracking(CoreContext.HttpService.BaseUrl, false, AppSettings.CookieHeader);
 
             // Unsubscribed in OnDestroy; without that the static tracker would keep this destroyed
             // service alive and calling StopService.

@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using SolmeTix.Extended.Android;
-using SolmeTix.SystemExtentions;
 using System;
 using Garviza.SaaS.Core.ViewModels;
 

@@ -1,0 +1,81 @@
+// Stand-in for the third-party Android libraries 006 names: Firebase messaging, Google Maps markers, SegmentedGroup and Telerik's chart views.
+using System.Collections.Generic;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace Firebase.Messaging
+{
+    public class RemoteMessage : Java.Lang.Object
+    {
+        public IDictionary<string, string> Data { get; } = new Dictionary<string, string>();
+    }
+}
+
+namespace Android.Gms.Maps.Model
+{
+    public class BitmapDescriptor : Java.Lang.Object
+    {
+        internal BitmapDescriptor(int resourceId)
+        {
+            ResourceId = resourceId;
+        }
+
+        public int ResourceId { get; }
+    }
+
+    public static class BitmapDescriptorFactory
+    {
+        public static BitmapDescriptor FromResource(int resourceId)
+        {
+            return new BitmapDescriptor(resourceId);
+        }
+    }
+
+    public class Marker : Java.Lang.Object
+    {
+        public BitmapDescriptor Icon { get; private set; }
+
+        public void SetIcon(BitmapDescriptor icon)
+        {
+            Icon = icon;
+        }
+    }
+}
+
+namespace Info.Hoang8f.Android.Segmented
+{
+    public class SegmentedGroup : RadioGroup
+    {
+        public SegmentedGroup(Context context) : base(context)
+        {
+        }
+
+        public int TintColor { get; private set; }
+
+        public void SetTintColor(int tintColor)
+        {
+            TintColor = tintColor;
+        }
+    }
+}
+
+namespace Com.Telerik.Widget.Chart.Visualization.CartesianChart
+{
+    public class RadCartesianChartView : View
+    {
+        public RadCartesianChartView(Context context) : base(context)
+        {
+        }
+    }
+}
+
+namespace Com.Telerik.Widget.Primitives.Legend
+{
+    public class RadLegendView : View
+    {
+        public RadLegendView(Context context) : base(context)
+        {
+        }
+    }
+}

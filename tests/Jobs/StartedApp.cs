@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using SolmeTix.Android;
+using SolmeTix.Extended.Android;
+using SolmeTix.Extended.Core;
+using Garviza.Dalmefen.Android;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Garviza.Tests
+{
+    /// <summary>
+    /// The app, started once per test process as Android starts it, against stubs/portal on a free
+    /// port: the main loop runs on a background thread, and the pages shown are recorded.
+    /// Composition is global, so every test of the started app shares this start.
+    /// </summary>
+    public static class StartedApp
+    {
+        private static readonly ConcurrentQueue<ExtendedPageVM> _pagesShown = new ConcurrentQueue<ExtendedPageVM>();
+        private static readonly System.Diagnostics.Process _portal;
+
+        static StartedApp()
+        {
+            PortalUrl = new Uri($"http://127.0.0.1:{FreePort()}/");
+            _portal = StartPortal(PortalUrl.Port);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => _portal.Kill(true);
+
+            new Thread(Looper.Loop) { IsBackground = true, Name = "main" }.Start();
+            var app = new DalmefenApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            new AppKeyValueStore()["LastBaseUrl"] = PortalUrl.ToString();
+            app.RegisterActivityLifecycleCallbacks(new PageRecorder());
+            RunOnMain(() =>
+            {
+                app.OnCreate();
+                app.StartActivity(new Intent(app, typeof(LauncherActivity)));
+            });
+        }
+
+        public static Uri PortalUrl { get; }
+
+        /// <summary>
+        /// The pages whose activity came to the front, in order.
+        /// </summary>
+        public static IReadOnlyList<ExtendedPageVM> PagesShown
+        {
+            get { return _pagesShown.ToArray(); }
+        }
+
+        /// <summary>
+        /// Starts the app on first use; the main loop's context is put back as the dispatcher's in
+        /// case a test that ran since replaced it.
+        /// </summary>
+        public static void Ensure()
+        {
+            SolmeTix.Dispatcher.MainContext = Application.SynchronizationContext;
+        }
+
+        /// <summary>
+        /// Runs the action on the main loop and waits for it.
+        /// </summary>
+        public static void RunOnMain(Action action)
+        {
+            using var done = new ManualResetEventSlim();
+            Exception error = null;
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+                done.Set();
+            });
+            done.Wait();
+            if (error != null)
+                throw new AggregateException(error);
+        }
+
+        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var giveUp = DateTime.UtcNow.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > giveUp)
+                    return false;
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        private static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        private static System.Diagnostics.Process StartPortal(int port)
+        {
+            var root = new DirectoryInfo(System.AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "Garviza.sln")))
+                root = root.Parent;
+            var portal = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port}")
+            {
+                WorkingDirectory = root.FullName,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            portal.OutputDataReceived += (sender, e) => { };
+            portal.ErrorDataReceived += (sender, e) => { };
+            portal.BeginOutputReadLine();
+            portal.BeginErrorReadLine();
+            var listening = WaitFor(() =>
+            {
+                try
+                {
+                    using var client = new TcpClient();
+                    client.Connect(IPAddress.Loopback, port);
+                    return true;
+                }
+                catch (SocketException)
+                {
+                    return portal.HasExited;
+                }
+            }, 15);
+            if (!listening || portal.HasExited)
+                throw new InvalidOperationException("stubs/portal did not start");
+            return portal;
+        }
+
+        private class PageRecorder : Java.Lang.Object, Application.IActivityLifecycleCallbacks
+        {
+            public void OnActivityCreated(Activity activity, Bundle savedInstanceState)
+            {
+            }
+
+            public void OnActivityResumed(Activity activity)
+            {
+                if (activity is BindableActivity bindable)
+                    _pagesShown.Enqueue(bindable.ViewModel);
+            }
+
+            public void OnActivityDestroyed(Activity activity)
+            {
+            }
+        }
+    }
+}
