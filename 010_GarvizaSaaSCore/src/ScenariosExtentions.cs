@@ -221,7 +221,7 @@ namespace Garviza.SaaS.Core
 		/// </summary>
 		public static Weekdays[] GetWeekdays(this Scenario s)
 		{
-			return s.Get<Weekdays[]>("WEEKDAYS");
+			return s.GetAsJson<Weekdays[]>("WEEKDAYS");
 		}
 
 		/// <summary>
