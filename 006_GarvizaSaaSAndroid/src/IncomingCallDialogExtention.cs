@@ -1,9 +1,6 @@
 using SolmeTix.Extended.Android;
 using SolmeTix.Extended.Core;
-using SolmeTix;
-using Android.App;
 using Garviza.SaaS.Core;
-using SolmeTix.Android;
 
 namespace Garviza.SaaS.Android
 {
@@ -12,36 +9,21 @@ namespace Garviza.SaaS.Android
     /// </summary>
     public class IncomingCallDialogExtention : IApplicationExtention, IIncomingCallDialog
     {
+        private ISimpleInteractions _interactions;
+
         public INotification<NotificationResult> ShowIncomingCallNotification(string message, string title = null)
         {
-            var notification = new NotificationShell<NotificationResult>(NotificationResult.Cancel);
-            Dispatcher.RunOnMainThread(() =>
-            {
-                Activity currentActive = BindableApplication.CurrentActivity;
-                if (currentActive == null)
-                {
-                    notification.OnDismiss(null);
-                    return;
-                }
-                var dialog = new AlertDialog.Builder(currentActive)
-                    .SetTitle(title)
-                    .SetMessage(message)
-                    .SetNegativeButton("Отклонить", (sender, e) => notification.Result = NotificationResult.Cancel)
-                    .SetPositiveButton("Ответить", (sender, e) => notification.Result = NotificationResult.Yes)
-                    .Create();
-                notification.CloseDelegate = dialog.Dismiss;
-                dialog.SetOnDismissListener(notification);
-                dialog.Show();
-            });
-            return notification;
+            return _interactions.AskUser(message, title, negativeText: "Отклонить", positiveText: "Ответить");
         }
 
         public void CleanUp()
         {
+            _interactions = null;
         }
 
         public void OnExtended(BindableApplication view, ApplicationVM viewModel)
         {
+            _interactions = viewModel.As<ISimpleInteractions>();
         }
     }
 }
