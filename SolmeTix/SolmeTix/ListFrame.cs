@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 
@@ -35,6 +36,14 @@ namespace SolmeTix
         private List<object> _boundItems = new List<object>();
         private T _selectedItem;
         private int[] _selectedItemsIndexes;
+
+        /// <summary>
+        /// The list starts empty, so items can be added before any source is set.
+        /// </summary>
+        public ListFrame()
+        {
+            DataSource = new ObservableCollection<T>();
+        }
 
         public IList<T> DataSource
         {
