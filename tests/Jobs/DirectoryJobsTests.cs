@@ -76,7 +76,7 @@ namespace Garviza.Tests
             Assert.False(page.Map.Exists);
             Assert.Equal(CoreContext.Features.DefaultLocation, page.Map.Center);
 
-            App.Type((TextEditorFrame)page.SearchField, "химки");
+            App.Type((TextEditorFrame)page.SearchField, "тверь");
             Assert.Equal(2, page.Items.VisibleItems.Count());
 
             App.Type((TextEditorFrame)page.SearchField, "скорой");
