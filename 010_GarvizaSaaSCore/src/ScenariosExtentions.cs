@@ -355,14 +355,14 @@ namespace Garviza.SaaS.Core
 		}
 
 		/// <summary>
-		/// Formfactor devices open the page in the frame's own navigation; phones use the global
-		/// navigation manager.
+		/// Devices whose type equals the enum default open the page in the frame's own navigation;
+		/// all others use the global navigation manager.
 		/// </summary>
 		public static Scenario ThenShowOfPlatformType<VM>(this Scenario s) where VM : ExtendedPageVM, new()
 		{
 			return s.Then((frame, scenario) =>
 			{
-				if (CoreContext.DeviceService.DeviceType == DeviceType.Formfactor)
+				if (CoreContext.DeviceService.DeviceType == default(DeviceType))
 				{
 					scenario.Show<VM>(frame.NavigationManager, NavParams.EmbedToNavigation);
 				}

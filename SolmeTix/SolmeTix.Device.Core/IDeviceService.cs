@@ -7,9 +7,12 @@ namespace SolmeTix.Device.Core
         DeviceType DeviceType { get; }
     }
 
+    /// <summary>
+    /// The default is a device of another form factor, which has its own page navigation.
+    /// </summary>
     public enum DeviceType
     {
-        Phone,
         Formfactor,
+        Phone,
     }
 }

@@ -25,13 +25,9 @@ namespace SolmeTix.Extended.Core
             get { return _navigations.LastOrDefault()?.Pages.LastOrDefault(); }
         }
 
-        /// <summary>
-        /// With no flags the page replaces every navigation.
-        /// </summary>
         public void ShowView<T>(NavParams navParams = NavParams.None, object transitionStyle = null, Action<IPageVMBundle> modificator = null) where T : ExtendedPageVM, new()
         {
-            var replace = navParams == NavParams.None || _navigations.Count == 0;
-            Show(new T(), modificator, replace ? navParams | NavParams.ClearStack : navParams);
+            Show(new T(), modificator, navParams);
         }
 
         public void ShowView<T>(Action<IPageVMBundle> modificator) where T : ExtendedPageVM, new()

@@ -17,6 +17,7 @@ namespace Garviza.SaaS.Core.ViewModels
         /// Guards against subscribing twice to updates for the same user.
         /// </summary>
         bool _trackingUser = false;
+        string _trackedUserId;
         UserDTO PersonalData => CoreContext.SessionService.Data;
 
         protected override void Bind()
@@ -39,7 +40,8 @@ namespace Garviza.SaaS.Core.ViewModels
             if (CoreContext.SessionService.IsAutentificated && !_trackingUser)
             {
                 _trackingUser = true;
-                CoreContext.LazyProvider.SubscribeOnUpdates<UserLOM>(PersonalData.Id, OnUserUpdated);
+                _trackedUserId = PersonalData.Id;
+                CoreContext.LazyProvider.SubscribeOnUpdates<UserLOM>(_trackedUserId, OnUserUpdated);
             }
         }
 
@@ -47,9 +49,8 @@ namespace Garviza.SaaS.Core.ViewModels
         {
             if (_trackingUser)
             {
-                // Unsubscribes using the current user's id, which is expected to match the id
-                // subscribed with.
-                CoreContext.LazyProvider.UnSubscribeOfUpdates<UserLOM>(PersonalData.Id, OnUserUpdated);
+                // Unsubscribes with the id subscribed with, which holds after a sign-out too.
+                CoreContext.LazyProvider.UnSubscribeOfUpdates<UserLOM>(_trackedUserId, OnUserUpdated);
             }
 
             base.Unbind();
