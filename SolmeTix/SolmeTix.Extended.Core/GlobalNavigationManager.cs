@@ -100,6 +100,9 @@ namespace SolmeTix.Extended.Core
             if (previous != null)
                 previous.Active = false;
             page.NavigationManager = navigation;
+            // Pages embedded in the page, as tabs are, navigate with it.
+            foreach (var embedded in page.GetType().GetProperties().Where(x => x.PropertyType == typeof(ListFrame<ExtendedPageVM>)))
+                ((ListFrame<ExtendedPageVM>)embedded.GetValue(page)).DataSource?.ToList().ForEach(x => x.NavigationManager = navigation);
             page.PassArguments(bundle);
             navigation.Pages.Add(page);
             page.Active = true;
