@@ -18,8 +18,12 @@ namespace Garviza.SaaS.Android
       Activity currentActive = BindableApplication.CurrentActivity;
       if (currentActive == null) return returnDialog;
 
-      var dialog = new Dialog(currentActive);
-      dialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
+      var dialog = new AlertDialog.Builder(currentActive)
+        .SetTitle("Пользовательское соглашение обновлено")
+        .SetMessage(url)
+        .SetNegativeButton("Отказаться", (sender, e) => returnDialog.Result = NotificationResult.Cancel)
+        .SetPositiveButton("Принять", (sender, e) => returnDialog.Result = NotificationResult.Yes)
+        .Create();
       // Closing the notification dismisses the dialog, and the dialog's dismiss listener reports
       // back to the same shell, so both paths end in one place.
       returnDialog.CloseDelegate = dialog.Dismiss;

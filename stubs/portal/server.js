@@ -2,7 +2,7 @@
 // calls (under /api/v2), the socket.io events that GarvizaApiSocketTracker listens to, and a plain
 // ESIA sign-in that signs in the seeded patient. Data lives in memory, seeded from data.json.
 // Usage: node server.js <port>   (listens on 127.0.0.1; BOOKING_SESSION_SECONDS sets how long a
-// booking session lasts, 900 by default)
+// booking session lasts, 900 by default; PORTAL_DATA names another seed file than data.json)
 'use strict';
 const crypto = require('crypto');
 const http = require('http');
@@ -37,7 +37,7 @@ function resolveDates(value) {
   return date.toISOString();
 }
 
-const db = resolveDates(require('./data.json'));
+const db = resolveDates(require(process.env.PORTAL_DATA || './data.json'));
 
 // Ids sort in the order they were made, as MongoDB's do.
 let counter = 0;
@@ -74,7 +74,7 @@ const now = () => new Date().toISOString();
 // An enum number from the query string, undefined when absent.
 const queryEnum = value => (value === undefined || value === '' ? undefined : Number(value));
 
-const userOut = u => pick(u, ['Id', 'FirstName', 'LastName', 'MiddleName', 'Type', 'Status', 'LastUpdateDate', 'Snils', 'BirthDate', 'Phone', 'Email', 'Sex', 'Oms', 'Dms', 'Address', 'Children']);
+const userOut = u => pick(u, ['Id', 'FirstName', 'LastName', 'MiddleName', 'Type', 'Status', 'LastUpdateDate', 'Snils', 'BirthDate', 'Phone', 'Email', 'Sex', 'Oms', 'Dms', 'Address', 'Children', 'AcceptedTerms']);
 const doctorOut = d => pick(d, ['Id', 'FirstName', 'LastName', 'MiddleName', 'Position', 'PositionId']);
 const clinicOut = c => pick(c, ['Id', 'Name', 'Address', 'Phone', 'Mcod', 'Coordinates']);
 
@@ -314,8 +314,11 @@ api.use((req, res, next) => {
 
 api.post('/user', (req, res) => res.json(userOut(req.user)));
 
+// The sockets still open on an ended session are told so.
 api.post('/auth/logout', (req, res) => {
-  sessions.delete(parseCookies(req.headers.cookie)['connect.sid']);
+  const sid = parseCookies(req.headers.cookie)['connect.sid'];
+  sessions.delete(sid);
+  io.to('sid:' + sid).emit('unauthorized:no-session');
   res.clearCookie('connect.sid', { path: '/' }).json({});
 });
 
@@ -628,7 +631,7 @@ io.on('connection', socket => {
   if (!sessions.has(sid)) return socket.emit('unauthorized:no-session');
   const user = db.users.find(u => u.Id === sessions.get(sid));
   if (!user) return socket.emit('unauthorized:no-user');
-  socket.join('user:' + user.Id);
+  socket.join(['user:' + user.Id, 'sid:' + sid]);
   if (user.AcceptedTerms !== db.app.TermsOfUse.Version) socket.emit('terms-of-use:updated', appOut({ protocol: 'http', get: () => socket.handshake.headers.host }));
   socket.on('join', chatId => {
     const chat = db.chats.find(c => c.Id === chatId && c.Participants.includes(user.Id));
