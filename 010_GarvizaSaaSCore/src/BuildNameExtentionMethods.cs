@@ -15,7 +15,7 @@ namespace Garviza.SaaS.Core
         /// </summary>
         public static string BuildName( this DoctorDTO doctor, bool specialization = false )
         {
-            string result = string.Format( "{0} {1}.{2}.", doctor.LastName, GetFirstLetter( doctor.FirstName, true ), GetFirstLetter( doctor.MiddleName, true ) );
+            string result = string.Format( "{0} {1}.{2}.", doctor.LastName, GetFirstLetter( doctor.FirstName, false ), GetFirstLetter( doctor.MiddleName, false ) );
             if( specialization )
             {
                 // Position is used here, while the user overloads use Specialization.
@@ -26,7 +26,7 @@ namespace Garviza.SaaS.Core
 
         public static string BuildName( this PatientSO user )
         {
-            return string.Format( "{0} {1}.{2}.", user.LastName, GetFirstLetter( user.FirstName, true ), GetFirstLetter( user.MiddleName, true ) );
+            return string.Format( "{0} {1}.{2}.", user.LastName, GetFirstLetter( user.FirstName, false ), GetFirstLetter( user.MiddleName, false ) );
         }
 
         /// <summary>
