@@ -303,6 +303,10 @@ api.get('/districts', (req, res) => {
 
 api.get('/districts/schedule', (req, res) => res.json(freeSlots(req.query.doctorId, MedServiceType.DISTRICT_CONSULTATION, req.query)));
 
+// Guests see what can be booked; booking needs the session.
+api.get('/services/available', (req, res) => res.json(db.availableServices
+  .filter(s => !req.query.region || !s.Regions || s.Regions.includes(req.query.region)).map(s => pick(s, ['Name', 'Type', 'PayMethods']))));
+
 // Routes that need the session cookie
 
 api.use((req, res, next) => {
@@ -464,9 +468,6 @@ api.get('/services', (req, res) => {
   res.json(page(services.slice().sort((a, b) => Date.parse(a.ScheduleDate || 0) - Date.parse(b.ScheduleDate || 0)), req.query).map(serviceOut));
 });
 
-api.get('/services/available', (req, res) => res.json(db.availableServices
-  .filter(s => !req.query.region || !s.Regions || s.Regions.includes(req.query.region)).map(s => pick(s, ['Name', 'Type', 'PayMethods']))));
-
 api.get('/services/costs', (req, res) => res.json(ownServices(req.user).filter(s => s.Cost && s.Status === MedServiceStatus.COMPLETED)
   .map(s => ({ Id: s.Id, Name: s.Subname || String(s.Type), ScheduleDate: s.ScheduleDate, Cost: s.Cost }))));
 
@@ -561,7 +562,7 @@ booking.post('/doctor-request/init', (req, res) => {
   const address = request.Address || {};
   const patient = request.Patient || {};
   const child = patient.BirthdayDate && Date.now() - Date.parse(patient.BirthdayDate) < 18 * 365.25 * 86400000;
-  const doctors = db.districts.filter(d => d.City === address.City && d.Streets.some(s => has(address.Street, s)))
+  const doctors = db.districts.filter(d => d.City === address.City && (!address.Street || d.Streets.some(s => has(address.Street, s))))
     .flatMap(d => d.DoctorIds).map(id => byId(db.doctors, id, 'Врач')).filter(d => d.Services.includes(MedServiceType.DOCTOR_REQUEST));
   const doctor = doctors.find(d => (d.PositionId === 'spec-pediatrician') === Boolean(child));
   if (!doctor) throw fail(404, 'Адрес не относится ни к одному участку');
