@@ -1,0 +1,276 @@
+using System;
+using System.Linq;
+using Android.App;
+using Garviza.Api;
+using Garviza.SaaS.Core;
+using Garviza.SaaS.Core.ViewModels;
+using SolmeTix;
+using SolmeTix.Extended.Core;
+using Xunit;
+
+namespace Garviza.Tests
+{
+    public class BookingJobsTests
+    {
+        /// <summary>
+        /// The texts an item shows, joined.
+        /// </summary>
+        internal static string Texts(object item)
+        {
+            return string.Join(" / ", item.GetType().GetProperties().Where(x => typeof(ITextFrame).IsAssignableFrom(x.PropertyType))
+                .Select(x => ((ITextFrame)x.GetValue(item))?.Text).Where(x => x != null));
+        }
+
+        /// <summary>
+        /// On the selection page T, once listed, presses the first item showing the text.
+        /// </summary>
+        internal static T Pick<T>(string text) where T : SelectionPageVM
+        {
+            var page = App.Page<T>();
+            Press(page.Items, text);
+            return page;
+        }
+
+        /// <summary>
+        /// Presses the first item of the list showing the text, once listed.
+        /// </summary>
+        internal static void Press<TItem>(ListFrame<TItem> list, string text) where TItem : ExtendedItemVM
+        {
+            TItem item = null;
+            Assert.True(StartedApp.WaitFor(() => (item = App.Run(() => list.DataSource?.FirstOrDefault(x => Texts(x).Contains(text)))) != null),
+                $"no \"{text}\" in: {App.Run(() => string.Join(" | ", list.DataSource?.Select(x => Texts(x)) ?? new string[0]))}");
+            App.Run(() => list.ItemClick(item));
+        }
+
+        /// <summary>
+        /// From the services tab, "Выбрать услугу" and the bookable service named.
+        /// </summary>
+        internal static void StartBooking(string name)
+        {
+            var tab = ServicesJobsTests.ServicesTab();
+            App.Press(tab.AddMedServiceOrAuthorization);
+            var available = App.Page<AvailableServicesPageVM>();
+            SingleTitleWithImageItemVM item = null;
+            Assert.True(StartedApp.WaitFor(() => (item = App.Run(() => available.MedServices.DataSource?.FirstOrDefault(x => x.Title.Text == name))) != null));
+            App.Run(() => available.MedServices.ItemClick(item));
+        }
+
+        /// <summary>
+        /// Picks the first free time on the schedule page.
+        /// </summary>
+        internal static DateTime PickFirstSlot()
+        {
+            var schedule = App.Page<DoctorSchedulePageVM>();
+            ScheduleTimeItemVM slot = null;
+            Assert.True(StartedApp.WaitFor(() => (slot = App.Run(() => schedule.Schedules.DataSource?.FirstOrDefault())) != null), "no free time");
+            App.Run(() => schedule.Schedules.ItemClick(slot));
+            return slot.Time.Value;
+        }
+
+        /// <summary>
+        /// Once back on the tabs, the services tab's item of the type dated as booked.
+        /// </summary>
+        internal static MedServiceItemVM OnServicesTab(MedServiceType type, DateTime date)
+        {
+            return OnServicesTab(x => x.MedType.Value == type && x.Date.Value?.ToLocalTime() == date.ToLocalTime());
+        }
+
+        internal static MedServiceItemVM OnServicesTab(Func<MedServiceItemVM, bool> match)
+        {
+            var tabs = App.Page<TabsPageVM>();
+            var services = (MedServicesPageVM)tabs.Pages.DataSource[1];
+            MedServiceItemVM item = null;
+            Assert.True(StartedApp.WaitFor(() => (item = App.Run(() => services.MedServices.DataSource
+                .FirstOrDefault(match))) != null), "the new service is not on the services tab");
+            return item;
+        }
+
+        internal static void Fill(InputFormPageVM form, string title, string text)
+        {
+            var field = App.Run(() => form.Items.DataSource.OfType<TitleWithTextFieldItemVM>().First(x => x.Title.Text == title));
+            App.Type(field.Text, text);
+        }
+
+        [Fact]
+        public void AnAppointmentIsBookedAndShownOnTheServicesTab()
+        {
+            StartBooking("Запись на приём");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+            Pick<ConsultationTypeSelectionPageVM>("Первичная консультация");
+            Pick<SpecializationSelectionPageVM>("Терапевт");
+            Pick<DoctorSelectionPageVM>("Сидоров");
+            var date = PickFirstSlot();
+            var confirm = App.Page<ServiceConfirmPageVM>();
+            Assert.Contains("Иванов И.И.", App.Run(() => string.Join("\n", confirm.Items.DataSource.Select(Texts))));
+            App.Press(confirm.ConfirmAppointment);
+
+            var item = OnServicesTab(MedServiceType.Appointment, date);
+            Assert.Equal("Заявка принята", item.StatusText.Text);
+        }
+    
+        [Fact]
+        public void ATelemedicineConsultationIsBookedForAChild()
+        {
+            StartBooking("Телемедицинская консультация");
+            Pick<UserAgeTypeSelectionPageVM>("Записать ребенка");
+            Press(App.Page<ChildSelectionPageVM>().Items, "Иванова М.И.");
+            Pick<PayMethodSelectionPageVM>("Платное лечение");
+            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+            Pick<ConsultationTypeSelectionPageVM>("Первичная консультация");
+            Pick<SpecializationSelectionPageVM>("Первичная консультация терапевта");
+            Pick<DoctorSelectionPageVM>("Сидоров");
+            var date = PickFirstSlot();
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+
+            var item = OnServicesTab(MedServiceType.CONSULTATION, date);
+            Assert.Equal("Иванова М.И.", item.PatientName.Text);
+        }
+
+        [Fact]
+        public void ADoctorIsCalledToAnotherAddress()
+        {
+            StartBooking("Вызов врача на дом");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<AddressSelectionPageVM>("Другой адрес");
+            var form = App.Page<InputFormPageVM>();
+            Fill(form, "Регион", "Московская область");
+            Fill(form, "Город", "Химки");
+            Fill(form, "Номер дома", "7");
+            Fill(form, "Номер квартиры", "3");
+            App.Press(form.ActionButton);
+            App.Dialog("Сохранить как мой домашний адрес?", DialogButtonType.Negative);
+            Pick<TelephoneNumberSelectionPageVM>("Мой номер телефона");
+            var reason = App.Page<AddReasonCallingDoctorPageVM>();
+            App.Type(reason.Reason, "Температура 38,5");
+            App.Press(reason.NextCommandBlue);
+            var date = PickFirstSlot();
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+
+            App.Toast("Запрос на вызов врача отправлен!");
+            var item = OnServicesTab(MedServiceType.DOCTOR_REQUEST, date);
+            Assert.Equal("На согласовании", item.StatusText.Text);
+            Assert.StartsWith("Волков", item.DoctorName.Text);
+        }
+
+        [Fact]
+        public void APreventiveExaminationIsBooked()
+        {
+            StartBooking("Диспансеризация");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
+            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+            Pick<DoctorSelectionPageVM>("Орлова");
+            var date = PickFirstSlot();
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+
+            OnServicesTab(MedServiceType.EXAMINATION, date);
+        }
+
+        [Fact]
+        public void APlaceOnTheWaitingListIsAskedForOnChosenWeekdays()
+        {
+            StartBooking("Лист ожидания");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<TelephoneNumberSelectionPageVM>("Мой номер телефона");
+            Pick<ClinicSelectionPageVM>("Химкинская областная больница");
+            Pick<SpecializationSelectionPageVM>("Терапевт");
+            Pick<DoctorSelectionPageVM>("Волков");
+            Pick<DateRangeTypeSelectionPageVM>("Выбрать день недели");
+            var weekdays = App.Page<WeekdaysPickerPageVM>();
+            App.Press(weekdays.Next);
+            App.Dialog("Вы не выбрали ни одного дня недели.", DialogButtonType.Positive);
+            Press(weekdays.Items, "Понедельник");
+            App.Press(weekdays.Next);
+            Pick<DateRangeTypeSelectionPageVM>("Любое свободное время");
+            var confirm = App.Page<ServiceConfirmPageVM>();
+            Assert.Contains("Любая дата, Любое время", App.Run(() => string.Join("\n", confirm.Items.DataSource.Select(Texts))));
+            App.Press(confirm.ConfirmAppointment);
+
+            App.Toast("Запрос на запись в лист ожидания отправлен.");
+            OnServicesTab(x => x.MedType.Value == MedServiceType.Waitlist && x.ClinicName.Text == "Химкинская областная больница");
+        }
+    
+        [Fact]
+        public void TheSharedStepsStopOnMissingPatientDataOrAddress()
+        {
+            StartBooking("Диспансеризация");
+            Pick<UserAgeTypeSelectionPageVM>("Записать другого взрослого");
+            var person = App.Page<FillPersonalDataPageVM>();
+            var next = App.Run(() => person.Items.DataSource.OfType<ItemWithButtonItemVM>().Single());
+            App.Press(next.Command);
+            App.Toast("Поле с фамилией не заполнено");
+            Assert.Same(person, App.Page<FillPersonalDataPageVM>());
+
+            StartBooking("Вызов врача на дом");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<AddressSelectionPageVM>("Другой адрес");
+            var form = App.Page<InputFormPageVM>();
+            Fill(form, "Город", "Химки");
+            App.Press(form.ActionButton);
+            var dialog = App.Dialog("Необходимо заполнить поля");
+            Assert.Contains("\"Регион\"", dialog.Message);
+            Assert.Contains("\"Номер квартиры\"", dialog.Message);
+            Assert.DoesNotContain("\"Корпус\"", dialog.Message);
+            Assert.Same(form, App.Page<InputFormPageVM>());
+        }
+
+        /// <summary>
+        /// A second portal stand-in whose booking sessions last one second, on a free port.
+        /// </summary>
+        private static System.Diagnostics.Process StartShortSessionPortal(out Uri url)
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var root = new System.IO.DirectoryInfo(System.AppContext.BaseDirectory);
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root.FullName, "Garviza.sln")))
+                root = root.Parent;
+            var start = new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port}") { WorkingDirectory = root.FullName, RedirectStandardOutput = true };
+            start.Environment["BOOKING_SESSION_SECONDS"] = "1";
+            var portal = System.Diagnostics.Process.Start(start);
+            Assert.True(StartedApp.WaitFor(() => portal.StandardOutput.ReadLine()?.Contains("portal stand-in on") == true, 15));
+            url = new Uri($"http://127.0.0.1:{port}/");
+            return portal;
+        }
+
+        [Fact]
+        public void ABookingSessionThatExpiredLeadsBackToTheServiceList()
+        {
+            // The shared portal's sessions last 15 minutes; this test signs in to one of its own
+            // whose sessions last a second, as the app does with a saved server address.
+            App.SignedOut();
+            var home = CoreContext.Features.BaseURL;
+            using var portal = StartShortSessionPortal(out var url);
+            try
+            {
+                App.Run(() => { CoreContext.Features.BaseURL = url; CoreContext.HttpService.Client.BaseAddress = url; });
+                StartBooking("Запись на приём");
+                Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+                Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+                var clinics = App.Page<ClinicSelectionPageVM>();
+                Assert.True(StartedApp.WaitFor(() => App.Run(() => clinics.Items.DataSource.Count) > 0));
+                System.Threading.Thread.Sleep(1500);
+                Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+                Pick<ConsultationTypeSelectionPageVM>("Первичная консультация");
+
+                var expired = App.Page<SessionExpiredPageVM>();
+                Assert.Equal("Истекло время ожидания сессии, Вы записывались более 15 минут", expired.Text.Text);
+                App.Press(expired.GoBackToServiceSelectionPageCommand);
+                App.Page<AvailableServicesPageVM>();
+            }
+            finally
+            {
+                App.SignedOut();
+                App.Run(() => { CoreContext.Features.BaseURL = home; CoreContext.HttpService.Client.BaseAddress = home; });
+                portal.Kill(true);
+            }
+        }
+    }
+}
