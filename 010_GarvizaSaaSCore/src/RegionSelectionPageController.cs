@@ -56,7 +56,7 @@ namespace Garviza.SaaS.Core
             // scenario here.
             if (AppSettings.CurrentRegion != null && !AppSettings.CurrentRegion.Cities.IsNullOrEmpty())
             {
-                this.Frame.Scenario.Show<CitySelectionPageVM>(this.Frame.NavigationManager);
+                this.Frame.Scenario.Show<CitySelectionPageVM>(this.Frame.GlobalNavigationManager);
                 return;
             }
 

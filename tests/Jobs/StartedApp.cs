@@ -45,6 +45,9 @@ namespace Garviza.Tests
                 app.OnCreate();
                 app.StartActivity(new Intent(app, typeof(LauncherActivity)));
             });
+            // The start-up checks end at the region prompt (no region is saved yet); every test
+            // begins after them.
+            WaitFor(() => _pagesShown.Any(x => x is Garviza.SaaS.Core.RegionSelectionPageVM));
         }
 
         public static Uri PortalUrl { get; }

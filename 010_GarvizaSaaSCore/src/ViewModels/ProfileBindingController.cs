@@ -49,7 +49,7 @@ namespace Garviza.SaaS.Core.ViewModels
         {
             // After a region is picked the scenario returns to the navigation root rather than
             // back to this page.
-            Scenario.InitWithShow<RegionSelectionPageVM>(Frame, NavigationManagerType.Global).
+            Scenario.InitWithShow<RegionSelectionPageVM>(Frame).
                 ThenGoBackToRoot().
                 Run();
         }
