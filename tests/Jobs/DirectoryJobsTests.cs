@@ -110,6 +110,12 @@ namespace Garviza.Tests
             var filter = App.Page<MedicalOrganizationsFilterPageVM>();
             Assert.True(StartedApp.WaitFor(() => filter.Items.DataSource.Count == 4 + 3));
             Assert.Equal("Применить", filter.ApplyFilter.Text);
+
+            // Applying a city reloads the list with its clinics and marks the filter as set.
+            App.Run(() => filter.Items.DataSource.First(x => x.Title.Text == "Химки").CheckBox.Checked = true);
+            App.Press(filter.ApplyFilter);
+            Assert.Same(page, App.Page<MedicalOrganizationsPageVM>());
+            Assert.True(StartedApp.WaitFor(() => page.Map.DataSource?.Count == 1 && page.OpenFilterPageButton.Selected));
         }
 
         private static MedicalOrganizationsPageVM MedicalOrganizations()
