@@ -25,6 +25,7 @@ namespace Garviza.SaaS.Android
         {
             public const int LoadingIndicator = 0x7f0e0101;
             public const int Page_MedicalOrganizations_SegmentedGroup = 0x7f0e0161;
+            public const int openFilterPageButton = 0x7f0e01b3;
         }
 
         public class Layout

@@ -116,6 +116,16 @@ namespace Android.App
             Application.Dispatch(x => x.OnActivityDestroyed(this));
         }
 
+        /// <summary>
+        /// The options menu, made right after OnCreate as Android does.
+        /// </summary>
+        public IMenu OptionsMenu { get; private set; }
+
+        public virtual bool OnCreateOptionsMenu(IMenu menu)
+        {
+            return true;
+        }
+
         public T FindViewById<T>(int id) where T : View
         {
             return (_content ?? (_content = new ViewGroup(this))).FindViewById<T>(id);
@@ -151,8 +161,10 @@ namespace Android.App
                 activity.Intent = intent;
                 _alive.Add(activity);
                 activity.OnCreate(null);
-                if (!activity.IsFinishing)
-                    Application.Dispatch(x => x.OnActivityResumed(activity));
+                if (activity.IsFinishing)
+                    return;
+                activity.OnCreateOptionsMenu(activity.OptionsMenu = new Menu());
+                Application.Dispatch(x => x.OnActivityResumed(activity));
             });
         }
     }

@@ -15,6 +15,37 @@ namespace Android.Views
         IMenuItem SetIcon(int iconRes);
     }
 
+    public interface IMenu
+    {
+        IMenuItem FindItem(int id);
+    }
+
+    /// <summary>
+    /// An options menu whose item looked up by id is made on first lookup and kept.
+    /// </summary>
+    public class Menu : IMenu
+    {
+        private readonly Dictionary<int, MenuItem> _items = new Dictionary<int, MenuItem>();
+
+        public IMenuItem FindItem(int id)
+        {
+            if (!_items.TryGetValue(id, out var item))
+                _items[id] = item = new MenuItem();
+            return item;
+        }
+    }
+
+    public class MenuItem : IMenuItem
+    {
+        public int Icon { get; private set; }
+
+        public IMenuItem SetIcon(int iconRes)
+        {
+            Icon = iconRes;
+            return this;
+        }
+    }
+
     /// <summary>
     /// A view looked up by id is made on first lookup and kept.
     /// </summary>

@@ -116,6 +116,8 @@ namespace Garviza.Tests
             App.Press(filter.ApplyFilter);
             Assert.Same(page, App.Page<MedicalOrganizationsPageVM>());
             Assert.True(StartedApp.WaitFor(() => page.Map.DataSource?.Count == 1 && page.OpenFilterPageButton.Selected));
+            var filterItem = (Android.Views.MenuItem)SolmeTix.Extended.Android.BindableApplication.CurrentActivity.OptionsMenu.FindItem(Garviza.SaaS.Android.Resource.Id.openFilterPageButton);
+            Assert.Equal(Garviza.SaaS.Android.Resource.Drawable.FilterIcon_fill, filterItem.Icon);
         }
 
         private static MedicalOrganizationsPageVM MedicalOrganizations()

@@ -36,5 +36,15 @@ namespace Garviza.SaaS.Android.Views
             if (ViewModel is MedicalOrganizationsPageVM page)
                 SolmeTix.FrameBinder.Bind(page.Segments, Page_MedicalOrganizations_SegmentedGroup);
         }
+
+        /// <summary>
+        /// The filter item's icon follows whether a filter is set.
+        /// </summary>
+        public override bool OnCreateOptionsMenu(global::Android.Views.IMenu menu)
+        {
+            if (ViewModel is MedicalOrganizationsPageVM page)
+                SolmeTix.FrameBinder.Bind(page.OpenFilterPageButton, menu.FindItem(Resource.Id.openFilterPageButton));
+            return base.OnCreateOptionsMenu(menu);
+        }
     }
 }
