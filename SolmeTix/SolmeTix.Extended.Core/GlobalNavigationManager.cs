@@ -14,6 +14,7 @@ namespace SolmeTix.Extended.Core
     public class GlobalNavigationManager : IGlobalNavigationManager
     {
         private readonly List<Navigation> _navigations = new List<Navigation>();
+        private List<Action> _showing;
 
         public INavigationManager CurrentManager
         {
@@ -80,7 +81,31 @@ namespace SolmeTix.Extended.Core
         {
         }
 
+        /// <summary>
+        /// A page shown while another is being shown (from its OnPassArguments) is shown after it,
+        /// as Android starts activities one after another.
+        /// </summary>
         internal void Show(ExtendedPageVM page, Action<IPageVMBundle> modificator, NavParams navParams)
+        {
+            if (_showing != null)
+            {
+                _showing.Add(() => Show(page, modificator, navParams));
+                return;
+            }
+            _showing = new List<Action>();
+            try
+            {
+                ShowNow(page, modificator, navParams);
+            }
+            finally
+            {
+                var next = _showing;
+                _showing = null;
+                next.ForEach(x => x());
+            }
+        }
+
+        private void ShowNow(ExtendedPageVM page, Action<IPageVMBundle> modificator, NavParams navParams)
         {
             var bundle = new PageVMBundle();
             modificator?.Invoke(bundle);
@@ -105,8 +130,9 @@ namespace SolmeTix.Extended.Core
                 ((ListFrame<ExtendedPageVM>)embedded.GetValue(page)).DataSource?.ToList().ForEach(x => x.NavigationManager = navigation);
             page.PassArguments(bundle);
             navigation.Pages.Add(page);
-            page.Active = true;
+            // Bound first, so that its controllers see it become active.
             FrameBinder.Bind(page);
+            page.Active = true;
             OnPageShown(page);
         }
 

@@ -100,12 +100,12 @@ namespace System
 
         public static string ToBase64(this byte[] data)
         {
-            return Convert.ToBase64String(data);
+            return data == null ? null : Convert.ToBase64String(data);
         }
 
         public static byte[] FromBase64(this string value)
         {
-            return Convert.FromBase64String(value);
+            return value == null ? null : Convert.FromBase64String(value);
         }
 
         /// <summary>

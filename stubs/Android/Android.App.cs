@@ -356,6 +356,12 @@ namespace Android.App
                 return this;
             }
 
+            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog._buttons[DialogButtonType.Neutral] = (text, handler);
+                return this;
+            }
+
             public AlertDialog Create()
             {
                 return _dialog;

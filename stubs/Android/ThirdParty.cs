@@ -10,6 +10,25 @@ namespace Firebase.Messaging
     {
         public IDictionary<string, string> Data { get; } = new Dictionary<string, string>();
     }
+
+    /// <summary>
+    /// Firebase hands a push's data and a new device token to the app's subclass.
+    /// </summary>
+    public abstract class FirebaseMessagingService : Android.App.Service
+    {
+        public override Android.OS.IBinder OnBind(Intent intent)
+        {
+            return null;
+        }
+
+        public virtual void OnMessageReceived(RemoteMessage message)
+        {
+        }
+
+        public virtual void OnNewToken(string token)
+        {
+        }
+    }
 }
 
 namespace Android.Gms.Maps.Model

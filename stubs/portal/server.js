@@ -22,7 +22,7 @@ const MedServiceStatus = { UNDER_CONSIDERATION: 0, APPROVED: 3, CANCELLED: 5, CO
 const PayMethodType = { OMS: 1, DMS: 2 };
 const ChatType = { Doctor: 0, Support: 1, TECHNICAL_SUPPORT: 2 };
 const ChatStatus = { Active: 0, Closed: 1 };
-const ConsultationStatus = { Scheduled: 1 };
+const ConsultationStatus = { NONE: 0, Scheduled: 1, Active: 2 };
 const CompatibilityStatus = { OPTIONAL_UPDATE: 1, MANDATORY_UPDATE: 2 };
 
 // Seed dates are written "today+N HH:MM" and become dates relative to the start.
@@ -435,7 +435,8 @@ api.put('/chats/:chatId/form', (req, res) => {
   const chat = ownChat(req.user, req.params.chatId);
   submitForm(chat.Form, req.user, req.body);
   chat.LastUpdateDate = now();
-  io.to(chat.Id).emit('chat:form-updated', { Id: chat.Id, Form: chat.Form, LastUpdateDate: chat.LastUpdateDate });
+  // The chat's room and its users' own sockets, each socket once.
+  io.to(chat.Id).to(chat.Participants.map(p => 'user:' + p)).emit('chat:form-updated', { Id: chat.Id, Form: chat.Form, LastUpdateDate: chat.LastUpdateDate });
   res.json({});
 });
 
@@ -444,12 +445,13 @@ api.put('/chats/:chatId/messages/:messageId/form', (req, res) => {
   const message = byId(chat.Messages, req.params.messageId, 'Сообщение');
   submitForm(message.Form, req.user, req.body);
   message.LastUpdatedDate = now();
-  io.to(chat.Id).emit('message:form-updated', { Id: message.Id, Form: message.Form, LastUpdateDate: message.LastUpdatedDate });
+  io.to(chat.Id).to(chat.Participants.map(p => 'user:' + p)).emit('message:form-updated', { Id: message.Id, Form: message.Form, LastUpdateDate: message.LastUpdatedDate });
   res.json({});
 });
 
 api.get('/trueconf', (req, res) => {
-  const consultation = db.consultations.find(c => c.ConfUrl === req.query.confUrl);
+  // The app sends a message's mobile link when it has one, else its conference link.
+  const consultation = db.consultations.find(c => c.ConfUrl === req.query.confUrl || c.ConfUrlMobile === req.query.confUrl);
   if (!consultation) throw fail(404, 'Конференция не найдена');
   ownChat(req.user, consultation.ChatId);
   res.json({ Url: consultation.ConfUrlMobile });
@@ -621,6 +623,38 @@ booking.post('/waitlist', (req, res) => {
   db.services.push(service);
   toUser(req.user.Id, 'service:created', serviceOut(service));
   res.json(serviceOut(service));
+});
+
+// The staff's side, which the app never calls: a doctor, bot or operator writes in a chat, closes
+// it, or moves a consultation on; the app hears of each through the socket.
+const staff = express.Router();
+app.use('/staff', staff);
+const staffOf = chat => chat.Participants.find(p => !db.users.some(u => u.Id === p));
+
+staff.post('/chats/:chatId/messages', (req, res) => {
+  const chat = byId(db.chats, req.params.chatId, 'Чат');
+  res.json(addMessage(chat, { Id: staffOf(chat) }, pick(req.body || {}, ['Message', 'ConfUrl', 'Consultation', 'Form'])));
+});
+
+staff.put('/chats/:chatId/status', (req, res) => {
+  const chat = byId(db.chats, req.params.chatId, 'Чат');
+  chat.Status = (req.body || {}).Status;
+  chat.LastUpdateDate = now();
+  for (const userId of chat.Participants) toUser(userId, 'chat:status-updated', { Id: chat.Id, Status: chat.Status });
+  res.json({});
+});
+
+// Scheduled, Active and NONE (ended) are told as the consultation's events; every state also as
+// the conference's.
+staff.put('/consultations/:id/status', (req, res) => {
+  const consultation = byId(db.consultations, req.params.id, 'Консультация');
+  consultation.Status = (req.body || {}).Status;
+  const event = { [ConsultationStatus.NONE]: 'consultation:ended', [ConsultationStatus.Scheduled]: 'consultation:scheduled', [ConsultationStatus.Active]: 'consultation:ongoing' }[consultation.Status];
+  for (const userId of byId(db.chats, consultation.ChatId, 'Чат').Participants) {
+    if (event) toUser(userId, event, consultation);
+    toUser(userId, 'conference:updated', { Conference: consultation.Status });
+  }
+  res.json({});
 });
 
 // Errors: the status and the text that the app shows as is.

@@ -1,3 +1,4 @@
+using System;
 using Android.App;
 using Android.OS;
 using Garviza.SaaS.Core;
@@ -7,8 +8,9 @@ using Garviza.SaaS.Android.Implementations;
 namespace Garviza.SaaS.Android.Views
 {
     /// <summary>
-    /// Opened from the incoming call notification: answering opens the chat with its call,
-    /// declining only stops the ringing, and a tap on the notification opens the chat.
+    /// Opened from the incoming call notification: answering opens the chat with the call of its
+    /// cached consultation, declining only stops the ringing, and a tap on the notification opens
+    /// the chat.
     /// </summary>
     [Activity]
     public class IncomingCallActivity : Activity
@@ -27,7 +29,7 @@ namespace Garviza.SaaS.Android.Views
             StopService(new global::Android.Content.Intent(this, typeof(AndroidCallService)));
 
             if (action == ACTION_CALL_VALUE_ANSWER)
-                NavigationHelper.ShowChat(chatId, null, PushNotificationType.INCOMING_CALL);
+                NavigationHelper.ShowChat(chatId, CoreContext.LazyProvider.FindObject<ConsultationLOM>(x => x.ChatId == chatId)?.Id, PushNotificationType.INCOMING_CALL);
             else if (action != ACTION_CALL_VALUE_CANCEL)
                 NavigationHelper.ShowChat(chatId);
             Finish();
