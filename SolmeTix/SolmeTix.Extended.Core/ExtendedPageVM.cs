@@ -74,6 +74,16 @@ namespace SolmeTix.Extended.Core
             _requestedViewExtentions.Add(typeof(T));
         }
 
+        /// <summary>
+        /// Raised when the page leaves its navigation.
+        /// </summary>
+        internal event Action Closed;
+
+        internal void Close()
+        {
+            Closed?.Invoke();
+        }
+
         internal void PassArguments(PageVMBundle bundle)
         {
             Scenario = bundle.Scenario;

@@ -145,6 +145,7 @@ namespace SolmeTix.Extended.Core
             if (navigation.Pages.Count == 0)
                 _navigations.Remove(navigation);
             FrameBinder.Unbind(page);
+            page.Close();
             OnPageClosed(page);
         }
 

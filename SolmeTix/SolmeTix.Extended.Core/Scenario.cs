@@ -9,7 +9,8 @@ namespace SolmeTix.Extended.Core
     /// A flow over several pages: a chain of steps and the values they share. Each step shows a
     /// page or runs an action; Complete moves the chain to the next step, with the page that
     /// completed as the step's frame. A child scenario shares its parent's values and, when it
-    /// returns, completes the parent's step.
+    /// returns, completes the parent's step. A scenario ends when the page that started it closes:
+    /// its token is cancelled and no further step runs.
     /// </summary>
     public class Scenario
     {
@@ -25,6 +26,8 @@ namespace SolmeTix.Extended.Core
             _startFrame = startFrame;
             _parent = parent;
             _values = parent?._values ?? new Dictionary<string, object>();
+            if (startFrame != null)
+                startFrame.Closed += _tokenSource.Cancel;
         }
 
         public CancellationToken Token
@@ -137,6 +140,8 @@ namespace SolmeTix.Extended.Core
 
         public void Complete(ExtendedPageVM frame)
         {
+            if (Token.IsCancellationRequested)
+                return;
             if (++_current < _steps.Count)
                 _steps[_current](frame, this);
         }
