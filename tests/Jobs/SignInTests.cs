@@ -275,10 +275,12 @@ namespace Garviza.Tests
         public void ASessionTheSocketFindsEndedSignsOutWithItsToast()
         {
             Settled();
-            App.SignedIn();
+            var tabs = App.SignedIn();
             Assert.True(StartedApp.WaitFor(() => CoreContext.ApiSocketTracker.IsEnabled));
             // The tabs' first requests are let through, so that only the socket finds the end.
-            Thread.Sleep(1000);
+            Assert.True(StartedApp.WaitFor(() => ((ConsultationsPageVM)tabs.Pages.DataSource[0]).Chats.DataSource?.Count > 0
+                && ((MedServicesPageVM)tabs.Pages.DataSource[1]).MedServices.DataSource?.Count > 0));
+            Thread.Sleep(2000);
             EndPortalSession();
 
             App.Toast("Неверная сессия");
