@@ -220,26 +220,6 @@ namespace Garviza.Tests
             Assert.Same(form, App.Page<InputFormPageVM>());
         }
 
-        /// <summary>
-        /// A second portal stand-in whose booking sessions last one second, on a free port.
-        /// </summary>
-        private static System.Diagnostics.Process StartShortSessionPortal(out Uri url)
-        {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var root = new System.IO.DirectoryInfo(System.AppContext.BaseDirectory);
-            while (!System.IO.File.Exists(System.IO.Path.Combine(root.FullName, "Garviza.sln")))
-                root = root.Parent;
-            var start = new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port}") { WorkingDirectory = root.FullName, RedirectStandardOutput = true };
-            start.Environment["BOOKING_SESSION_SECONDS"] = "1";
-            var portal = System.Diagnostics.Process.Start(start);
-            Assert.True(StartedApp.WaitFor(() => portal.StandardOutput.ReadLine()?.Contains("portal stand-in on") == true, 15));
-            url = new Uri($"http://127.0.0.1:{port}/");
-            return portal;
-        }
-
         [Fact]
         public void ABookingSessionThatExpiredLeadsBackToTheServiceList()
         {
@@ -247,7 +227,7 @@ namespace Garviza.Tests
             // whose sessions last a second, as the app does with a saved server address.
             App.SignedOut();
             var home = CoreContext.Features.BaseURL;
-            using var portal = StartShortSessionPortal(out var url);
+            using var portal = StartedApp.StartPortal(out var url, "BOOKING_SESSION_SECONDS", "1");
             try
             {
                 App.Run(() => { CoreContext.Features.BaseURL = url; CoreContext.HttpService.Client.BaseAddress = url; });

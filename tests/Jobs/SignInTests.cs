@@ -362,22 +362,15 @@ namespace Garviza.Tests
         /// </summary>
         private static void WithPortal(string minVersion, string version, Action check)
         {
-            var root = new DirectoryInfo(System.AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "Garviza.sln")))
-                root = root.Parent;
-            var data = File.ReadAllText(Path.Combine(root.FullName, "stubs/portal/data.json"));
+            var data = File.ReadAllText(Path.Combine(StartedApp.Root, "stubs/portal/data.json"));
             var json = Newtonsoft.Json.Linq.JObject.Parse(data);
             json["app"]["MinVersion"] = minVersion;
             json["app"]["Version"] = version;
             var file = Path.Combine(Path.GetTempPath(), $"portal-{Guid.NewGuid():N}.json");
             File.WriteAllText(file, json.ToString());
-            var port = new Uri($"http://127.0.0.1:{FreePort()}/");
-            var info = new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port.Port}") { WorkingDirectory = root.FullName };
-            info.Environment["PORTAL_DATA"] = file;
-            using var portal = System.Diagnostics.Process.Start(info);
+            using var portal = StartedApp.StartPortal(out var port, "PORTAL_DATA", file);
             try
             {
-                Assert.True(StartedApp.WaitFor(() => PortalAnswers(port)));
                 SetBaseUrl(port);
                 App.Run(() => CoreContext.GlobalNavigationManager.ShowView<MainPageVM>(NavParams.ClearStack));
                 check();
@@ -398,28 +391,6 @@ namespace Garviza.Tests
                 CoreContext.Features.BaseURL = url;
                 CoreContext.HttpService.Client.BaseAddress = url;
             });
-        }
-
-        private static bool PortalAnswers(Uri url)
-        {
-            try
-            {
-                using var client = new HttpClient();
-                return client.GetAsync(url).Result.IsSuccessStatusCode;
-            }
-            catch (AggregateException)
-            {
-                return false;
-            }
-        }
-
-        private static int FreePort()
-        {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         /// <summary>

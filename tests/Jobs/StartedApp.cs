@@ -32,8 +32,8 @@ namespace Garviza.Tests
 
         static StartedApp()
         {
-            PortalUrl = new Uri($"http://127.0.0.1:{FreePort()}/");
-            _portal = StartPortal(PortalUrl.Port);
+            _portal = StartPortal(out var portalUrl);
+            PortalUrl = portalUrl;
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => _portal.Kill(true);
 
             new Thread(Looper.Loop) { IsBackground = true, Name = "main" }.Start();
@@ -108,17 +108,36 @@ namespace Garviza.Tests
             return port;
         }
 
-        private static System.Diagnostics.Process StartPortal(int port)
+        /// <summary>
+        /// The repository's folder.
+        /// </summary>
+        public static string Root
         {
-            var root = new DirectoryInfo(System.AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "Garviza.sln")))
-                root = root.Parent;
-            var portal = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port}")
+            get
             {
-                WorkingDirectory = root.FullName,
+                var root = new DirectoryInfo(System.AppContext.BaseDirectory);
+                while (!File.Exists(Path.Combine(root.FullName, "Garviza.sln")))
+                    root = root.Parent;
+                return root.FullName;
+            }
+        }
+
+        /// <summary>
+        /// Starts stubs/portal on a free port, with the environment variable given if any.
+        /// </summary>
+        public static System.Diagnostics.Process StartPortal(out Uri url, string variable = null, string value = null)
+        {
+            var port = FreePort();
+            url = new Uri($"http://127.0.0.1:{port}/");
+            var info = new System.Diagnostics.ProcessStartInfo("node", $"stubs/portal/server.js {port}")
+            {
+                WorkingDirectory = Root,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
-            });
+            };
+            if (variable != null)
+                info.Environment[variable] = value;
+            var portal = System.Diagnostics.Process.Start(info);
             portal.OutputDataReceived += (sender, e) => { };
             portal.ErrorDataReceived += (sender, e) => { };
             portal.BeginOutputReadLine();
