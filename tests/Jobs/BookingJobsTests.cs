@@ -196,6 +196,68 @@ namespace Garviza.Tests
         }
     
         [Fact]
+        public void AnAppointmentIsBookedUnderANewDmsPolicy()
+        {
+            StartBooking("Запись на приём");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Добровольное медицинское страхование");
+            Pick<InsuranceSelectionPageVM>("Ингосстрах");
+            var dms = App.Page<AddDMSPageVM>();
+            Assert.False(dms.NextCommandBlue.IsVisible());
+            App.Type(App.Run(() => dms.Items.DataSource.OfType<TitleWithTextFieldItemVM>().Single()).Text, "DMS-777");
+            Assert.True(dms.NextCommandBlue.IsVisible());
+            App.Press(dms.NextCommandBlue);
+            var clinics = App.Page<ClinicSelectionPageVM>();
+            Assert.True(StartedApp.WaitFor(() => App.Run(() => clinics.Items.DataSource.Count) > 0));
+            Assert.DoesNotContain("Химкинская областная больница", App.Run(() => string.Join("\n", clinics.Items.DataSource.Select(Texts))));
+            Assert.Contains(App.Run(() => CoreContext.SessionService.Data.Dms), x => x.InsuranceId == "ins-2" && x.Number == "DMS-777");
+            Pick<ClinicSelectionPageVM>("Стоматология «Улыбка»");
+            Pick<ConsultationTypeSelectionPageVM>("Первичная консультация");
+            Pick<SpecializationSelectionPageVM>("Стоматолог");
+            Pick<DoctorSelectionPageVM>("Зайцева");
+            var schedule = App.Page<DoctorSchedulePageVM>();
+            Assert.True(StartedApp.WaitFor(() => schedule.EmptyMessage.IsVisible()));
+            Assert.Equal("Нет доступного времени", schedule.EmptyMessage.Text);
+            App.Press(schedule.GoBack);
+
+            // The policy is saved: the same insurer leads straight to the clinics.
+            StartBooking("Запись на приём");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Добровольное медицинское страхование");
+            Pick<InsuranceSelectionPageVM>("Ингосстрах");
+            Pick<ClinicSelectionPageVM>("Стоматология «Улыбка»");
+            Pick<ConsultationTypeSelectionPageVM>("Первичная консультация");
+            Pick<SpecializationSelectionPageVM>("Стоматолог");
+            Pick<DoctorSelectionPageVM>("Лебедева");
+            var date = PickFirstSlot();
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+
+            var item = OnServicesTab(MedServiceType.Appointment, date);
+            Assert.Equal("Согласовано страховой", item.StatusText.Text);
+        }
+
+        [Fact]
+        public void AnotherPhoneForABookingTakesFiveToElevenDigits()
+        {
+            StartBooking("Лист ожидания");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<TelephoneNumberSelectionPageVM>("Другой номер телефона");
+            var phone = App.Page<AddTelephoneNumberPageVM>();
+            var field = App.Run(() => phone.Items.DataSource.OfType<TitleWithTextFieldItemVM>().Single());
+            App.Type(field.Text, "1234");
+            Assert.False(phone.NextCommandBlue.IsVisible());
+            App.Type(field.Text, "+791612345678");
+            Assert.False(phone.NextCommandBlue.IsVisible());
+            App.Type(field.Text, "+79161234567");
+            Assert.True(phone.NextCommandBlue.IsVisible());
+            App.Press(phone.NextCommandBlue);
+            App.Dialog("Сохранить как мой номер телефона?", DialogButtonType.Negative);
+            App.Page<ClinicSelectionPageVM>();
+            Assert.Equal("+79001234567", App.Run(() => CoreContext.SessionService.Data.Phone));
+        }
+
+        [Fact]
         public void TheSharedStepsStopOnMissingPatientDataOrAddress()
         {
             StartBooking("Диспансеризация");
