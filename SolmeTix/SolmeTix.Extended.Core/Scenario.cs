@@ -10,7 +10,7 @@ namespace SolmeTix.Extended.Core
     /// page or runs an action; Complete moves the chain to the next step, with the page that
     /// completed as the step's frame. A child scenario shares its parent's values and, when it
     /// returns, completes the parent's step. A scenario ends when the page that started it closes:
-    /// its token is cancelled and no further step runs.
+    /// its token is cancelled and no further step runs or page shows.
     /// </summary>
     public class Scenario
     {
@@ -193,6 +193,8 @@ namespace SolmeTix.Extended.Core
 
         private void ShowPage<T>(INavigationManager manager, NavParams navParams, Action<IPageVMBundle> modificator) where T : ExtendedPageVM, new()
         {
+            if (Token.IsCancellationRequested)
+                return;
             manager.ShowView<T>(navParams, null, bundle =>
             {
                 ((PageVMBundle)bundle).Scenario = this;

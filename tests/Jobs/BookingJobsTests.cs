@@ -240,6 +240,7 @@ namespace Garviza.Tests
         public void AnotherPhoneForABookingTakesFiveToElevenDigits()
         {
             StartBooking("Лист ожидания");
+            var mine = App.Run(() => CoreContext.SessionService.Data.Phone);
             Pick<UserAgeTypeSelectionPageVM>("Записать себя");
             Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
             Pick<TelephoneNumberSelectionPageVM>("Другой номер телефона");
@@ -254,7 +255,7 @@ namespace Garviza.Tests
             App.Press(phone.NextCommandBlue);
             App.Dialog("Сохранить как мой номер телефона?", DialogButtonType.Negative);
             App.Page<ClinicSelectionPageVM>();
-            Assert.Equal("+79001234567", App.Run(() => CoreContext.SessionService.Data.Phone));
+            Assert.Equal(mine, App.Run(() => CoreContext.SessionService.Data.Phone));
         }
 
         [Fact]

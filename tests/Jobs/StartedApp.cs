@@ -45,9 +45,9 @@ namespace Garviza.Tests
                 app.OnCreate();
                 app.StartActivity(new Intent(app, typeof(LauncherActivity)));
             });
-            // The start-up checks end at the region prompt (no region is saved yet); every test
-            // begins after them.
-            WaitFor(() => _pagesShown.Any(x => x is Garviza.SaaS.Core.RegionSelectionPageVM));
+            // The start-up checks end at the region prompt (no region is saved yet) with its
+            // regions loaded; every test begins after them.
+            WaitFor(() => _pagesShown.OfType<Garviza.SaaS.Core.RegionSelectionPageVM>().Any(x => x.Regions.DataSource?.Count > 0));
         }
 
         public static Uri PortalUrl { get; }
