@@ -61,12 +61,31 @@ namespace Garviza.Tests
         [Fact]
         public void ChatsMessagesAndConsultationsAreReadBackByAFreshProvider()
         {
-            var chat = ChatJobsTests.OpenFromList("chat-1");
-            Assert.True(StartedApp.WaitFor(() => chat.Chat.DataSource.Count >= 3));
+            // A photo sent from another device into a fresh chat; opening the chat shows its preview.
+            var open = Portal.Patient.Send("POST", "api/v2/chats", new { Type = 1 });
+            Portal.Staff("PUT", $"chats/{open["Id"]}/status", new { Status = 1 });
+            var chatId = (string)Portal.Patient.Send("POST", "api/v2/chats", new { Type = 1 })["Id"];
+            var photo = new byte[] { 0xFF, 0xD8, 4, 5, 6 };
+            var sent = Portal.Patient.Send("POST", $"api/v2/chats/{chatId}/attachments", new { FileName = "photo.jpg", Data = Convert.ToBase64String(photo) });
+            var messageId = (string)sent["Id"];
+            var attachmentId = (string)sent["Attachments"][0]["Id"];
+            var chat = ChatJobsTests.OpenFromList(chatId);
+            Assert.True(StartedApp.WaitFor(() => chat.Chat.DataSource.OfType<ImageItemVM>().FirstOrDefault()?.Image.Data?.Length == 5));
+
+            // The provider's writes are not awaited: the rows are waited for in the store.
+            var store = CoreContext.SQLiteStore.Connection;
+            Assert.True(StartedApp.WaitFor(() => store.Find<ChatMessageDBO>(messageId) != null && store.Find<AttachmentDBO>(attachmentId)?.Data != null));
 
             // A restarted app has a new provider over the same database; the consultation is
             // cached once the socket (tracked anew by other jobs) tells of it.
             var restarted = new GarvizaLazyObjectProvider();
+            var message = restarted.GetObject<ChatMessageLOM>(messageId);
+            var shown = CoreContext.LazyProvider.GetObject<ChatMessageLOM>(messageId);
+            Assert.Equal(new[] { attachmentId }, message.Attachments);
+            Assert.Equal((shown.CreatedBy, shown.CreatedDate), (message.CreatedBy, message.CreatedDate));
+            var attachment = restarted.GetObject<AttachmentLOM>(attachmentId);
+            Assert.Equal("photo.jpg", attachment.Filename);
+            Assert.Equal(photo, attachment.Data);
             Assert.True(StartedApp.WaitFor(() =>
             {
                 Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.Scheduled });
