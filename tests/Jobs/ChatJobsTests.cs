@@ -30,7 +30,8 @@ namespace Garviza.Tests
                 .OrderByDescending(x => (DateTime)x["LastActivityDate"]).Select(x => (string)x["Id"]).ToList();
             Assert.DoesNotContain("chat-3", active);
             Assert.True(StartedApp.WaitFor(() => Ids(chats).SequenceEqual(active)));
-            Assert.Equal("Помощник поликлиники", chats.Chats.DataSource.First(x => x.As<ChatItemPart>().ChatId == "chat-2").Title.Text);
+            var second = chats.Chats.DataSource.First(x => x.As<ChatItemPart>().ChatId == "chat-2");
+            Assert.True(StartedApp.WaitFor(() => second.Title.Text == "Помощник поликлиники"));
 
             // A chat made on another device comes through the socket at the top.
             var created = Portal.Patient.Send("POST", "api/v2/chats", new { Type = 5 });
