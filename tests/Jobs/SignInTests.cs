@@ -91,11 +91,11 @@ namespace Garviza.Tests
             var main = App.SignedOut();
             App.Press(main.SkipLogin);
 
-            var tabs = App.Page<TabsPageVM>();
-            var chats = (ConsultationsPageVM)tabs.Pages.DataSource[0];
-            var profile = (ProfilePageVM)tabs.Pages.DataSource[2];
-            Assert.True(StartedApp.WaitFor(() => chats.Authorization.Exists && profile.LoginCommand.Exists));
-            Assert.False(profile.LogoutCommand.Exists);
+            // The tabs shown for the guest: the sign-in offers instead of the sign-out.
+            Assert.True(StartedApp.WaitFor(() => CoreContext.GlobalNavigationManager.CurrentPageVM is TabsPageVM tabs
+                && ((ConsultationsPageVM)tabs.Pages.DataSource[0]).Authorization.Exists
+                && ((ProfilePageVM)tabs.Pages.DataSource[2]).LoginCommand.Exists
+                && !((ProfilePageVM)tabs.Pages.DataSource[2]).LogoutCommand.Exists));
             Assert.False(CoreContext.SessionService.IsAutentificated);
         }
 

@@ -45,9 +45,6 @@ namespace Garviza.Tests
                 app.OnCreate();
                 app.StartActivity(new Intent(app, typeof(LauncherActivity)));
             });
-            // The start-up checks end at the region prompt (no region is saved yet) with its
-            // regions loaded; every test begins after them.
-            WaitFor(() => _pagesShown.OfType<Garviza.SaaS.Core.RegionSelectionPageVM>().Any(x => x.Regions.DataSource?.Count > 0));
         }
 
         public static Uri PortalUrl { get; }
@@ -67,7 +64,13 @@ namespace Garviza.Tests
         public static void Ensure()
         {
             SolmeTix.Dispatcher.MainContext = Application.SynchronizationContext;
+            // The start-up checks end at the region prompt (no region is saved yet) with its
+            // regions loaded; every test begins after them.
+            if (!_settled)
+                _settled = WaitFor(() => _pagesShown.OfType<Garviza.SaaS.Core.RegionSelectionPageVM>().Any(x => x.Regions.DataSource?.Count > 0));
         }
+
+        private static bool _settled;
 
         /// <summary>
         /// Runs the action on the main loop and waits for it.
