@@ -17,8 +17,6 @@ namespace SolmeTix
             private set { if (_isRefreshing != value) { _isRefreshing = value; FirePropertyChanged(nameof(IsRefreshing)); } }
         }
 
-        public bool LastResult { get; private set; }
-
         public void AttachPullToRefreshBehavior(Action refresh)
         {
             OnRefreshStarted += refresh;
@@ -32,7 +30,6 @@ namespace SolmeTix
 
         public void EndRefresh(bool result = true)
         {
-            LastResult = result;
             IsRefreshing = false;
         }
     }
