@@ -25,7 +25,7 @@ namespace SolmeTix.Extended.Android
             var id = Guid.NewGuid().ToString();
             lock (_waiting)
                 _waiting[id] = page;
-            var intent = new Intent(Application.Context, _activityTypes.GetOrAdd(page.GetType(), FindActivityType));
+            var intent = new Intent(Application.Context, _activityTypes.GetOrAdd(page.GetType(), x => FindViewType(typeof(BindableActivity<>), x) ?? typeof(PageActivity)));
             intent.AddFlags(ActivityFlags.NewTask);
             intent.PutExtra(PageKey, id);
             Application.Context.StartActivity(intent);
@@ -59,16 +59,18 @@ namespace SolmeTix.Extended.Android
             }
         }
 
-        private static Type FindActivityType(Type pageType)
+        /// <summary>
+        /// The app's class over the generic view (an activity's or a fragment's) of the page type, or null.
+        /// </summary>
+        internal static Type FindViewType(Type view, Type pageType)
         {
             var layer = typeof(BindableActivity).Assembly;
             return AppDomain.CurrentDomain.GetAssemblies()
                 .Where(x => x == layer || x.GetReferencedAssemblies().Any(r => r.Name == layer.GetName().Name))
                 .SelectMany(x => x.GetTypes())
                 .FirstOrDefault(x => !x.IsAbstract && x.BaseType != null && x.BaseType.IsGenericType
-                    && x.BaseType.GetGenericTypeDefinition() == typeof(BindableActivity<>)
-                    && x.BaseType.GetGenericArguments()[0] == pageType)
-                ?? typeof(PageActivity);
+                    && x.BaseType.GetGenericTypeDefinition() == view
+                    && x.BaseType.GetGenericArguments()[0] == pageType);
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
 using SolmeTix.Extended.Core;
 
 namespace SolmeTix.Extended.Android
@@ -22,6 +24,31 @@ namespace SolmeTix.Extended.Android
 
         public ExtendedPageVM ViewModel { get; private set; }
 
+        /// <summary>
+        /// Adds to the content a view bound to each embedded page that has a fragment of its type.
+        /// </summary>
+        private void ShowParts()
+        {
+            var content = FindViewById<ViewGroup>(global::Android.Resource.Id.Content);
+            foreach (var property in ViewModel.GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(ListFrame<ExtendedPageVM>))
+                {
+                    foreach (var page in ((ListFrame<ExtendedPageVM>)property.GetValue(ViewModel)).DataSource)
+                    {
+                        var type = AndroidNavigationManager.FindViewType(typeof(BindableFragment<>), page.GetType());
+                        if (type == null)
+                            continue;
+                        var fragment = (BindableFragment)Activator.CreateInstance(type);
+                        fragment.ViewModel = page;
+                        var view = fragment.OnCreateView(LayoutInflater.From(this), content, null);
+                        content.AddView(view);
+                        FrameBinder.Bind(page, view);
+                    }
+                }
+            }
+        }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -30,7 +57,10 @@ namespace SolmeTix.Extended.Android
             if (ViewModel == null)
                 Finish();
             else
+            {
                 FrameBinder.Bind(ViewModel, this);
+                ShowParts();
+            }
         }
     }
 

@@ -1,7 +1,18 @@
-// Stand-in for Android.Views and Android.Widget: views made on first lookup by id (no layout is inflated), toasts that keep their text.
+// Stand-in for Android.Views and Android.Widget: views made on first lookup by id (no layout is inflated), toasts that keep their text; and the content view's id.
 using System;
 using System.Collections.Generic;
 using Android.Content;
+
+namespace Android
+{
+    public class Resource
+    {
+        public class Id
+        {
+            public const int Content = 0x01020002;
+        }
+    }
+}
 
 namespace Android.Views
 {
@@ -83,12 +94,17 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// Its children are the views looked up in it.
+    /// Its children are the views looked up in it or added to it.
     /// </summary>
     public class ViewGroup : View
     {
         public ViewGroup(Context context) : base(context)
         {
+        }
+
+        public void AddView(View child)
+        {
+            Made.Add(child);
         }
 
         public int ChildCount

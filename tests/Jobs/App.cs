@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Android.App;
+using Android.Views;
 using Android.Widget;
 using SolmeTix;
 using SolmeTix.Extended.Core;
@@ -103,6 +104,18 @@ namespace Garviza.Tests
             Assert.True(StartedApp.WaitFor(() => !CoreContext.SessionService.IsAutentificated));
             Run(() => CoreContext.GlobalNavigationManager.ShowView<MainPageVM>(NavParams.ClearStack, null, bundle => bundle.SetBool("NeedsSkipEnterActions", true)));
             return Page<MainPageVM>();
+        }
+
+        /// <summary>
+        /// The views in the content of the activity in front.
+        /// </summary>
+        public static View[] Content()
+        {
+            return Run(() =>
+            {
+                var content = SolmeTix.Extended.Android.BindableApplication.CurrentActivity.FindViewById<ViewGroup>(Android.Resource.Id.Content);
+                return Enumerable.Range(0, content.ChildCount).Select(content.GetChildAt).ToArray();
+            });
         }
 
         public static void CloseDialogs()

@@ -29,6 +29,14 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void TheProfileTabsLoadingOverlayTakesTaps()
+        {
+            var profile = ProfileTab(App.SignedIn());
+            var view = App.Content().Single(x => FrameBinder.GetBindedFrame(x) == profile);
+            Assert.True(view.FindViewById(Garviza.SaaS.Android.Resource.Id.LoadingIndicator).Clickable);
+        }
+
+        [Fact]
         public void PersonalDataShowsTheSessionUsersFieldsAndAGuestIsAskedToSignIn()
         {
             var data = PersonalData(App.SignedIn());
