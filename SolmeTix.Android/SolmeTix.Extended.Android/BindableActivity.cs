@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Android.App;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using SolmeTix.Extended.Core;
+using SolmeTix.Maps.Core;
 
 namespace SolmeTix.Extended.Android
 {
@@ -25,7 +29,8 @@ namespace SolmeTix.Extended.Android
         public ExtendedPageVM ViewModel { get; private set; }
 
         /// <summary>
-        /// Adds to the content a view bound to each embedded page that has a fragment of its type.
+        /// Adds to the content a view bound to each embedded page that has a fragment of its type,
+        /// and a map of each map frame.
         /// </summary>
         private void ShowParts()
         {
@@ -46,7 +51,36 @@ namespace SolmeTix.Extended.Android
                         FrameBinder.Bind(page, view);
                     }
                 }
+                else if (property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition() == typeof(MapFrame<>))
+                {
+                    var map = new MapView(this);
+                    content.AddView(map);
+                    ShowPins((dynamic)property.GetValue(ViewModel), map.Map);
+                }
             }
+        }
+
+        /// <summary>
+        /// Shows each pin that passes the filter as a marker bound to it, again when the pins or
+        /// the filter change.
+        /// </summary>
+        private static void ShowPins<T>(MapFrame<T> frame, GoogleMap map) where T : IMapPinFrame
+        {
+            var shown = new List<T>();
+            void Show()
+            {
+                shown.ForEach(x => FrameBinder.Unbind(x));
+                map.Clear();
+                shown = frame.DataSource?.Where(x => frame.Filter?.Invoke(x) != false).ToList() ?? new List<T>();
+                foreach (var pin in shown)
+                    FrameBinder.Bind(pin, map.AddMarker(new MarkerOptions().SetPosition(new LatLng(pin.Location.Latitude, pin.Location.Longitude))));
+            }
+            Show();
+            frame.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(frame.DataSource) || e.PropertyName == nameof(frame.Filter))
+                    Show();
+            };
         }
 
         protected override void OnCreate(Bundle savedInstanceState)

@@ -1,4 +1,4 @@
-// Stand-in for the third-party Android libraries 006 names: Firebase messaging, Google Maps markers, SegmentedGroup and Telerik's chart views.
+// Stand-in for the third-party Android libraries 006 names: Firebase messaging, Google Maps (a map view whose map keeps its markers), SegmentedGroup and Telerik's chart views.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
@@ -31,8 +31,66 @@ namespace Firebase.Messaging
     }
 }
 
+namespace Android.Gms.Maps
+{
+    using Android.Gms.Maps.Model;
+
+    public class MapView : FrameLayout
+    {
+        public MapView(Context context) : base(context)
+        {
+        }
+
+        public GoogleMap Map { get; } = new GoogleMap();
+    }
+
+    /// <summary>
+    /// Keeps the markers added to it until Clear.
+    /// </summary>
+    public class GoogleMap : Java.Lang.Object
+    {
+        public List<Marker> Markers { get; } = new List<Marker>();
+
+        public Marker AddMarker(MarkerOptions options)
+        {
+            var marker = new Marker(options.Position);
+            Markers.Add(marker);
+            return marker;
+        }
+
+        public void Clear()
+        {
+            Markers.Clear();
+        }
+    }
+}
+
 namespace Android.Gms.Maps.Model
 {
+    public class LatLng : Java.Lang.Object
+    {
+        public LatLng(double latitude, double longitude)
+        {
+            Latitude = latitude;
+            Longitude = longitude;
+        }
+
+        public double Latitude { get; }
+
+        public double Longitude { get; }
+    }
+
+    public class MarkerOptions : Java.Lang.Object
+    {
+        internal LatLng Position { get; private set; }
+
+        public MarkerOptions SetPosition(LatLng position)
+        {
+            Position = position;
+            return this;
+        }
+    }
+
     public class BitmapDescriptor : Java.Lang.Object
     {
         internal BitmapDescriptor(int resourceId)
@@ -53,6 +111,13 @@ namespace Android.Gms.Maps.Model
 
     public class Marker : Java.Lang.Object
     {
+        internal Marker(LatLng position)
+        {
+            Position = position;
+        }
+
+        public LatLng Position { get; }
+
         public BitmapDescriptor Icon { get; private set; }
 
         public void SetIcon(BitmapDescriptor icon)

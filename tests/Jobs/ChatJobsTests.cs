@@ -178,6 +178,7 @@ namespace Garviza.Tests
             {
                 bundle.SetString("Name", "Подольская городская поликлиника № 1");
                 bundle.SetString("Mcod", "500001");
+                bundle.SetAsJson("Location", new Location(55.43, 37.54));
             }));
             App.Press(App.Page<MedicalOrganizationsInfoPageVM>().WriteToAdministratorButton);
             Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.Title.Text == "Подольская городская поликлиника № 1"));

@@ -90,6 +90,18 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void TheInfoPagesPinShowsAsAMarkerWithTheLocationIcon()
+        {
+            App.CloseDialogs();
+            App.Run(() => CoreContext.GlobalNavigationManager.ShowView<MedicalOrganizationsInfoPageVM>(bundle => bundle.SetAsJson("Location", new Location(55.43, 37.54))));
+            var pin = App.Page<MedicalOrganizationsInfoPageVM>().Map.DataSource.Single();
+            var marker = App.Content().OfType<Android.Gms.Maps.MapView>().Single().Map.Markers.Single();
+            Assert.Same(pin, FrameBinder.GetBindedFrame(marker));
+            Assert.Equal((55.43, 37.54), (marker.Position.Latitude, marker.Position.Longitude));
+            Assert.Equal(Garviza.SaaS.Android.Resource.Drawable.location, marker.Icon.ResourceId);
+        }
+
+        [Fact]
         public void TheMapSearchesAnAddressAndTheFilterOffersTypesAndCities()
         {
             var page = MedicalOrganizations();
