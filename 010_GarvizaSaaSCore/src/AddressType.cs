@@ -5,7 +5,6 @@ namespace Garviza.SaaS.Core
     /// </summary>
     public enum AddressType
     {
-        Unknown,
         MyHomeAddress,
         OtherAddress
     }

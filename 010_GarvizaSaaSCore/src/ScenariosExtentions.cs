@@ -314,15 +314,15 @@ namespace Garviza.SaaS.Core
 		}
 
 		/// <summary>
-		/// When no address type was chosen and a saved patient address exists, the step completes
-		/// without showing any screen.
+		/// When the home address was chosen and a saved patient address exists, the step completes
+		/// without showing any screen, with the address AddressSelectionBindingController stored.
 		/// </summary>
 		public static Scenario ThenSelectAddress(this Scenario s)
 		{
 			return s.Then((frame, scenario) =>
 			{
 				AddressType type = scenario.GetAddressType();
-				if (type == AddressType.Unknown)
+				if (type == AddressType.MyHomeAddress)
 				{
 					var userDTO = CoreContext.SessionService.Data;
 					// The locally saved address takes priority over the one in the session user

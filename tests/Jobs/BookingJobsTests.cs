@@ -156,6 +156,17 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void TheHomeAddressIsTakenForADoctorsCallWithNoForm()
+        {
+            StartBooking("Вызов врача на дом");
+            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<AddressSelectionPageVM>("Мой домашний адрес");
+            var phone = App.Page<TelephoneNumberSelectionPageVM>();
+            Assert.Equal("Ленина", phone.Scenario.GetAddress().Street);
+        }
+
+        [Fact]
         public void APreventiveExaminationIsBooked()
         {
             StartBooking("Диспансеризация");
