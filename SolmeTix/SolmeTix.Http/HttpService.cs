@@ -106,7 +106,7 @@ namespace SolmeTix.Http
             if (res.IsSuccessStatusCode)
                 return null;
             var ex = new HttpRequestException($"Response status code does not indicate success: {(int)res.StatusCode} ({res.ReasonPhrase}).", null, res.StatusCode);
-            return new HttpException(BuildHttpExceptionMessage(builder, res, ex), res, ex);
+            return new HttpException(BuildHttpExceptionMessage(builder, res, ex), res);
         }
     }
 }

@@ -162,6 +162,25 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void RegistrationAndPasswordRestoreShowThePortalsErrorText()
+        {
+            Settled();
+            App.SignedOut();
+            App.Run(() => CoreContext.GlobalNavigationManager.ShowView<CreateAccountPageVM>(NavParams.ClearStack));
+            var form = App.Page<CreateAccountPageVM>();
+            foreach (var field in new[] { form.Name, form.SecondName, form.Login, form.Password, form.RepeatedPassword })
+                App.Type(field, App.Email);
+            App.Press(form.CreateAccount);
+            App.Dialog("Пользователь с таким e-mail уже зарегистрирован", DialogButtonType.Positive);
+
+            App.Run(() => CoreContext.GlobalNavigationManager.ShowView<RestorePasswordPageVM>(NavParams.ClearStack));
+            var restore = App.Page<RestorePasswordPageVM>();
+            App.Type(restore.Login, "nobody@example.org");
+            App.Press(restore.RestorePassword);
+            App.Dialog("Пользователь с таким e-mail не найден", DialogButtonType.Positive);
+        }
+
+        [Fact]
         public void RestoringThePasswordAsksForTheEmailAndGoesBack()
         {
             Settled();
