@@ -11,9 +11,9 @@ namespace Garviza.SaaS.Core
     /// </summary>
     public static class DataHelper
     {
-        public static async Task LoadInitiateData(CancellationToken token)
+        public static async Task LoadInitiateData(CancellationToken token, RegionDTO region = null)
         {
-            var region = AppSettings.CurrentRegion;
+            region = region ?? AppSettings.CurrentRegion;
             var chats = await CoreContext.Api.GetChats(token, region);
             chats.UpdateLazyProvider();
             var services = await CoreContext.Api.GetServices(token, region, -1, -1);
@@ -22,14 +22,15 @@ namespace Garviza.SaaS.Core
         }
 
         /// <summary>
-        /// Loads the data anew; without a session there is none to load.
+        /// Loads the data of the region given (the saved one when null) anew; without a session
+        /// there is none to load.
         /// </summary>
-        public static Task ReloadData(CancellationToken token)
+        public static Task ReloadData(CancellationToken token, RegionDTO region)
         {
             if (!CoreContext.SessionService.IsAutentificated)
                 return Task.CompletedTask;
             ClearCachedData();
-            return LoadInitiateData(token);
+            return LoadInitiateData(token, region);
         }
 
         public static void UpdateUserData(UserChangedDTO changes)

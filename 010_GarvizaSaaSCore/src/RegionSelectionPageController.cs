@@ -34,9 +34,9 @@ namespace Garviza.SaaS.Core
 
         private void OnChooseButtonClicked()
         {
-            // Data is reloaded before the region change completes; on failure the exception is
-            // handled and the region stays unchanged.
-            DataHelper.ReloadData(this.RecreateToken())
+            // The chosen region's data is reloaded before the region change completes; on failure
+            // the exception is handled and the region stays unchanged.
+            DataHelper.ReloadData(this.RecreateToken(), _selected?.As<RegionDTO>())
                 .OnFaultOnUI(this.Frame.HandleException)
                 .OnCompletedOnUI(
                       () =>

@@ -74,6 +74,30 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void ChoosingAnotherRegionListsItsServices()
+        {
+            var services = ServicesTab();
+            void Choose(string region)
+            {
+                App.Press(((ProfilePageVM)App.Page<TabsPageVM>().Pages.DataSource[2]).RegionCommand);
+                var regions = App.Page<RegionSelectionPageVM>();
+                BookingJobsTests.Press(regions.Regions, region);
+                App.Press(regions.ChooseButton);
+                App.Press(App.Page<CitySelectionPageVM>().ChooseButton);
+                App.Page<TabsPageVM>();
+            }
+            try
+            {
+                Choose("Тверская область");
+                Assert.True(StartedApp.WaitFor(() => App.Run(() => !services.MedServices.DataSource.Any(x => x.ClinicName.Text == "Подольская городская поликлиника № 1"))));
+            }
+            finally
+            {
+                Choose("Московская область");
+            }
+        }
+
+        [Fact]
         public void TheArchiveListsCompletedServicesOnly()
         {
             var tabs = App.SignedIn();
