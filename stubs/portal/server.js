@@ -2,10 +2,14 @@
 // calls (under /api/v2), the socket.io events that GarvizaApiSocketTracker listens to, and a plain
 // ESIA sign-in that signs in the seeded patient. Data lives in memory, seeded from data.json.
 // Usage: node server.js <port>   (listens on 127.0.0.1; BOOKING_SESSION_SECONDS sets how long a
-// booking session lasts, 900 by default; PORTAL_DATA names another seed file than data.json)
+// booking session lasts, 900 by default; PORTAL_DATA names another seed file than data.json;
+// HTTPS_PORT also serves all of it on https on that port, with cert.pem and key.pem here, a
+// self-signed certificate for 127.0.0.1)
 'use strict';
 const crypto = require('crypto');
+const fs = require('fs');
 const http = require('http');
+const https = require('https');
 const express = require('express');
 const { Server } = require('socket.io');
 const parser = require('socket.io-parser');
@@ -216,6 +220,7 @@ function bookService(req, type, slotId, fields) {
 
 const app = express();
 const server = http.createServer(app);
+const secure = process.env.HTTPS_PORT && https.createServer({ key: fs.readFileSync(`${__dirname}/key.pem`), cert: fs.readFileSync(`${__dirname}/cert.pem`) }, app);
 // The Quobject client (engine.io protocol 3) decodes polled text as UTF-8 once more, so packets
 // leave with everything past ASCII \u-escaped.
 class AsciiEncoder extends parser.Encoder {
@@ -224,6 +229,7 @@ class AsciiEncoder extends parser.Encoder {
   }
 }
 const io = new Server(server, { allowEIO3: true, parser: { Encoder: AsciiEncoder, Decoder: parser.Decoder } });
+if (secure) io.attach(secure);
 const api = express.Router();
 app.use(express.json({ limit: '20mb' }));
 app.use('/api/v2', api);
@@ -677,4 +683,5 @@ io.on('connection', socket => {
   socket.on('leave', chatId => socket.leave(chatId));
 });
 
+if (secure) secure.listen(Number(process.env.HTTPS_PORT), '127.0.0.1', () => console.log(`Garviza portal stand-in on https://127.0.0.1:${process.env.HTTPS_PORT}/`));
 server.listen(port, '127.0.0.1', () => console.log(`Garviza portal stand-in on http://127.0.0.1:${port}/`));

@@ -228,6 +228,36 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void AnHttpsServerAddressIsAppliedAndTurningTheEditorOffPutsBackTheFirst()
+        {
+            Settled();
+            var main = App.SignedOut();
+            var initial = CoreContext.Features.BaseURL;
+            var port = StartedApp.FreePort();
+            using var portal = StartedApp.StartPortal(out _, "HTTPS_PORT", port.ToString());
+            try
+            {
+                for (var i = 0; i < 3; i++)
+                    App.Press(main.TouchLogoCommand);
+                App.Type(main.EditorURL, $"127.0.0.1:{port}");
+                App.Press(main.URLAccept);
+                var regions = App.Page<RegionSelectionPageVM>();
+                Assert.True(StartedApp.WaitFor(() => regions.Regions.DataSource?.Count == 2));
+                Assert.Equal(new Uri($"https://127.0.0.1:{port}/"), CoreContext.HttpService.Client.BaseAddress);
+
+                App.Press(main.TouchLogoCommand);
+                Assert.Equal(initial, CoreContext.Features.BaseURL);
+                Assert.Equal(initial, CoreContext.HttpService.Client.BaseAddress);
+            }
+            finally
+            {
+                SetBaseUrl(initial);
+                App.Run(() => CoreContext.Features.CustomBaseUrlEnabled = false);
+                portal.Kill(true);
+            }
+        }
+
+        [Fact]
         public void ARegionAndItsCityAreChosenFromTheProfile()
         {
             Settled();

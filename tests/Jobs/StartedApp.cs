@@ -32,6 +32,9 @@ namespace Garviza.Tests
 
         static StartedApp()
         {
+            // The portal's https certificate is trusted through SSL_CERT_FILE, which .NET reads
+            // from the process's own environment on its first https use.
+            setenv("SSL_CERT_FILE", Path.Combine(Root, "stubs/portal/cert.pem"), 1);
             _portal = StartPortal(out var portalUrl);
             PortalUrl = portalUrl;
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => _portal.Kill(true);
@@ -102,7 +105,10 @@ namespace Garviza.Tests
             return true;
         }
 
-        private static int FreePort()
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int setenv(string name, string value, int overwrite);
+
+        internal static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

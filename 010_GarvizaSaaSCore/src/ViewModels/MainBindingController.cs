@@ -160,6 +160,7 @@ namespace Garviza.SaaS.Core.ViewModels
             if (CoreContext.Features.CustomBaseUrlEnabled)
             {
                 CoreContext.Features.BaseURL = _initialBaseUrl;
+                CoreContext.HttpService.Client.BaseAddress = _initialBaseUrl;
                 CoreContext.Features.CustomBaseUrlEnabled = false;
                 Frame.URLAccept.Hide();
                 Frame.URLEditorPanel.Exists = false;
