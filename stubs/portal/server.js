@@ -129,6 +129,10 @@ const ownChat = (user, id) => {
   return chat;
 };
 
+// The account holder or the child of his whom the patient's SNILS or names name; else the holder.
+const patientOf = (user, patient) => [user, ...(user.Children || []).map(id => byId(db.users, id, 'Пользователь'))]
+  .find(u => (patient.Snils && u.Snils === patient.Snils) || (u.LastName === patient.LastName && u.FirstName === patient.FirstName)) || user;
+
 const ownServices = user => db.services.filter(s => s.PatientId === user.Id || s.CreatedBy === user.Id || (user.Children || []).includes(s.PatientId));
 
 function parseCookies(header) {
@@ -477,7 +481,7 @@ api.get('/services', (req, res) => {
 });
 
 api.get('/services/costs', (req, res) => res.json(ownServices(req.user).filter(s => s.Cost && s.Status === MedServiceStatus.COMPLETED)
-  .map(s => ({ Id: s.Id, Name: s.Subname || String(s.Type), ScheduleDate: s.ScheduleDate, Cost: s.Cost }))));
+  .map(s => ({ Id: s.Id, Name: s.Subname || db.availableServices.find(a => a.Type === s.Type).Name, ScheduleDate: s.ScheduleDate, Cost: s.Cost }))));
 
 api.delete('/services/:serviceId', (req, res) => {
   const service = byId(ownServices(req.user), req.params.serviceId, 'Услуга');
@@ -583,9 +587,7 @@ booking.post('/doctor-request', (req, res) => {
   if (!request) throw fail(400, 'Заявка на вызов врача не начата');
   const slot = byId(slots, (req.body || {}).SlotId, 'Время приёма');
   if (slot.DoctorId !== req.booking.doctorId) throw fail(400, 'Это время другого врача');
-  const patient = request.Patient || {};
-  const user = [req.user, ...(req.user.Children || []).map(id => byId(db.users, id, 'Пользователь'))]
-    .find(u => (patient.Snils && u.Snils === patient.Snils) || (u.LastName === patient.LastName && u.FirstName === patient.FirstName)) || req.user;
+  const user = patientOf(req.user, request.Patient || {});
   const a = request.Address || {};
   const address = [a.City, a.Street, a.House && `д. ${a.House}`, a.Housing && `корп. ${a.Housing}`, a.Apartment && `кв. ${a.Apartment}`].filter(Boolean).join(', ');
   req.booking.userId = user.Id;
@@ -594,7 +596,7 @@ booking.post('/doctor-request', (req, res) => {
 });
 
 booking.post('/examination/init', (req, res) => {
-  req.booking.userId = ownPatient(req.user, (req.body || {}).Id).Id;
+  req.booking.userId = patientOf(req.user, req.body || {}).Id;
   req.booking.kind = MedServiceType.EXAMINATION;
   res.json({});
 });
@@ -615,6 +617,8 @@ booking.post('/examination', (req, res) => {
   res.json(serviceOut(bookService(req, MedServiceType.EXAMINATION, slot.Id, { Subname: examination.Name })));
 });
 
+// The wished time window comes as dates (StartTimeValue, EndTimeValue) and is kept as HH:mm text.
+const hhmm = value => (value ? new Date(value).toTimeString().slice(0, 5) : undefined);
 booking.post('/waitlist', (req, res) => {
   const entry = req.body || {};
   const clinic = byId(db.clinics, entry.ClinicId, 'Клиника');
@@ -624,7 +628,8 @@ booking.post('/waitlist', (req, res) => {
   const service = {
     Id: newId(), Type: MedServiceType.Waitlist, Status: MedServiceStatus.UNDER_CONSIDERATION, PayMethod: req.booking.payMethod || PayMethodType.OMS, PatientId: patient.Id,
     CreatedBy: req.user.Id, CreatedDate: now(), LastUpdateDate: now(), ClinicId: clinic.Id, DoctorId: doctor && doctor.Id,
-    SpecializationId: entry.SpecializationId, Schedule: entry.ScheduleDate, Phone: entry.Phone, PositionInQueue: queue.length + 1
+    SpecializationId: entry.SpecializationId, Schedule: entry.ScheduleDate && { ...entry.ScheduleDate, StartTime: hhmm(entry.ScheduleDate.StartTimeValue), EndTime: hhmm(entry.ScheduleDate.EndTimeValue) },
+    Phone: entry.Phone, PositionInQueue: queue.length + 1
   };
   db.services.push(service);
   toUser(req.user.Id, 'service:created', serviceOut(service));

@@ -167,10 +167,11 @@ namespace Garviza.Tests
         }
 
         [Fact]
-        public void APreventiveExaminationIsBooked()
+        public void APreventiveExaminationIsBookedForAChild()
         {
             StartBooking("Диспансеризация");
-            Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+            Pick<UserAgeTypeSelectionPageVM>("Записать ребенка");
+            Press(App.Page<ChildSelectionPageVM>().Items, "Иванова М.И.");
             Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
             Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
             Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
@@ -178,7 +179,8 @@ namespace Garviza.Tests
             var date = PickFirstSlot();
             App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
 
-            OnServicesTab(MedServiceType.EXAMINATION, date);
+            var item = OnServicesTab(MedServiceType.EXAMINATION, date);
+            Assert.Equal("Иванова М.И.", item.PatientName.Text);
         }
 
         [Fact]
@@ -197,13 +199,18 @@ namespace Garviza.Tests
             App.Dialog("Вы не выбрали ни одного дня недели.", DialogButtonType.Positive);
             Press(weekdays.Items, "Понедельник");
             App.Press(weekdays.Next);
-            Pick<DateRangeTypeSelectionPageVM>("Любое свободное время");
-            var confirm = App.Page<ServiceConfirmPageVM>();
-            Assert.Contains("Любая дата, Любое время", App.Run(() => string.Join("\n", confirm.Items.DataSource.Select(Texts))));
-            App.Press(confirm.ConfirmAppointment);
+            Pick<DateRangeTypeSelectionPageVM>("Выбрать период времени");
+            var times = App.Page<InputFormPageVM>();
+            App.Run(() => times.Items.DataSource.OfType<TimePickerItemVM>().Select((x, i) => x.Date.SelectedDate = DateTime.Today.AddHours(10 + 2 * i)).ToList());
+            App.Press(times.ActionButton);
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
 
             App.Toast("Запрос на запись в лист ожидания отправлен.");
-            OnServicesTab(x => x.MedType.Value == MedServiceType.Waitlist && x.ClinicName.Text == "Химкинская областная больница");
+            var item = OnServicesTab(x => x.MedType.Value == MedServiceType.Waitlist && x.ClinicName.Text == "Химкинская областная больница");
+            var services = (MedServicesPageVM)App.Page<TabsPageVM>().Pages.DataSource[1];
+            App.Run(() => services.MedServices.ItemClick(item));
+            var info = App.Page<MedServiceInfoPageVM>();
+            Assert.Contains("Любая дата, С 10:00 до 12:00", App.Run(() => string.Join("\n", info.Items.DataSource.Select(Texts))));
         }
     
         [Fact]

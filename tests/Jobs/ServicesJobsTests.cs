@@ -133,6 +133,7 @@ namespace Garviza.Tests
             var row = App.Run(() => costs.Items.DataSource.First(x => x.Title.Text == "Консультация кардиолога"));
             Assert.Equal(DateTime.Today.AddDays(-10).ToString("dd.MM.yyyy"), row.Label.Text);
             Assert.Equal("2500р", row.Cost.Text);
+            Assert.Contains(App.Run(() => costs.Items.DataSource.ToList()), x => x.Title.Text == "Запись на приём");
             Assert.False(costs.EmptyMessage.IsVisible());
         }
     }
