@@ -8,6 +8,7 @@ using Newtonsoft.Json.Linq;
 using SolmeTix;
 using SolmeTix.Chat;
 using SolmeTix.Extended.Core;
+using Garviza.Api;
 using Garviza.SaaS.Core;
 using Garviza.SaaS.Core.ViewModels;
 using Xunit;
@@ -71,6 +72,19 @@ namespace Garviza.Tests
             // When the operator closes the chat, the app goes back to the tabs.
             Portal.Staff("PUT", $"chats/{chatId}/status", new { Status = 1 });
             App.Page<TabsPageVM>();
+        }
+
+        [Fact]
+        public void ClosingAChatLeftEarlierLeavesTheOpenChatOpen()
+        {
+            var left = (string)Portal.Patient.Send("POST", "api/v2/chats", new { Type = 1, Mcod = "500002" })["Id"];
+            OpenFromList(left);
+            var chat = OpenFromList(NewChat(0));
+
+            // The operator closes the chat left earlier: once the app knows, the open chat stays.
+            Portal.Staff("PUT", $"chats/{left}/status", new { Status = 1 });
+            Assert.True(StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ChatLOM>(left)?.Status == ChatStatus.Closed));
+            Assert.False(StartedApp.WaitFor(() => CoreContext.GlobalNavigationManager.CurrentPageVM != chat, 2));
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace Garviza.SaaS.Core.ViewModels
             SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnStateChangedEvent), new OnStateChanged(() => { Log.Message("OnServerStateChanged " + CoreContext.TrueConfService.IsConnectedToServer()); }));
             SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnServerStatusEvent), new OnServerStatus((connected, serverName, port) => { Log.Message($"OnServerStatus {connected} {serverName}:{port}"); }));
             SubscribeOnPropertyChanged(Frame, nameof(Frame.Active), OnActiveChanged);
-            CoreContext.ApiSocketTracker.ChatStatusUpdated += OnChatUpdated;
+            SubscribeOnEvent(CoreContext.ApiSocketTracker, nameof(CoreContext.ApiSocketTracker.ChatStatusUpdated), OnChatUpdated);
         }
 
         void OnActiveChanged()
