@@ -12,7 +12,7 @@ namespace SolmeTix
     public class Frame : INotifyPropertyChanged
     {
         private readonly Dictionary<Type, object> _extensions = new Dictionary<Type, object>();
-        private readonly HashSet<string> _shownKeys = new HashSet<string>();
+        protected readonly HashSet<string> _keys = new HashSet<string>();
         private bool _exists = true;
         private FrameState _state = FrameState.Active;
 
@@ -39,17 +39,17 @@ namespace SolmeTix
 
         public void Hide()
         {
-            _shownKeys.Clear();
+            _keys.Clear();
             Exists = false;
         }
 
         /// <summary>
-        /// Withdraws one keyed request to show; the frame hides when none is left.
+        /// One keyed reason to hide; the frame shows again once no key hides it.
         /// </summary>
-        public void Hide(string key)
+        public virtual void Hide(string key)
         {
-            _shownKeys.Remove(key);
-            Exists = _shownKeys.Count > 0;
+            _keys.Add(key);
+            Exists = false;
         }
 
         public void ShowAndEnable()
@@ -58,10 +58,11 @@ namespace SolmeTix
             State = FrameState.Active;
         }
 
-        public void ShowAndEnable(string key)
+        public virtual void ShowAndEnable(string key)
         {
-            _shownKeys.Add(key);
-            ShowAndEnable();
+            _keys.Remove(key);
+            if (_keys.Count == 0)
+                ShowAndEnable();
         }
 
         public void ShowButDisable()

@@ -155,6 +155,8 @@ namespace Garviza.Tests
         {
             var chat = OpenFromList("chat-2");
             Assert.True(StartedApp.WaitFor(() => chat.CommandsPanel.IsVisible() && chat.CommandsPanel.DataSource.Count == 2));
+            // The bot's commands hide the message input.
+            Assert.False(chat.InputViewVisibility.Exists);
             var group = (BotControlGroupItemVM)null;
             Assert.True(StartedApp.WaitFor(() => (group = chat.Chat.DataSource.OfType<BotControlGroupItemVM>().FirstOrDefault())?.Controls.DataSource?.Count == 3));
 
@@ -169,7 +171,7 @@ namespace Garviza.Tests
 
             App.Press(chat.CommandsPanel.DataSource[1].Click);
             // The portal closes the form, and its socket update hides the panel.
-            Assert.True(StartedApp.WaitFor(() => !chat.CommandsPanel.IsVisible()));
+            Assert.True(StartedApp.WaitFor(() => !chat.CommandsPanel.IsVisible() && chat.InputViewVisibility.Exists));
             var messages = Portal.Patient.Send("GET", "api/v2/chats/chat-2/messages");
             Assert.Equal("Да", (string)messages.First(x => x["Form"] != null)["Form"]["Submitted"][0]["Values"][0]);
             Assert.Equal("Мои записи", (string)Portal.Patient.Send("GET", "api/v2/chats/chat-2")["Form"]["Submitted"][0]["Values"][0]);
