@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
@@ -95,6 +96,17 @@ namespace Garviza.SaaS.Core
 				case "ChatMessageLOM": return FindChatMessage(predicate as Expression<Func<ChatMessageLOM, bool>>) as T;
 				case "AttachmentLOM": return FindAttachment(predicate as Expression<Func<AttachmentLOM, bool>>) as T;
 				default: return null;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.AggressiveInlining)]
+		protected override object[] StoredIds(string typeName)
+		{
+			switch (typeName)
+			{
+				case "ChatLOM": return Connection.Table<ChatDBO>().Select(x => (object)x.Id).ToArray();
+				case "ConsultationLOM": return Connection.Table<ConsultationDBO>().Select(x => (object)x.Id).ToArray();
+				default: return new object[0];
 			}
 		}
 

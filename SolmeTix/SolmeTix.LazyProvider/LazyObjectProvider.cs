@@ -6,8 +6,9 @@ using System.Linq.Expressions;
 namespace SolmeTix.LazyProvider
 {
     /// <summary>
-    /// In-memory cache keyed by (type, id). A miss is restored through RestoreObject, and every
-    /// update is handed to OnObjectUpdated or OnObjectsUpdated to be stored.
+    /// In-memory cache keyed by (type, id). A miss is restored through RestoreObject, FindAll also
+    /// restores the ids StoredIds gives, and every update is handed to OnObjectUpdated or
+    /// OnObjectsUpdated to be stored.
     /// </summary>
     public abstract class LazyObjectProvider : ILazyObjectProvider
     {
@@ -23,6 +24,8 @@ namespace SolmeTix.LazyProvider
         protected abstract void OnObjectsUpdated<T>(params KeyValuePair<object, T>[] objects) where T : class;
 
         protected abstract T FindObject<T>(string typeName, Expression<Func<T, bool>> predicate) where T : class;
+
+        protected abstract object[] StoredIds(string typeName);
 
         public T GetObject<T>(object id) where T : class
         {
@@ -65,6 +68,8 @@ namespace SolmeTix.LazyProvider
 
         public T[] FindAll<T>(Func<T, bool> predicate = null) where T : class
         {
+            foreach (var id in StoredIds(typeof(T).Name))
+                GetObject<T>(id);
             T[] objects;
             lock (_sync)
             {

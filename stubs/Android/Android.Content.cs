@@ -1,7 +1,9 @@
-// Stand-in for Android.Content: contexts, intents with extras, in-memory shared preferences, resources and dialog callbacks.
+// Stand-in for Android.Content: contexts, intents with extras, shared preferences kept in a file of the app's data folder, resources and dialog callbacks.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using Android.App;
 using Android.Media;
 using Android.OS;
@@ -78,11 +80,11 @@ namespace Android.Content
         }
 
         /// <summary>
-        /// Kept in memory for the run.
+        /// Read from the file of that name in the app's data folder, where the SQLite file is too.
         /// </summary>
         public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {
-            return _preferences.GetOrAdd(name, x => new SharedPreferences());
+            return _preferences.GetOrAdd(name, x => new SharedPreferences(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), x + ".json")));
         }
     }
 
@@ -163,7 +165,14 @@ namespace Android.Content
 
     internal class SharedPreferences : ISharedPreferences
     {
-        private readonly ConcurrentDictionary<string, string> _values = new ConcurrentDictionary<string, string>();
+        private readonly ConcurrentDictionary<string, string> _values;
+        private readonly string _path;
+
+        public SharedPreferences(string path)
+        {
+            _path = path;
+            _values = File.Exists(path) ? JsonSerializer.Deserialize<ConcurrentDictionary<string, string>>(File.ReadAllText(path)) : new ConcurrentDictionary<string, string>();
+        }
 
         public string GetString(string key, string defValue)
         {
@@ -176,7 +185,7 @@ namespace Android.Content
         }
 
         /// <summary>
-        /// Keeps the changes until Apply writes them.
+        /// Keeps the changes until Apply writes them, and the file with them.
         /// </summary>
         private class Editor : ISharedPreferencesEditor
         {
@@ -202,7 +211,12 @@ namespace Android.Content
 
             public void Apply()
             {
-                _changes.ForEach(x => x());
+                lock (_preferences)
+                {
+                    _changes.ForEach(x => x());
+                    Directory.CreateDirectory(Path.GetDirectoryName(_preferences._path));
+                    File.WriteAllText(_preferences._path, JsonSerializer.Serialize(_preferences._values));
+                }
                 _changes.Clear();
             }
         }

@@ -225,6 +225,23 @@ namespace Garviza.Tests
             App.Dialog("Отсутствует Id конференции", DialogButtonType.Positive);
         }
 
+        [Fact]
+        public void ASecondStartFindsTheCachedChatsTheSessionAndTheRegion()
+        {
+            var chats = ChatsTab();
+            App.Run(() => chats.Refreshable.StartRefresh());
+            CoreContext.KeyValueStore["CurrentRegion"] = new RegionDTO { Name = "Московская область", Cities = new[] { "Подольск" } }.AsJson();
+
+            // A restarted app reads the chats tab's cache with a new provider over the same database.
+            Assert.True(StartedApp.WaitFor(() => new GarvizaLazyObjectProvider().FindAll<ChatLOM>().Any(x => x.Id == "chat-2")));
+            // A second start over the same data folder goes straight to the tabs.
+            var start = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", $"run --no-build --project example -- {StartedApp.PortalUrl}")
+                { WorkingDirectory = StartedApp.Root, RedirectStandardOutput = true });
+            var output = start.StandardOutput.ReadToEnd();
+            Assert.Contains("current page: TabsPageVM", output);
+            Assert.DoesNotContain("RegionSelectionPageVM", output);
+        }
+
         private static void Attach(ChatPageVM chat, DialogButtonType choice)
         {
             App.Press(chat.SelectAttachmentActionCommand);

@@ -35,9 +35,12 @@ namespace Garviza.Tests
             // The portal's https certificate is trusted through SSL_CERT_FILE, which .NET reads
             // from the process's own environment on its first https use.
             setenv("SSL_CERT_FILE", Path.Combine(Root, "stubs/portal/cert.pem"), 1);
+            // The app's data folder (its SQLite and shared preferences files) is new for each run.
+            var data = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             _portal = StartPortal(out var portalUrl);
             PortalUrl = portalUrl;
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => _portal.Kill(true);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => { _portal.Kill(true); Directory.Delete(data, true); };
 
             new Thread(Looper.Loop) { IsBackground = true, Name = "main" }.Start();
             var app = new DalmefenApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);

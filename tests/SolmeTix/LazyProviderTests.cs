@@ -27,6 +27,8 @@ namespace Garviza.Tests
             }
 
             protected override T FindObject<T>(string typeName, Expression<Func<T, bool>> predicate) => null;
+
+            protected override object[] StoredIds(string typeName) => new object[0];
         }
 
         class ProviderModule : Module
