@@ -96,6 +96,15 @@ namespace SolmeTix.Extended.Android
                 ShowParts();
             }
         }
+
+        /// <summary>
+        /// The page handles the Back key, or else its navigation goes back.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            if (!ViewModel.HandleBackPressed())
+                ViewModel.NavigationManager.GoBack();
+        }
     }
 
     /// <summary>

@@ -126,6 +126,14 @@ namespace Android.App
             return true;
         }
 
+        /// <summary>
+        /// The Back key; it finishes the activity unless the activity handles it.
+        /// </summary>
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
         public T FindViewById<T>(int id) where T : View
         {
             return (_content ?? (_content = new ViewGroup(this))).FindViewById<T>(id);

@@ -4,6 +4,7 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using SolmeTix;
+using SolmeTix.Extended.Android;
 using SolmeTix.Extended.Core;
 using Garviza.SaaS.Core;
 using Garviza.SaaS.Core.ViewModels;
@@ -52,6 +53,18 @@ namespace Garviza.Tests
             Assert.True(StartedApp.WaitFor(() => CoreContext.GlobalNavigationManager.CurrentPageVM is T),
                 $"{typeof(T).Name} not shown; current: {CoreContext.GlobalNavigationManager.CurrentPageVM?.GetType().Name}");
             return (T)CoreContext.GlobalNavigationManager.CurrentPageVM;
+        }
+
+        /// <summary>
+        /// Presses the Back key once the current page's activity is in front.
+        /// </summary>
+        public static void Back()
+        {
+            var page = Page<ExtendedPageVM>();
+            Activity activity = null;
+            Assert.True(StartedApp.WaitFor(() => ((activity = BindableApplication.CurrentActivity) as BindableActivity)?.ViewModel == page),
+                $"{page.GetType().Name}'s activity is not in front");
+            Run(() => activity.OnBackPressed());
         }
 
         /// <summary>

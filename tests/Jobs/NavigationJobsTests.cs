@@ -1,0 +1,23 @@
+using System;
+using Garviza.SaaS.Core;
+using Garviza.SaaS.Core.ViewModels;
+using Xunit;
+
+namespace Garviza.Tests
+{
+    public class NavigationJobsTests
+    {
+        [Fact]
+        public void TheBackKeyGoesBackAndOnTheTabsLeavesTheApp()
+        {
+            App.Press(App.SignedOut().SkipLogin);
+            var tabs = App.Page<TabsPageVM>();
+            App.Press(ProfileJobsTests.ProfileTab(tabs).ArchiveServicesCommand);
+            App.Page<ArchiveServicesPageVM>();
+            App.Back();
+            Assert.Same(tabs, App.Page<TabsPageVM>());
+            App.Back();
+            Assert.Null(CoreContext.GlobalNavigationManager.CurrentPageVM);
+        }
+    }
+}
