@@ -7,10 +7,11 @@ namespace SolmeTix.Extended.Core
 {
     /// <summary>
     /// A flow over several pages: a chain of steps and the values they share. Each step shows a
-    /// page or runs an action; Complete moves the chain to the next step, with the page that
-    /// completed as the step's frame. A child scenario shares its parent's values and, when it
-    /// returns, completes the parent's step. A scenario ends when the page that started it closes:
-    /// its token is cancelled and no further step runs or page shows.
+    /// page or runs an action; Complete runs the step after the one that showed the completing
+    /// page or ran the completing action, with the page as the step's frame, so a page gone back
+    /// to goes on from its own step. A child scenario shares its parent's values and, when it
+    /// returns, completes the parent's step. A scenario ends when the page that started it
+    /// closes: its token is cancelled and no further step runs or page shows.
     /// </summary>
     public class Scenario
     {
@@ -142,8 +143,8 @@ namespace SolmeTix.Extended.Core
         {
             if (Token.IsCancellationRequested)
                 return;
-            if (++_current < _steps.Count)
-                _steps[_current](frame, this);
+            if (_current + 1 < _steps.Count)
+                _steps[_current + 1](frame, At(_current + 1));
         }
 
         public void Complete(ExtendedPageVM frame, string key, object value)
@@ -200,6 +201,16 @@ namespace SolmeTix.Extended.Core
                 ((PageVMBundle)bundle).Scenario = this;
                 modificator?.Invoke(bundle);
             });
+        }
+
+        /// <summary>
+        /// The scenario standing at the step given, for the step and the pages it shows.
+        /// </summary>
+        private Scenario At(int step)
+        {
+            var scenario = (Scenario)MemberwiseClone();
+            scenario._current = step;
+            return scenario;
         }
 
         private static INavigationManager GetManager(ExtendedPageVM frame, NavigationManagerType managerType)

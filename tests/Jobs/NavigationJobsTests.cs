@@ -19,5 +19,20 @@ namespace Garviza.Tests
             App.Back();
             Assert.Null(CoreContext.GlobalNavigationManager.CurrentPageVM);
         }
+
+        [Fact]
+        public void BackInAFlowLetsAnEarlierChoiceBeMadeAgain()
+        {
+            App.Press(ProfileJobsTests.ProfileTab(App.SignedIn()).DoctorScheduleCommand);
+            BookingJobsTests.Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+            BookingJobsTests.Pick<SpecializationSelectionPageVM>("Терапевт");
+            BookingJobsTests.Pick<DoctorSelectionPageVM>("Сидоров");
+            App.Page<DoctorSchedulePageVM>();
+            App.Back();
+            App.Back();
+            BookingJobsTests.Pick<SpecializationSelectionPageVM>("Кардиолог");
+            BookingJobsTests.Pick<DoctorSelectionPageVM>("Кузнецов");
+            Assert.Contains("Кузнецов", App.Page<DoctorSchedulePageVM>().DoctorName.Text);
+        }
     }
 }
