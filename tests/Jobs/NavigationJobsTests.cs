@@ -34,5 +34,31 @@ namespace Garviza.Tests
             BookingJobsTests.Pick<DoctorSelectionPageVM>("Кузнецов");
             Assert.Contains("Кузнецов", App.Page<DoctorSchedulePageVM>().DoctorName.Text);
         }
+
+        [Fact]
+        public void AGuestsTabsAreTheRootAndSigningInFromThemComesBack()
+        {
+            App.Press(App.SignedOut().SkipLogin);
+            var tabs = App.Page<TabsPageVM>();
+            // The profile's region change goes back to the root.
+            App.Press(ProfileJobsTests.ProfileTab(tabs).RegionCommand);
+            ChooseRegionAndCity();
+            Assert.Same(tabs, App.Page<TabsPageVM>());
+
+            App.Press(((ConsultationsPageVM)tabs.Pages.DataSource[0]).Authorization);
+            App.Press(App.Page<MainPageVM>().Login);
+            Assert.Same(tabs, App.Page<TabsPageVM>());
+        }
+
+        /// <summary>
+        /// On the region page, once its region is picked, chooses it and the city picked.
+        /// </summary>
+        private static void ChooseRegionAndCity()
+        {
+            var regions = App.Page<RegionSelectionPageVM>();
+            Assert.True(StartedApp.WaitFor(() => regions.Regions.SelectedItem != null));
+            App.Press(regions.ChooseButton);
+            App.Press(App.Page<CitySelectionPageVM>().ChooseButton);
+        }
     }
 }

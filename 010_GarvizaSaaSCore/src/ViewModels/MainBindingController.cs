@@ -48,7 +48,7 @@ namespace Garviza.SaaS.Core.ViewModels
             if (Frame.NeedsSkipEnterActions) return;
             if (CoreContext.SessionService.IsAutentificated)
             {
-                Frame.GlobalNavigationManager.ShowView<TabsPageVM>();
+                Frame.GlobalNavigationManager.ShowView<TabsPageVM>(NavParams.ClearStack);
                 return;
             }
 
@@ -120,7 +120,7 @@ namespace Garviza.SaaS.Core.ViewModels
                         {
                         if (CoreContext.SessionService.IsAutentificated)
                             {
-                                CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>();
+                                CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>(NavParams.ClearStack);
                                 return;
                             }
                             frame.LoadingIndicator.HideIndicator();
@@ -237,7 +237,7 @@ namespace Garviza.SaaS.Core.ViewModels
         {
             if (CoreContext.SessionService.IsAutentificated)
             {
-                CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>();
+                CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>(NavParams.ClearStack);
                 return;
             }
             CheckCustomUrlAndContinue(() =>
@@ -281,7 +281,7 @@ namespace Garviza.SaaS.Core.ViewModels
 
         private void ShowTabsPage()
         {
-            CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>();
+            CoreContext.GlobalNavigationManager.ShowView<TabsPageVM>(NavParams.ClearStack);
         }
 
         /// <summary>
