@@ -143,7 +143,7 @@ namespace Garviza.SaaS.Core.ViewModels
                             }
 
                             Scenario.InitWithShow<RegionSelectionPageVM>(Frame, NavigationManagerType.Global, NavParams.CreateNewNavigation)
-                            .ThenGoBackToRoot()
+                            .ThenGoBackToAndComplete<MainPageVM>()
                             .Run();
 
                         })
