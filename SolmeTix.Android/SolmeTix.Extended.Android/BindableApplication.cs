@@ -11,12 +11,15 @@ namespace SolmeTix.Extended.Android
 {
     /// <summary>
     /// The application: on create it registers the modules, extends its application model with
-    /// the view extensions the model requests and starts it.
+    /// the view extensions the model requests and starts it. The model is Active while one of its
+    /// activities is resumed and Disabled once all are stopped.
     /// </summary>
     public abstract class BindableApplication : Application
     {
         // The activities resumed and not destroyed, the one in front last.
         private static readonly List<Activity> _activities = new List<Activity>();
+        // The activities resumed and not stopped since; the app is in the background when none is.
+        private static readonly HashSet<Activity> _started = new HashSet<Activity>();
 
         protected BindableApplication(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
@@ -73,13 +76,29 @@ namespace SolmeTix.Extended.Android
                 {
                     _activities.Remove(activity);
                     _activities.Add(activity);
+                    _started.Add(activity);
                 }
+                SolmeTix.Extended.Core.AppContext.Application.Model.State = FrameState.Active;
+            }
+
+            public void OnActivityStopped(Activity activity)
+            {
+                lock (_activities)
+                {
+                    _started.Remove(activity);
+                    if (_started.Count > 0)
+                        return;
+                }
+                SolmeTix.Extended.Core.AppContext.Application.Model.State = FrameState.Disabled;
             }
 
             public void OnActivityDestroyed(Activity activity)
             {
                 lock (_activities)
+                {
                     _activities.Remove(activity);
+                    _started.Remove(activity);
+                }
             }
         }
     }

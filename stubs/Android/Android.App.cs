@@ -81,6 +81,8 @@ namespace Android.App
             void OnActivityCreated(Activity activity, Bundle savedInstanceState);
             void OnActivityResumed(Activity activity);
             void OnActivityDestroyed(Activity activity);
+            void OnActivityPaused(Activity activity) { }
+            void OnActivityStopped(Activity activity) { }
         }
     }
 
@@ -114,6 +116,16 @@ namespace Android.App
         protected virtual void OnDestroy()
         {
             Application.Dispatch(x => x.OnActivityDestroyed(this));
+        }
+
+        protected virtual void OnPause()
+        {
+            Application.Dispatch(x => x.OnActivityPaused(this));
+        }
+
+        protected virtual void OnStop()
+        {
+            Application.Dispatch(x => x.OnActivityStopped(this));
         }
 
         /// <summary>
@@ -175,6 +187,19 @@ namespace Android.App
                 Application.Dispatch(x => x.OnActivityResumed(activity));
             });
         }
+
+        /// <summary>
+        /// The Home key, pressed on the main loop: the app goes to the background, so each running
+        /// activity is paused and stopped (here no activity is stopped while another covers it).
+        /// </summary>
+        public static void PressHome()
+        {
+            foreach (var activity in _alive.Where(x => !x.IsFinishing).ToArray())
+            {
+                activity.OnPause();
+                activity.OnStop();
+            }
+        }
     }
 
     public enum StartCommandResult
@@ -196,6 +221,7 @@ namespace Android.App
     public abstract class Service : ContextWrapper
     {
         private static readonly List<Service> _running = new List<Service>();
+        private static int _startId;
         private int? _foregroundId;
 
         protected Service()
@@ -223,6 +249,26 @@ namespace Android.App
         {
             _foregroundId = id;
             ((NotificationManager)GetSystemService(NotificationService)).Notify(id, notification);
+        }
+
+        /// <summary>
+        /// On the main loop: creates the intent's service and runs its OnCreate unless one runs,
+        /// then runs its OnStartCommand with the intent.
+        /// </summary>
+        internal static void Start(Intent intent)
+        {
+            Looper.MainLooper.Post(() =>
+            {
+                Service service;
+                lock (_running)
+                    service = _running.FirstOrDefault(x => x.GetType() == intent.ComponentType);
+                if (service == null)
+                {
+                    service = (Service)Activator.CreateInstance(intent.ComponentType);
+                    service.OnCreate();
+                }
+                service.OnStartCommand(intent, 0, ++_startId);
+            });
         }
 
         internal static bool Stop(Type type)

@@ -69,6 +69,16 @@ namespace Android.Content
                 Activity.Launch(intent);
         }
 
+        public void StartService(Intent intent)
+        {
+            Service.Start(intent);
+        }
+
+        public void StartForegroundService(Intent intent)
+        {
+            Service.Start(intent);
+        }
+
         public bool StopService(Intent intent)
         {
             return Service.Stop(intent.ComponentType);
