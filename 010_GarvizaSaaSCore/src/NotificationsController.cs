@@ -4,6 +4,7 @@ using SolmeTix.LazyProvider;
 using SolmeTix.Extended.Core;
 using System.Security;
 using Garviza.Api;
+using Garviza.SaaS.Core.ViewModels;
 
 namespace Garviza.SaaS.Core
 {
@@ -51,6 +52,11 @@ namespace Garviza.SaaS.Core
             var chat = CoreContext.LazyProvider.GetObject<ChatLOM>(data.ChatId);
             if (null == chat) 
                return;
+            // A call is asked about first; any other notification opens its chat.
+            if (data.Type == PushNotificationType.INCOMING_CALL)
+                ShowDialog(data);
+            else
+                NavigationHelper.ShowChatFromNotification(data);
         }
 
         private void OnConsultationUpdated(object id, ConsultationLOM consultationLOM)
@@ -59,16 +65,39 @@ namespace Garviza.SaaS.Core
             if (!CoreContext.SessionService.IsAutentificated)
                 return;
             var state = consultationLOM.Status;
+            if (state == ConsultationStatus.Active)
+                ShowDialog(new NotificationData { ChatId = consultationLOM.ChatId, ConferenceId = consultationLOM.Id, Type = PushNotificationType.INCOMING_CALL });
+            else
+                CloseDialog(consultationLOM.Id);
         }
 
+        /// <summary>
+        /// Asks whether to answer the call, once per consultation while it is kept in
+        /// _notifications; the answer opens the chat and its call.
+        /// </summary>
         private void ShowDialog(NotificationData data)
         {
+            RunOnUIThread(() =>
+            {
+                if (_notifications.ContainsKey(data.ConferenceId))
+                    return;
+                var chat = CoreContext.LazyProvider.GetObject<ChatLOM>(data.ChatId);
+                var notification = Frame.As<IIncomingCallDialog>().ShowIncomingCallNotification(chat?.Name, "Входящий звонок");
+                _notifications[data.ConferenceId] = notification;
+                notification.WaitForResult().OnCompletedOnUI(result =>
+                {
+                    if (result == NotificationResult.Yes)
+                        NavigationHelper.ShowChatFromNotification(data);
+                });
+            });
         }
 
         private void CloseDialog(string consultationId)
         {
             RunOnUIThread(() =>
             {
+                if (_notifications.Remove(consultationId, out var notification))
+                    notification.Close();
             });
         }
 

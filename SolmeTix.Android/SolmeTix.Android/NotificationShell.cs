@@ -29,6 +29,11 @@ namespace SolmeTix.Android
             return _result.Task;
         }
 
+        public void Close()
+        {
+            CloseDelegate?.Invoke();
+        }
+
         public void OnDismiss(IDialogInterface dialog)
         {
             _result.TrySetResult(Result);

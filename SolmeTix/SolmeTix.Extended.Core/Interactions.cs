@@ -14,6 +14,11 @@ namespace SolmeTix.Extended.Core
     public interface INotification<T>
     {
         Task<T> WaitForResult();
+
+        /// <summary>
+        /// Closes the notification as a dismissal does.
+        /// </summary>
+        void Close();
     }
 
     /// <summary>
