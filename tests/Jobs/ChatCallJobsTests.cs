@@ -7,7 +7,6 @@ using Firebase.Messaging;
 using SolmeTix;
 using Garviza.Api;
 using Garviza.Dalmefen.Android;
-using Garviza.SaaS.Android.Implementations;
 using Garviza.SaaS.Core;
 using Garviza.SaaS.Core.ViewModels;
 using Xunit;
@@ -20,42 +19,71 @@ namespace Garviza.Tests
     public class ChatCallJobsTests
     {
         [Fact]
-        public void APushOpensTheChatAndItsCall()
+        public void APushToTheAppInFrontOpensItsChatWithNoStartPage()
         {
             ChatJobsTests.Tabs();
-            var trueConf = (TrueConfXamarinSDK.TrueConfSDK)CoreContext.TrueConfService;
-            App.Run(() => new PushMessagingService().OnMessageReceived(Push("chat-1", "cons-1", "INCOMING_CALL")));
-
+            Assert.True(StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ChatLOM>("chat-1") != null));
+            App.Run(() => new PushMessagingService().OnMessageReceived(Push("chat-1", null, "INCOMING_MESSAGE")));
             Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.ChatId == "chat-1"));
-            var chat = (ChatPageVM)CoreContext.GlobalNavigationManager.CurrentPageVM;
-            Assert.Equal("cons-1", chat.ConferenceId);
-            Assert.True(StartedApp.WaitFor(() => !chat.ShouldForceOpenVCS && trueConf.ProtocolLink == "trueconf:cons-1@conf.example"));
+            Assert.Null(App.Run(() => CoreContext.GlobalNavigationManager.FindView<MainPageVM>()));
         }
 
         [Fact]
-        public void AnIncomingCallRingsUntilAnsweredOrEnded()
+        public void AConsultationThatStartsAsksWhetherToAnswer()
+        {
+            ChatJobsTests.Tabs();
+            SetStatus(ConsultationStatus.Active);
+            App.Dialog("Входящий звонок");
+            SetStatus(ConsultationStatus.Scheduled);
+            Assert.True(StartedApp.WaitFor(() => !Dialog.Showing.OfType<AlertDialog>().Any(x => x.Title == "Входящий звонок")));
+
+            // A call pushed to the app in front asks the same way; answering opens the chat and its call.
+            var trueConf = (TrueConfXamarinSDK.TrueConfSDK)CoreContext.TrueConfService;
+            App.Run(() => new PushMessagingService().OnMessageReceived(Push("chat-1", "cons-1", "INCOMING_CALL")));
+            App.Dialog("Входящий звонок", DialogButtonType.Positive);
+            Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.ConferenceId == "cons-1"));
+            Assert.True(StartedApp.WaitFor(() => trueConf.ProtocolLink == "trueconf:cons-1@conf.example"));
+        }
+
+        [Fact]
+        public void AnIncomingCallPushRingsUntilAnsweredDeclinedOrEnded()
         {
             ChatJobsTests.Tabs();
             // The doctor starts the consultation: the socket's event caches it.
-            Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.Active });
-            Assert.True(StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ConsultationLOM>("cons-1")?.Status == ConsultationStatus.Active));
+            SetStatus(ConsultationStatus.Active);
 
+            // Declining only stops the ringing: no page is shown.
             var notification = StartCall();
             Assert.Equal(new[] { "Ответить", "Отклонить" }, notification.Actions.Select(x => x.Title));
-            App.Run(() => Application.Context.StartActivity(notification.Actions[0].Intent.Intent));
-            Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.ConferenceId == "cons-1"));
-            Assert.False(Ringing());
+            var shown = StartedApp.PagesShown.Count;
+            App.Run(() => Application.Context.StartActivity(notification.Actions[1].Intent.Intent));
+            Assert.True(StartedApp.WaitFor(() => !Ringing()));
+            Assert.False(StartedApp.WaitFor(() => StartedApp.PagesShown.Count > shown, 1));
 
             // The consultation ends before anyone answers.
             StartCall();
-            // The service tracks the socket anew; once it hears the consultation again, it ends.
-            Assert.True(StartedApp.WaitFor(() =>
-            {
-                Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.Scheduled });
-                return StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ConsultationLOM>("cons-1")?.Status == ConsultationStatus.Scheduled, 1);
-            }));
+            SetStatus(ConsultationStatus.Scheduled);
             Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.NONE });
             Assert.True(StartedApp.WaitFor(() => !Ringing() && Notifications().Count == 0));
+
+            notification = StartCall();
+            App.Run(() => Application.Context.StartActivity(notification.Actions[0].Intent.Intent));
+            Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.ConferenceId == "cons-1"));
+            Assert.False(Ringing());
+            // Back in front, the app hears the portal again.
+            SetStatus(ConsultationStatus.Scheduled);
+        }
+
+        [Fact]
+        public void TheSocketStopsWhileTheAppIsInTheBackground()
+        {
+            ChatJobsTests.Tabs();
+            SetStatus(ConsultationStatus.Scheduled);
+            App.Run(Activity.PressHome);
+            Assert.False(CoreContext.ApiSocketTracker.IsEnabled);
+            // Back in front, the app hears the portal again.
+            App.Run(CoreContext.ApplicationService.AwakeApplicationFromBackground);
+            SetStatus(ConsultationStatus.NONE);
         }
 
         [Fact]
@@ -100,22 +128,32 @@ namespace Garviza.Tests
             message.Data["chatId"] = chatId;
             message.Data["conferenceId"] = conferenceId;
             message.Data["type"] = type;
+            message.Data["title"] = "Входящий звонок";
+            message.Data["body"] = "Сидоров Пётр Алексеевич";
             return message;
         }
 
         /// <summary>
-        /// Android's part: the call service made and started with the push's chat, title and body.
+        /// The doctor sets the consultation's status until the app hears it: a socket tracked anew
+        /// (by the call service, or once the app is back in front) misses what comes before it connects.
+        /// </summary>
+        private static void SetStatus(ConsultationStatus status)
+        {
+            Assert.True(StartedApp.WaitFor(() =>
+            {
+                Portal.Staff("PUT", "consultations/cons-1/status", new { Status = status });
+                return StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ConsultationLOM>("cons-1")?.Status == status, 1);
+            }));
+        }
+
+        /// <summary>
+        /// An incoming call pushed to the app in the background starts the call service.
         /// </summary>
         private static Notification StartCall()
         {
-            App.Run(() =>
-            {
-                var service = new AndroidCallService();
-                service.OnCreate();
-                service.OnStartCommand(new Intent(Application.Context, typeof(AndroidCallService))
-                    .PutExtra("chatId", "chat-1").PutExtra("title", "Входящий звонок").PutExtra("body", "Сидоров Пётр Алексеевич"), 0, 1);
-            });
-            Assert.True(Ringing());
+            App.Run(Activity.PressHome);
+            App.Run(() => new PushMessagingService().OnMessageReceived(Push("chat-1", "cons-1", "INCOMING_CALL")));
+            Assert.True(StartedApp.WaitFor(Ringing));
             return Notifications().Values.Single(x => x.Title == "Входящий звонок");
         }
 
