@@ -87,6 +87,13 @@ namespace SolmeTix.Extended.Core
         /// </summary>
         internal void Show(ExtendedPageVM page, Action<IPageVMBundle> modificator, NavParams navParams)
         {
+            // A page shown from another thread (a dialog's answer, a request's end) is shown on
+            // the main thread, as Android starts activities there.
+            if (System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
+            {
+                Dispatcher.RunOnMainThread(() => Show(page, modificator, navParams));
+                return;
+            }
             if (_showing != null)
             {
                 _showing.Add(() => Show(page, modificator, navParams));
