@@ -92,6 +92,13 @@ namespace SolmeTix.LazyProvider
 
         private void OnUpdated(object id, T obj)
         {
+            // Trackers change their controllers' frames, so an update made on another thread
+            // reaches them on the main thread.
+            if (System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
+            {
+                Dispatcher.RunOnMainThread(() => OnUpdated(id, obj));
+                return;
+            }
             List<Action<T>> trackers;
             lock (_sync)
             {
