@@ -142,7 +142,8 @@ namespace Garviza.Tests
         {
             App.Press(ProfileJobsTests.ProfileTab(App.SignedIn()).DistrictCommand);
             var addresses = App.Page<AddressSelectionPageVM>();
-            App.Run(() => addresses.Items.ItemClick(Item(addresses, "Другой адрес")));
+            var other = Item(addresses, "Другой адрес");
+            App.Run(() => addresses.Items.ItemClick(other));
             var form = App.Page<InputFormPageVM>();
             Assert.Equal("Найти участки", form.ActionButton.Text);
             return form;

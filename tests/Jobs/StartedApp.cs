@@ -105,6 +105,14 @@ namespace Garviza.Tests
                     return false;
                 Thread.Sleep(50);
             }
+            // A condition seen true while the main loop is still making it (a page added but not
+            // yet bound, a list set but its items not yet bound) is let finish first, with what
+            // that work posted (the page's activity).
+            if (Looper.MainLooper.Thread != null)
+            {
+                RunOnMain(() => { });
+                RunOnMain(() => { });
+            }
             return true;
         }
 
