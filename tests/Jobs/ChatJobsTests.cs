@@ -49,7 +49,8 @@ namespace Garviza.Tests
             Assert.Equal("Нет активных чатов", chats.EmptyMessage.Text);
 
             App.Press(chats.Authorization);
-            App.Page<MainPageVM>();
+            // The main page's start-up checks may go on over it to the region prompt.
+            Assert.True(StartedApp.WaitFor(() => App.Run(() => CoreContext.GlobalNavigationManager.FindView<MainPageVM>() != null)));
         }
 
         [Fact]
@@ -82,8 +83,13 @@ namespace Garviza.Tests
             var chat = OpenFromList(NewChat(0));
 
             // The operator closes the chat left earlier: once the app knows, the open chat stays.
-            Portal.Staff("PUT", $"chats/{left}/status", new { Status = 1 });
-            Assert.True(StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ChatLOM>(left)?.Status == ChatStatus.Closed));
+            // The list's refresh, still being cached, may write the chat back as active, so the
+            // operator closes it until the app has it closed.
+            Assert.True(StartedApp.WaitFor(() =>
+            {
+                Portal.Staff("PUT", $"chats/{left}/status", new { Status = 1 });
+                return StartedApp.WaitFor(() => CoreContext.LazyProvider.GetObject<ChatLOM>(left)?.Status == ChatStatus.Closed, 1);
+            }));
             Assert.False(StartedApp.WaitFor(() => CoreContext.GlobalNavigationManager.CurrentPageVM != chat, 2));
         }
 

@@ -70,7 +70,7 @@ namespace Garviza.Tests
             var available = App.Page<AvailableServicesPageVM>();
             BookingJobsTests.Press(available.MedServices, "Запись на приём");
             App.Dialog("Чтобы записаться на услугу, неоходимо авторизоваться. Открыть страницу авторизации?", Android.App.DialogButtonType.Positive);
-            Assert.True(StartedApp.WaitFor(() => StartedApp.PagesShown.OfType<MainPageVM>().Any(x => x.ShouldGoBackOnClosing)), "the sign-in page is not shown");
+            Assert.True(StartedApp.WaitFor(() => App.Run(() => CoreContext.GlobalNavigationManager.FindView<MainPageVM>() is MainPageVM { ShouldGoBackOnClosing: true })), "the sign-in page is not shown");
         }
 
         [Fact]
