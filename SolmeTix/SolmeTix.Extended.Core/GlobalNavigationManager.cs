@@ -89,7 +89,7 @@ namespace SolmeTix.Extended.Core
         {
             // A page shown from another thread (a dialog's answer, a request's end) is shown on
             // the main thread, as Android starts activities there.
-            if (System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
+            if (Dispatcher.MainContext != null && System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
             {
                 Dispatcher.RunOnMainThread(() => Show(page, modificator, navParams));
                 return;

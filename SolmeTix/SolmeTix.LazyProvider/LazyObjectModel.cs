@@ -94,7 +94,7 @@ namespace SolmeTix.LazyProvider
         {
             // Trackers change their controllers' frames, so an update made on another thread
             // reaches them on the main thread.
-            if (System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
+            if (Dispatcher.MainContext != null && System.Threading.SynchronizationContext.Current != Dispatcher.MainContext)
             {
                 Dispatcher.RunOnMainThread(() => OnUpdated(id, obj));
                 return;
