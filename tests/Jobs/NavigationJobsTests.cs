@@ -50,32 +50,10 @@ namespace Garviza.Tests
             Assert.Same(tabs, App.Page<TabsPageVM>());
         }
 
-        [Fact]
-        public void TheAddressEditorsRegionChangeEndsOnTheMainPage()
-        {
-            var main = App.SignedOut();
-            var port = StartedApp.FreePort();
-            using var portal = StartedApp.StartPortal(out _, "HTTPS_PORT", port.ToString());
-            try
-            {
-                for (var i = 0; i < 3; i++)
-                    App.Press(main.TouchLogoCommand);
-                App.Type(main.EditorURL, $"127.0.0.1:{port}");
-                App.Press(main.URLAccept);
-                ChooseRegionAndCity();
-                Assert.Same(main, App.Page<MainPageVM>());
-            }
-            finally
-            {
-                App.Press(main.TouchLogoCommand);
-                portal.Kill(true);
-            }
-        }
-
         /// <summary>
         /// On the region page, once its region is picked, chooses it and the city picked.
         /// </summary>
-        private static void ChooseRegionAndCity()
+        internal static void ChooseRegionAndCity()
         {
             var regions = App.Page<RegionSelectionPageVM>();
             Assert.True(StartedApp.WaitFor(() => regions.Regions.SelectedItem != null));

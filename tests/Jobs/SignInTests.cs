@@ -228,7 +228,7 @@ namespace Garviza.Tests
         }
 
         [Fact]
-        public void AnHttpsServerAddressIsAppliedAndTurningTheEditorOffPutsBackTheFirst()
+        public void AnHttpsServerAddressIsAppliedItsRegionChangeEndsOnTheMainPageAndTurningTheEditorOffPutsBackTheFirst()
         {
             Settled();
             var main = App.SignedOut();
@@ -244,6 +244,8 @@ namespace Garviza.Tests
                 var regions = App.Page<RegionSelectionPageVM>();
                 Assert.True(StartedApp.WaitFor(() => regions.Regions.DataSource?.Count == 2));
                 Assert.Equal(new Uri($"https://127.0.0.1:{port}/"), CoreContext.HttpService.Client.BaseAddress);
+                NavigationJobsTests.ChooseRegionAndCity();
+                Assert.Same(main, App.Page<MainPageVM>());
 
                 App.Press(main.TouchLogoCommand);
                 Assert.Equal(initial, CoreContext.Features.BaseURL);
