@@ -17,6 +17,9 @@ namespace SolmeTix.WebSocket
             // query string) are the ones it connects with.
             options.ForceNew = true;
             options.AutoConnect = false;
+            // The client loses packets while it upgrades from polling to a websocket, so it stays
+            // on polling.
+            options.Upgrade = false;
             return new SocketChannel(this, IO.Socket(url, options), url.AbsolutePath);
         }
 

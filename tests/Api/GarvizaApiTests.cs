@@ -147,14 +147,9 @@ namespace Garviza.Tests
             try
             {
                 tracker.StartTracking(_portal.Portal.BaseUrl, CookieHelper.ExtractCookies(cookie));
-                // Joining marks the chat read, which is how the test knows the room is joined; a
-                // join the client sends while it still connects may be lost, so it is sent again.
-                for (var i = 0; i < 10 && !joined.Task.IsCompleted; i++)
-                {
-                    tracker.JoinRoom("chat-2");
-                    await Task.WhenAny(joined.Task, Task.Delay(1000));
-                }
-                Assert.Equal(0, (await joined.Task.WaitAsync(TimeSpan.FromSeconds(1))).NotificationCount);
+                tracker.JoinRoom("chat-2");
+                // Joining marks the chat read, which is how the test knows the room is joined.
+                Assert.Equal(0, (await joined.Task.WaitAsync(TimeSpan.FromSeconds(10))).NotificationCount);
 
                 var sent = await Api.SendChatMessage(None, "chat-2", new SendMessageDTO { Message = "Да, приду" }, null);
                 var message = await created.Task.WaitAsync(TimeSpan.FromSeconds(10));
