@@ -11,6 +11,8 @@ namespace SolmeTix.WebSocket
     {
         private readonly ISocketManager _manager;
         private readonly Socket _socket;
+        // A poll answered after Disconnect may still bring events; a disconnected channel drops them.
+        private volatile bool _disconnected;
 
         public SocketChannel(ISocketManager manager, Socket socket, string @namespace)
         {
@@ -34,6 +36,8 @@ namespace SolmeTix.WebSocket
         {
             _socket.On(@event, (object input) =>
             {
+                if (_disconnected)
+                    return;
                 _manager.TrackEvent(@event, this, input);
                 handler(input);
             });
@@ -47,11 +51,13 @@ namespace SolmeTix.WebSocket
 
         public void Connect()
         {
+            _disconnected = false;
             _socket.Connect();
         }
 
         public void Disconnect()
         {
+            _disconnected = true;
             _socket.Disconnect();
         }
 
