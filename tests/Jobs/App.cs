@@ -126,7 +126,7 @@ namespace Garviza.Tests
         {
             return Run(() =>
             {
-                var content = SolmeTix.Extended.Android.BindableApplication.CurrentActivity.FindViewById<ViewGroup>(Android.Resource.Id.Content);
+                var content = BindableApplication.CurrentActivity.FindViewById<ViewGroup>(Android.Resource.Id.Content);
                 return Enumerable.Range(0, content.ChildCount).Select(content.GetChildAt).ToArray();
             });
         }
