@@ -34,13 +34,15 @@ namespace SolmeTix.WebSocket
 
         public void On(string @event, Action<object> handler)
         {
-            _socket.On(@event, (object input) =>
+            // Handlers run on the main thread, after the work already queued there, such as the
+            // start of the session whose login connected the channel.
+            _socket.On(@event, (object input) => Dispatcher.RunOnMainThread(() =>
             {
                 if (_disconnected)
                     return;
                 _manager.TrackEvent(@event, this, input);
                 handler(input);
-            });
+            }));
         }
 
         public void Emit(string @event, params object[] args)
