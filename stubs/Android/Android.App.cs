@@ -156,11 +156,13 @@ namespace Android.App
             if (IsFinishing)
                 return;
             IsFinishing = true;
-            Looper.MainLooper.Post(() =>
+            // As on Android, it is destroyed after the activity started with it comes up: behind
+            // what the main loop holds once this turn ends.
+            Looper.MainLooper.Post(() => Looper.MainLooper.Post(() =>
             {
                 _alive.Remove(this);
                 OnDestroy();
-            });
+            }));
         }
 
         /// <summary>
