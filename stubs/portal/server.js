@@ -88,7 +88,7 @@ function serviceOut(s) {
   const patient = db.users.find(u => u.Id === s.PatientId) || {};
   return {
     ...pick(s, ['Id', 'Type', 'Status', 'PayMethod', 'CreatedBy', 'CreatedDate', 'LastUpdateDate', 'ScheduleDate', 'Reason', 'Subname', 'Schedule', 'PositionInQueue']),
-    Patient: pick(patient, ['FirstName', 'LastName', 'MiddleName']),
+    Patient: s.Patient || pick(patient, ['FirstName', 'LastName', 'MiddleName']),
     Doctor: doctor && doctorOut(doctor),
     Clinic: clinic && clinicOut(clinic),
     Address: s.Address || (clinic && clinic.Address)
@@ -129,9 +129,9 @@ const ownChat = (user, id) => {
   return chat;
 };
 
-// The account holder or the child of his whom the patient's SNILS or names name; else the holder.
+// The account holder or the child of his whom the patient's SNILS or names name.
 const patientOf = (user, patient) => [user, ...(user.Children || []).map(id => byId(db.users, id, 'Пользователь'))]
-  .find(u => (patient.Snils && u.Snils === patient.Snils) || (u.LastName === patient.LastName && u.FirstName === patient.FirstName)) || user;
+  .find(u => (patient.Snils && u.Snils === patient.Snils) || (u.LastName === patient.LastName && u.FirstName === patient.FirstName));
 
 const ownServices = user => db.services.filter(s => s.PatientId === user.Id || s.CreatedBy === user.Id || (user.Children || []).includes(s.PatientId));
 
@@ -587,7 +587,7 @@ booking.post('/doctor-request', (req, res) => {
   if (!request) throw fail(400, 'Заявка на вызов врача не начата');
   const slot = byId(slots, (req.body || {}).SlotId, 'Время приёма');
   if (slot.DoctorId !== req.booking.doctorId) throw fail(400, 'Это время другого врача');
-  const user = patientOf(req.user, request.Patient || {});
+  const user = patientOf(req.user, request.Patient || {}) || req.user;
   const a = request.Address || {};
   const address = [a.City, a.Street, a.House && `д. ${a.House}`, a.Housing && `корп. ${a.Housing}`, a.Apartment && `кв. ${a.Apartment}`].filter(Boolean).join(', ');
   req.booking.userId = user.Id;
@@ -596,7 +596,10 @@ booking.post('/doctor-request', (req, res) => {
 });
 
 booking.post('/examination/init', (req, res) => {
-  req.booking.userId = patientOf(req.user, req.body || {}).Id;
+  const patient = req.body || {};
+  const own = patientOf(req.user, patient);
+  // Another adult, whom none of the holder's records name, is booked by the holder under the names sent.
+  Object.assign(req.booking, { userId: (own || req.user).Id, patient: own ? undefined : pick(patient, ['FirstName', 'LastName', 'MiddleName']) });
   req.booking.kind = MedServiceType.EXAMINATION;
   res.json({});
 });
@@ -614,7 +617,7 @@ booking.post('/examination', (req, res) => {
   const examination = byId(db.examinationServices, req.query.serviceId, 'Услуга');
   const slot = byId(slots, req.query.scheduleId, 'Время приёма');
   if (slot.DoctorId !== req.query.doctorId) throw fail(400, 'Это время другого врача');
-  res.json(serviceOut(bookService(req, MedServiceType.EXAMINATION, slot.Id, { Subname: examination.Name })));
+  res.json(serviceOut(bookService(req, MedServiceType.EXAMINATION, slot.Id, { Subname: examination.Name, Patient: req.booking.patient })));
 });
 
 // The wished time window comes as dates (StartTimeValue, EndTimeValue) and is kept as HH:mm text.
