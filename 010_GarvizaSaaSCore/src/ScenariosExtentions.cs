@@ -314,8 +314,8 @@ namespace Garviza.SaaS.Core
 		}
 
 		/// <summary>
-		/// When the home address was chosen and a saved patient address exists, the step completes
-		/// without showing any screen, with the address AddressSelectionBindingController stored.
+		/// When the home address was chosen and AddressSelectionBindingController stored the saved
+		/// patient address, the step completes with it without showing any screen.
 		/// </summary>
 		public static Scenario ThenSelectAddress(this Scenario s)
 		{
@@ -324,12 +324,8 @@ namespace Garviza.SaaS.Core
 				AddressType type = scenario.GetAddressType();
 				if (type == AddressType.MyHomeAddress)
 				{
-					var userDTO = CoreContext.SessionService.Data;
-					// The locally saved address takes priority over the one in the session user
-					// data; the session data itself may be null.
-					var patientAddress = AppSettings.PatientAddress ?? userDTO?.Address;
-
-					if (patientAddress != null)
+					// A doctor's call takes no saved address without an apartment, so none was stored.
+					if (scenario.GetAddress() != null)
 					{
 						scenario.Complete(frame);
 						return;

@@ -164,6 +164,23 @@ namespace Garviza.Tests
             Pick<AddressSelectionPageVM>("Мой домашний адрес");
             var phone = App.Page<TelephoneNumberSelectionPageVM>();
             Assert.Equal("Ленина", phone.Scenario.GetAddress().Street);
+
+            // A home address with no apartment is not taken: the form asks for the address.
+            var address = App.Run(() => CoreContext.SessionService.Data.Address);
+            var apartment = address.Apartment;
+            try
+            {
+                App.Run(() => address.Apartment = null);
+                StartBooking("Вызов врача на дом");
+                Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+                Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+                Pick<AddressSelectionPageVM>("Мой домашний адрес");
+                App.Page<InputFormPageVM>();
+            }
+            finally
+            {
+                App.Run(() => address.Apartment = apartment);
+            }
         }
 
         [Fact]
@@ -181,6 +198,27 @@ namespace Garviza.Tests
 
             var item = OnServicesTab(MedServiceType.EXAMINATION, date);
             Assert.Equal("Иванова М.И.", item.PatientName.Text);
+        }
+
+        [Fact]
+        public void APreventiveExaminationIsBookedForAnotherAdult()
+        {
+            StartBooking("Диспансеризация");
+            Pick<UserAgeTypeSelectionPageVM>("Записать другого взрослого");
+            var person = App.Page<FillPersonalDataPageVM>();
+            var fields = App.Run(() => person.Items.DataSource.OfType<TitleWithTextFieldItemVM>().ToList());
+            foreach (var (field, text) in fields.Zip(new[] { "Смирнов", "Олег", "Ильич", "98765432100", "5000000000000099" }))
+                App.Type(field.Text, text);
+            App.Run(() => person.Items.DataSource.OfType<TitleWithCalendarAndTextFieldItemVM>().Single().Date.SelectedDate = new DateTime(1960, 5, 4));
+            App.Press(App.Run(() => person.Items.DataSource.OfType<ItemWithButtonItemVM>().Single()).Command);
+            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+            Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
+            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+            Pick<DoctorSelectionPageVM>("Орлова");
+            var date = PickFirstSlot();
+            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+
+            Assert.Equal("Смирнов О.И.", OnServicesTab(MedServiceType.EXAMINATION, date).PatientName.Text);
         }
 
         [Fact]
