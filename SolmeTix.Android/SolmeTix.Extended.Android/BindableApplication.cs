@@ -61,6 +61,8 @@ namespace SolmeTix.Extended.Android
             }
             foreach (var extention in extentions)
                 extention.OnExtended(this, model);
+            // No activity is in front until one resumes: a push that starts the app finds it in the background.
+            model.State = FrameState.Disabled;
             SolmeTix.Extended.Core.AppContext.Start(model);
         }
 

@@ -46,14 +46,22 @@ namespace Garviza.Tests
             var app = new DalmefenApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             new AppKeyValueStore()["LastBaseUrl"] = PortalUrl.ToString();
             app.RegisterActivityLifecycleCallbacks(new PageRecorder());
+            var created = SolmeTix.FrameState.Active;
             RunOnMain(() =>
             {
                 app.OnCreate();
+                created = SolmeTix.Extended.Core.AppContext.Application.Model.State;
                 app.StartActivity(new Intent(app, typeof(LauncherActivity)));
             });
+            StateBeforeActivities = created;
         }
 
         public static Uri PortalUrl { get; }
+
+        /// <summary>
+        /// The application model's state once created, before any activity came up.
+        /// </summary>
+        public static SolmeTix.FrameState StateBeforeActivities { get; private set; }
 
         /// <summary>
         /// The pages whose activity came to the front, in order.
