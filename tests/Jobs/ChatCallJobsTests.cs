@@ -34,6 +34,9 @@ namespace Garviza.Tests
             ChatJobsTests.Tabs();
             SetStatus(ConsultationStatus.Active);
             App.Dialog("Входящий звонок");
+            // Asked once: the consultation's next update asks no second time.
+            Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.Active });
+            Assert.False(StartedApp.WaitFor(() => Dialog.Showing.OfType<AlertDialog>().Count(x => x.Title == "Входящий звонок") > 1, 2));
             SetStatus(ConsultationStatus.Scheduled);
             Assert.True(StartedApp.WaitFor(() => !Dialog.Showing.OfType<AlertDialog>().Any(x => x.Title == "Входящий звонок")));
 
@@ -43,6 +46,19 @@ namespace Garviza.Tests
             App.Dialog("Входящий звонок", DialogButtonType.Positive);
             Assert.True(StartedApp.WaitFor(() => (CoreContext.GlobalNavigationManager.CurrentPageVM as ChatPageVM)?.ConferenceId == "cons-1"));
             Assert.True(StartedApp.WaitFor(() => trueConf.ProtocolLink == "trueconf:cons-1@conf.example"));
+        }
+
+        [Fact]
+        public void AConsultationCachedAsActiveAsksAfterSignIn()
+        {
+            ChatJobsTests.Tabs();
+            SetStatus(ConsultationStatus.Scheduled);
+            App.SignedOut();
+            // Left active in the cache, as by an earlier run, while no one was signed in.
+            App.Run(() => CoreContext.LazyProvider.Update("cons-1", new ConsultationLOM { Id = "cons-1", ChatId = "chat-1", Status = ConsultationStatus.Active }));
+            App.SignedIn();
+            App.Dialog("Входящий звонок");
+            SetStatus(ConsultationStatus.Scheduled);
         }
 
         [Fact]
@@ -79,6 +95,8 @@ namespace Garviza.Tests
         {
             ChatJobsTests.Tabs();
             SetStatus(ConsultationStatus.Scheduled);
+            // Before its first activity came up, a push found the app in the background too.
+            Assert.Equal(FrameState.Disabled, StartedApp.StateBeforeActivities);
             App.Run(Activity.PressHome);
             Assert.False(CoreContext.ApiSocketTracker.IsEnabled);
             // Back in front, the app hears the portal again.
