@@ -40,6 +40,28 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void BackOnTheRegionPromptGoesOnToTheRestoredSessionsTabsAsTheRoot()
+        {
+            Settled();
+            App.SignedOut();
+            var region = CoreContext.KeyValueStore["CurrentRegion"];
+            CoreContext.KeyValueStore["CurrentRegion"] = null;
+            CoreContext.KeyValueStore["CookieHeader"] = PortalSession(App.Email, App.Password);
+            try
+            {
+                App.Run(() => CoreContext.GlobalNavigationManager.ShowView<MainPageVM>(NavParams.ClearStack));
+                App.Page<RegionSelectionPageVM>();
+                App.Back();
+                App.Page<TabsPageVM>();
+                Assert.Null(App.Run(() => CoreContext.GlobalNavigationManager.FindView<MainPageVM>()));
+            }
+            finally
+            {
+                CoreContext.KeyValueStore["CurrentRegion"] = region;
+            }
+        }
+
+        [Fact]
         public void AnUpdateTheAppMayNotSkipHidesTheSkipButton()
         {
             Settled();
