@@ -10,6 +10,7 @@ using SolmeTix.Android;
 using SolmeTix.Extended.Android;
 using SolmeTix.Extended.Core;
 using Garviza.Dalmefen.Android;
+using Garviza.SaaS.Core.ViewModels;
 
 namespace Garviza.Example
 {
@@ -55,7 +56,8 @@ namespace Garviza.Example
         }
 
         /// <summary>
-        /// Settled: no page, dialog or toast for two seconds (at most half a minute in all).
+        /// Settled: no page, dialog or toast for two seconds, and the main page's start-up checks
+        /// (its loading indicator) done (at most half a minute in all).
         /// </summary>
         private static void WaitUntilSettled(PagePrinter pages)
         {
@@ -65,13 +67,14 @@ namespace Garviza.Example
             while (DateTime.UtcNow < giveUp)
             {
                 Thread.Sleep(100);
-                var state = $"{pages.Count}/{Dialog.Showing.Count}/{Toast.Shown.Count}";
+                var checking = (BindableApplication.CurrentActivity as BindableActivity)?.ViewModel is MainPageVM main && main.LoadingIndicator.Exists;
+                var state = $"{pages.Count}/{Dialog.Showing.Count}/{Toast.Shown.Count}/{checking}";
                 if (state != last)
                 {
                     last = state;
                     quietSince = DateTime.UtcNow;
                 }
-                else if (pages.Count > 0 && DateTime.UtcNow - quietSince > TimeSpan.FromSeconds(2))
+                else if (pages.Count > 0 && !checking && DateTime.UtcNow - quietSince > TimeSpan.FromSeconds(2))
                 {
                     return;
                 }
