@@ -184,25 +184,13 @@ namespace Garviza.Tests
         }
 
         [Fact]
-        public void APreventiveExaminationIsBookedForAChild()
+        public void APreventiveExaminationIsBookedForAChildOrAnotherAdult()
         {
             StartBooking("Диспансеризация");
             Pick<UserAgeTypeSelectionPageVM>("Записать ребенка");
             Press(App.Page<ChildSelectionPageVM>().Items, "Иванова М.И.");
-            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
-            Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
-            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
-            Pick<DoctorSelectionPageVM>("Орлова");
-            var date = PickFirstSlot();
-            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+            Assert.Equal("Иванова М.И.", BookTheEyeExamination());
 
-            var item = OnServicesTab(MedServiceType.EXAMINATION, date);
-            Assert.Equal("Иванова М.И.", item.PatientName.Text);
-        }
-
-        [Fact]
-        public void APreventiveExaminationIsBookedForAnotherAdult()
-        {
             StartBooking("Диспансеризация");
             Pick<UserAgeTypeSelectionPageVM>("Записать другого взрослого");
             var person = App.Page<FillPersonalDataPageVM>();
@@ -211,14 +199,19 @@ namespace Garviza.Tests
                 App.Type(field.Text, text);
             App.Run(() => person.Items.DataSource.OfType<TitleWithCalendarAndTextFieldItemVM>().Single().Date.SelectedDate = new DateTime(1960, 5, 4));
             App.Press(App.Run(() => person.Items.DataSource.OfType<ItemWithButtonItemVM>().Single()).Command);
-            Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
-            Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
-            Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
-            Pick<DoctorSelectionPageVM>("Орлова");
-            var date = PickFirstSlot();
-            App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+            Assert.Equal("Смирнов О.И.", BookTheEyeExamination());
 
-            Assert.Equal("Смирнов О.И.", OnServicesTab(MedServiceType.EXAMINATION, date).PatientName.Text);
+            // Books it on OMS at its doctor's first free time and gives the patient the services tab shows.
+            static string BookTheEyeExamination()
+            {
+                Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+                Pick<ServiceSelectionPageVM>("Осмотр офтальмолога");
+                Pick<ClinicSelectionPageVM>("Подольская городская поликлиника № 1");
+                Pick<DoctorSelectionPageVM>("Орлова");
+                var date = PickFirstSlot();
+                App.Press(App.Page<ServiceConfirmPageVM>().ConfirmAppointment);
+                return OnServicesTab(MedServiceType.EXAMINATION, date).PatientName.Text;
+            }
         }
 
         [Fact]
