@@ -2,6 +2,11 @@ namespace SolmeTix
 {
     public class IndicatorFrame : Frame
     {
+        public IndicatorFrame()
+        {
+            Exists = false;
+        }
+
         public void ShowIndicator()
         {
             ShowAndEnable();

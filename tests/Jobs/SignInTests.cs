@@ -330,6 +330,31 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void OnlyThePreselectedRegionIsMarkedAndTheMainPageAfterSignOutShowsNoLoading()
+        {
+            Settled();
+            App.SignedOut();
+            var region = CoreContext.KeyValueStore["CurrentRegion"];
+            CoreContext.KeyValueStore["CurrentRegion"] = null;
+            try
+            {
+                App.Run(() => CoreContext.GlobalNavigationManager.ShowView<MainPageVM>(NavParams.ClearStack));
+                var regions = App.Page<RegionSelectionPageVM>();
+                Assert.True(StartedApp.WaitFor(() => regions.Regions.SelectedItem != null));
+                Assert.Equal(new[] { "Московская область" }, App.Run(() => regions.Regions.DataSource.Where(x => x.Selection.Exists).Select(x => x.Title.Text).ToArray()));
+            }
+            finally
+            {
+                CoreContext.KeyValueStore["CurrentRegion"] = region;
+            }
+
+            var profile = (ProfilePageVM)App.SignedIn().Pages.DataSource[2];
+            App.Press(profile.LogoutCommand);
+            App.Dialog("Вы уверены, что хотите выйти из аккаунта?", DialogButtonType.Positive);
+            Assert.False(App.Page<MainPageVM>().LoadingIndicator.Exists);
+        }
+
+        [Fact]
         public void ASessionTheRequestsFindEndedSignsOut()
         {
             Settled();
