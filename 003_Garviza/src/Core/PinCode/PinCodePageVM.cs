@@ -49,7 +49,7 @@ namespace Garviza.Core.PinCode
         {
             ValueToString = (value) =>
             {
-                return $"{DeclensionGenerator.Generate(value, "Остался", "Осталось", "Осталось")} {value} {DeclensionGenerator.Generate(value, "попытка", "попытки", "попытки")}";
+                return $"{DeclensionGenerator.Generate(value, "Остался", "Осталось", "Осталось")} {value} {DeclensionGenerator.Generate(value, "попытка", "попытки", "попыток")}";
             }
         };
         #endregion

@@ -40,10 +40,13 @@ namespace Garviza.SaaS.Core {
 					}
 					if (scenario.GetSkipSteps().Any(x => x == SingleChoiceScenario.GetClinics)) {
 		// With the clinic step skipped, the first clinic returned is taken without a page; an
-		// empty result makes ax[0] throw inside the completion handler and the chain does not
-		// advance.
+		// empty result shows an error and leaves the scenario on this step.
 		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name).OnCompletedOnUI(ax => {
-							scenario.Complete(frame, "CLINIC_ID", ax[0].MoId);
+							var clinic = ax.FirstOrDefault();
+							if (clinic.IsNull())
+								frame.SimpleInteractions.ShowError("Клиники не найдены");
+							else
+								scenario.Complete(frame, "CLINIC_ID", clinic.MoId);
 						}).OnFaultOnUI(ax => frame.HandleException(ax)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
 						return;
 					}
@@ -155,7 +158,11 @@ namespace Garviza.SaaS.Core {
 		// filtered by the specialization chosen, so the clinic is resolved after the
 		// specialization.
 		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name, scenario.GetSpecializationId()).OnCompletedOnUI(ax => {
-							scenario.Complete(frame, "CLINIC_ID", ax[0].MoId);
+							var clinic = ax.FirstOrDefault();
+							if (clinic.IsNull())
+								frame.SimpleInteractions.ShowError("Клиники не найдены");
+							else
+								scenario.Complete(frame, "CLINIC_ID", clinic.MoId);
 					}).OnFaultOnUI(ax => frame.HandleException(ax)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
 						}
 						else
