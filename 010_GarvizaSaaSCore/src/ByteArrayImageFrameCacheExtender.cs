@@ -16,19 +16,19 @@ namespace Garviza.SaaS.Core
         }
 
         /// <summary>
-        /// The cache key joins the data hash, the height and the width with no separator, so a hash
-        /// of 1, height 23 and width 4 gives "1234", the same key as hash 12, height 3 and width 4.
+        /// The cache key joins the data hash, the height and the width with a separator, so a hash
+        /// of 1, height 23 and width 4 gives "1_23_4", another key than hash 12, height 3 and width 4.
         /// </summary>
         public bool TryRestoreImage<T>(byte[] data, int maxHeight, int maxWidth, out T image) where T : class
         {
             // Returns true only when the lazy provider holds a non-null object of type T under
             // that key.
-            return null != (image = CoreContext.LazyProvider.GetObject<T>($"{data.GetFastImageHashCode().ToString()}{maxHeight}{maxWidth}"));
+            return null != (image = CoreContext.LazyProvider.GetObject<T>($"{data.GetFastImageHashCode().ToString()}_{maxHeight}_{maxWidth}"));
         }
 
         public void SaveImage<T>(byte[] data, int maxHeight, int maxWidth, T image) where T : class
         {
-            CoreContext.LazyProvider.Update($"{data.GetFastImageHashCode().ToString()}{maxHeight}{maxWidth}", image);
+            CoreContext.LazyProvider.Update($"{data.GetFastImageHashCode().ToString()}_{maxHeight}_{maxWidth}", image);
         }
     }
 }

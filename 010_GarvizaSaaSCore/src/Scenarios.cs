@@ -351,9 +351,7 @@ namespace Garviza.SaaS.Core
                     if (!string.IsNullOrEmpty(omsNumber))
                     {
                         UserUpdateDTO userUpdateDTO = new UserUpdateDTO() { OMS = new OmsDTO() { Number = omsNumber } };
-                        // Unlike the other updates here, this call passes a default token rather
-                        // than the scenario token.
-                        CoreContext.Api.UpdateUser(default, CoreContext.SessionService.Data.Id, userUpdateDTO).
+                        CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
                         OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
                         {

@@ -97,7 +97,7 @@ namespace Garviza.SaaS.Core.ViewModels
             using (var stream = file.GetStreamWithImageRotatedForExternalStorage())
             {
                 var bytes = new byte[stream.Length];
-                stream.Read(bytes, 0, bytes.Length);
+                stream.ReadExactly(bytes, 0, bytes.Length);
                 fileData = bytes;
             }
 
@@ -187,6 +187,7 @@ namespace Garviza.SaaS.Core.ViewModels
         /// </summary>
         protected override void Unbind()
         {
+            Frame.SelectAttachmentActionCommand.Execute = null;
             Frame.AddAttachmentCommand.Execute = null;
             Frame.AddImageCommand.Execute = null;
             Frame.TakePhotoCommand.Execute = null;

@@ -83,8 +83,10 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 				}
 
 				var itemVM = new MedServiceItemVM().WithPart(new MedServiceItemPart(serviceId));
-				// Goes to the top without a date lookup.
-				this.Frame.MedServices.DataSource.Insert(0, itemVM);
+				var medServiceLOM = CoreContext.LazyProvider.GetObject<MedServiceLOM>(serviceId);
+				// Inserted by date as in AddNewService; a service not stored yet goes to the top.
+				var index = medServiceLOM == null ? 0 : this.Frame.MedServices.DataSource.Where(x => x.Date.Value < medServiceLOM.ScheduleDate).Count();
+				this.Frame.MedServices.DataSource.Insert(index, itemVM);
 			});
 		}
 

@@ -44,12 +44,10 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 					Task.Factory.StartNew(() => CoreContext.LazyProvider.FindAll<MedServiceLOM>(null))
 						.OnCompletedOnUI((MedServiceLOM[] medServices) =>
 						{
-							// The local store is sorted newest first, while the server load below
-							// sorts oldest first, so the order depends on which source filled the
-							// list last.
+							// The local store is sorted oldest first, as the server load below.
 							this.Frame.MedServices.DataSource = medServices
 								.Where(x => x.Status == MedServiceStatus.COMPLETED || x.Status == MedServiceStatus.EXPERT)
-								.OrderByDescending(x => x.ScheduleDate)
+								.OrderBy(x => x.ScheduleDate)
 								.Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
 
 							if (this.Frame.MedServices.DataSource.Count == 0)
