@@ -22,9 +22,9 @@ namespace Garviza.SaaS.Android
         return new ImageSize(originImageWidth, originImageHeight);
       }
       float scale;
-      // The longer side picks the scale, so a square image scales by height. The other side is
-      // truncated when cast to int.
-      if (originImageWidth > originImageHeight)
+      // The side that must shrink more picks the scale, so the result fits both view sides; on a
+      // tie it scales by height. The other side is truncated when cast to int.
+      if ((float)viewWidth / originImageWidth < (float)viewHeight / originImageHeight)
       {
         scale = (float)viewWidth / originImageWidth;
         return new ImageSize(viewWidth, (int)(scale * originImageHeight));

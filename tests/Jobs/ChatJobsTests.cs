@@ -157,6 +157,15 @@ namespace Garviza.Tests
         }
 
         [Fact]
+        public void AnImageIsShrunkToFitBothSidesOfItsViewAndNeverEnlarged()
+        {
+            var wide = Garviza.SaaS.Android.ImageSizeHelper.GetAspectFitSize(2000, 1000, 1000, 100);
+            Assert.Equal((200, 100), (wide.Width, wide.Height));
+            var fits = Garviza.SaaS.Android.ImageSizeHelper.GetAspectFitSize(400, 300, 500, 300);
+            Assert.Equal((400, 300), (fits.Width, fits.Height));
+        }
+
+        [Fact]
         public void BotFormsAreAnsweredFromThePanelAndFromAMessage()
         {
             var chat = OpenFromList("chat-2");
