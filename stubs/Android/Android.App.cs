@@ -208,6 +208,7 @@ namespace Android.App
     {
         Sticky = 1,
         NotSticky = 2,
+        RedeliverIntent = 3,
     }
 
     [Flags]
@@ -225,6 +226,8 @@ namespace Android.App
         private static readonly List<Service> _running = new List<Service>();
         private static int _startId;
         private int? _foregroundId;
+        private Intent _lastIntent;
+        private StartCommandResult _lastResult;
 
         protected Service()
         {
@@ -247,8 +250,13 @@ namespace Android.App
         {
         }
 
+        /// <summary>
+        /// A new id cancels the notification shown under the previous one.
+        /// </summary>
         public void StartForeground(int id, Notification notification)
         {
+            if (_foregroundId != null && _foregroundId != id)
+                ((NotificationManager)GetSystemService(NotificationService)).Cancel(_foregroundId.Value);
             _foregroundId = id;
             ((NotificationManager)GetSystemService(NotificationService)).Notify(id, notification);
         }
@@ -269,8 +277,28 @@ namespace Android.App
                     service = (Service)Activator.CreateInstance(intent.ComponentType);
                     service.OnCreate();
                 }
-                service.OnStartCommand(intent, 0, ++_startId);
+                service._lastIntent = intent;
+                service._lastResult = service.OnStartCommand(intent, 0, ++_startId);
             });
+        }
+
+        /// <summary>
+        /// As the system does when it kills a started service's process and restarts it, on the
+        /// calling (main) thread: the service is stopped, standing in for the process's end, and
+        /// unless its last start returned NotSticky it is created again and started with its last
+        /// intent (RedeliverIntent) or with a null one (Sticky).
+        /// </summary>
+        public static void Restart(Type type)
+        {
+            Service killed;
+            lock (_running)
+                killed = _running.FirstOrDefault(x => x.GetType() == type);
+            if (!Stop(type) || killed._lastResult == StartCommandResult.NotSticky)
+                return;
+            var service = (Service)Activator.CreateInstance(type);
+            service.OnCreate();
+            service._lastIntent = killed._lastResult == StartCommandResult.RedeliverIntent ? killed._lastIntent : null;
+            service._lastResult = service.OnStartCommand(service._lastIntent, service._lastIntent == null ? 0 : StartCommandFlags.Redelivery, ++_startId);
         }
 
         internal static bool Stop(Type type)

@@ -1,4 +1,5 @@
 // Stand-in for Android.Media, Android.Net and Android.Graphics: a ringtone that records that it plays, the ringer mode, uris, typefaces and colors.
+using System.Collections.Generic;
 using Android.Content;
 
 namespace Android.Media
@@ -25,13 +26,20 @@ namespace Android.Media
     }
 
     /// <summary>
-    /// Records that it plays; no sound is made.
+    /// Records that it plays; no sound is made. Playing lists the ringtones played and not stopped.
     /// </summary>
     public class Ringtone : Java.Lang.Object
     {
+        private static readonly List<Ringtone> _playing = new List<Ringtone>();
+
         internal Ringtone(Android.Net.Uri uri)
         {
             Uri = uri;
+        }
+
+        public static IReadOnlyList<Ringtone> Playing
+        {
+            get { lock (_playing) return _playing.ToArray(); }
         }
 
         public Android.Net.Uri Uri { get; }
@@ -43,11 +51,16 @@ namespace Android.Media
         public void Play()
         {
             IsPlaying = true;
+            lock (_playing)
+                if (!_playing.Contains(this))
+                    _playing.Add(this);
         }
 
         public void Stop()
         {
             IsPlaying = false;
+            lock (_playing)
+                _playing.Remove(this);
         }
     }
 

@@ -2,11 +2,13 @@ using System;
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Media;
 using Android.OS;
 using Firebase.Messaging;
 using SolmeTix;
 using Garviza.Api;
 using Garviza.Dalmefen.Android;
+using Garviza.SaaS.Android.Implementations;
 using Garviza.SaaS.Core;
 using Garviza.SaaS.Core.ViewModels;
 using Xunit;
@@ -68,8 +70,13 @@ namespace Garviza.Tests
             // The doctor starts the consultation: the socket's event caches it.
             SetStatus(ConsultationStatus.Active);
 
-            // Declining only stops the ringing: no page is shown.
-            var notification = StartCall();
+            // Declining only stops the ringing: no page is shown. A second push while it rings,
+            // and the system killing and restarting the service, still leave one call to decline.
+            StartCall();
+            App.Run(() => new PushMessagingService().OnMessageReceived(Push("chat-1", "cons-1", "INCOMING_CALL")));
+            App.Run(() => Service.Restart(typeof(AndroidCallService)));
+            Assert.True(Ringing());
+            var notification = Notifications().Values.Single(x => x.Title == "Входящий звонок");
             Assert.Equal(new[] { "Ответить", "Отклонить" }, notification.Actions.Select(x => x.Title));
             var shown = StartedApp.PagesShown.Count;
             App.Run(() => Application.Context.StartActivity(notification.Actions[1].Intent.Intent));
@@ -178,6 +185,7 @@ namespace Garviza.Tests
         private static System.Collections.Generic.IReadOnlyDictionary<int, Notification> Notifications()
             => ((NotificationManager)Application.Context.GetSystemService(Context.NotificationService)).Notifications;
 
-        private static bool Ringing() => ((Vibrator)Application.Context.GetSystemService(Context.VibratorService)).IsVibrating;
+        private static bool Ringing() => ((Vibrator)Application.Context.GetSystemService(Context.VibratorService)).IsVibrating
+            || Ringtone.Playing.Count > 0;
     }
 }

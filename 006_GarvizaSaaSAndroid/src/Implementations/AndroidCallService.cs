@@ -52,7 +52,9 @@ namespace Garviza.SaaS.Android.Implementations
             ShowNotification();
             PlayRington();
 
-            return base.OnStartCommand(intent, flags, startId);
+            // Restarted after the system kills it, the service is handed its last intent again
+            // (a sticky restart would hand it none).
+            return StartCommandResult.RedeliverIntent;
         }
 
         public override void OnCreate()
@@ -186,6 +188,7 @@ namespace Garviza.SaaS.Android.Implementations
                     case RingerMode.Normal:
                         {
                             var alert = RingtoneManager.GetDefaultUri(RingtoneType.Ringtone);
+                            _ringtone?.Stop();
                             _ringtone = RingtoneManager.GetRingtone(this, alert);
 
                             // Looping is only available from Android P; older versions play the
