@@ -10,9 +10,6 @@ namespace Garviza.SaaS.Android
         protected override void Bind()
         {
             SubscribeOnPropertyChanged(Frame, nameof(Frame.SelectedItemIndex), UpdateSelectedItem);
-            View.CheckedChange += OnCheckedChange;
-
-
             SubscribeOnEvent(View, nameof(View.CheckedChange), (EventHandler<RadioGroup.CheckedChangeEventArgs>)OnCheckedChange);
 
             // Pushes the current Frame index into the view before any user input arrives.
