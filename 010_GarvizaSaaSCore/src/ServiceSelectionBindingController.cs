@@ -56,10 +56,10 @@ namespace Garviza.SaaS.Core
                 Snils = currentPatientSO.Snils,
             };
 
-            // Services are requested only after InitExamination succeeds; if it fails or is
-            // cancelled, the continuation is cancelled and that surfaces through the later
-            // handlers.
+            // Services are requested only after InitExamination succeeds; if it fails, its fault
+            // goes to the frame's exception handler, as the continuation is then cancelled.
             CoreContext.Api.InitExamination(cancelationToken, sessionId, user, null)
+                    .OnFaultOnUI(Frame.HandleException)
                     .ContinueWith(task => CoreContext.Api.GetExaminationServices(cancelationToken, sessionId, null), cancelationToken, System.Threading.Tasks.TaskContinuationOptions.OnlyOnRanToCompletion, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext())
                     .Unwrap().InflateListFrame(Frame.Items, spec => spec.Services.Select(x =>
                new TitleWithLabelItemVM(x.Service.Name, x.Required ? "Обязательно" : "Не обязательно")

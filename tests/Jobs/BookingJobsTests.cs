@@ -330,6 +330,19 @@ namespace Garviza.Tests
             Assert.Contains("\"Номер квартиры\"", dialog.Message);
             Assert.DoesNotContain("\"Корпус\"", dialog.Message);
             Assert.Same(form, App.Page<InputFormPageVM>());
+
+            // An address that no district serves stops at the schedule with the portal's answer.
+            App.CloseDialogs();
+            Fill(form, "Регион", "Тверская область");
+            Fill(form, "Город", "Тверь");
+            Fill(form, "Номер дома", "3");
+            Fill(form, "Номер квартиры", "1");
+            App.Press(form.ActionButton);
+            App.Dialog("Сохранить как мой домашний адрес?", DialogButtonType.Negative);
+            Pick<TelephoneNumberSelectionPageVM>("Мой номер телефона");
+            App.Type(App.Page<AddReasonCallingDoctorPageVM>().Reason, "Кашель");
+            App.Press(App.Page<AddReasonCallingDoctorPageVM>().NextCommandBlue);
+            App.Dialog("Адрес не относится ни к одному участку");
         }
 
         [Fact]
@@ -356,6 +369,16 @@ namespace Garviza.Tests
                 Assert.Equal("Истекло время ожидания сессии, Вы записывались более 15 минут", expired.Text.Text);
                 App.Press(expired.GoBackToServiceSelectionPageCommand);
                 App.Page<AvailableServicesPageVM>();
+
+                // An examination's services refreshed once its session expired lead back the same way.
+                StartBooking("Диспансеризация");
+                Pick<UserAgeTypeSelectionPageVM>("Записать себя");
+                Pick<PayMethodSelectionPageVM>("Обязательное медицинское страхование");
+                var services = App.Page<ServiceSelectionPageVM>();
+                Assert.True(StartedApp.WaitFor(() => App.Run(() => services.Items.DataSource.Count) > 0));
+                System.Threading.Thread.Sleep(1500);
+                App.Run(() => services.Refreshable.StartRefresh());
+                App.Page<SessionExpiredPageVM>();
             }
             finally
             {

@@ -92,10 +92,10 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 						 DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0))), cancelationToken);
 					break;
 				case MedServiceType.DISTRICT_CONSULTATION:
-					// District schedules take no session id and, unlike the other types, have no
-					// fault handler attached here.
+					// District schedules take no session id; faults go to the frame's exception
+					// handler, as for the other types.
 					CoreContext.Api.GetDistrictsSchedule(cancelationToken, specializationId, doctorId, clinicId, DateTime.Now, DateTime.Now.Add(new TimeSpan(30, 0, 0, 0)))
-									.InflateListFrame(Frame.Schedules, x => new ScheduleTimeItemVM(x.ScheduleDate)
+									.OnFaultOnUI(Frame.HandleException).InflateListFrame(Frame.Schedules, x => new ScheduleTimeItemVM(x.ScheduleDate)
 									.WithPart(new ScheduleItemPart(x, null))).HideIndicator(Frame.LoadingIndicator);
 					break;
 				case MedServiceType.DOCTOR_REQUEST:
@@ -108,8 +108,9 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 					appointment.Patient = new PatientDTO { BirthdayDate = patient.BirthdayDate, FirstName = patient.FirstName, LastName = patient.LastName, MiddleName = patient.MiddleName, Oms = new OmsDTO { Number = patient.OmsNumber }, Phone = patient.Phone, SexEnum = patient.SexEnum, Snils = patient.Snils };
 					appointment.Reason = Frame.Scenario.GetReason();
 					// The schedule request needs the doctor id returned by the init call, so it
-					// runs only after init completes.
+					// runs only after init completes; a failed init goes to the exception handler.
 					var tasksList = CoreContext.Api.PostDoctorRequestInit(cancelationToken, sessionId, appointment)
+						.OnFaultOnUI(Frame.HandleException)
 						.ContinueWith(task => CoreContext.Api.GetDoctorRequestShedule(cancelationToken, sessionId, task.Result.Doctor.Id), cancelationToken, TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Current)
 						.Unwrap().OnFaultOnUI(Frame.HandleException);
 					tasksList.InflateListFrame(Frame.Schedules, timeAndID => new ScheduleTimeItemVM(timeAndID.ScheduleDate)
