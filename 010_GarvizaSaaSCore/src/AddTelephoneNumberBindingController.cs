@@ -86,11 +86,15 @@ namespace Garviza.SaaS.Core
 					Frame.SimpleInteractions.ShowError("Номер телефона введен некорректно", null, "Ок");
 				}
 			}
+			else if(count < 5 || count > 11)
+			{
+				Frame.SimpleInteractions.ShowError("Номер телефона введен некорректно", null, "Ок");
+			}
 			else
 			{
 				// Outside personal-data mode the user is asked whether to save the number; "Yes"
-				// stores it in the settings and the session, and either answer puts it in the
-				// scenario's "PATIENT" object.
+				// stores it in the settings and the session (when there is one), and either answer
+				// puts it in the scenario's "PATIENT" object.
 				Frame.SimpleInteractions.AskUser("Вы можете сделать это позже в настройках приложения", "Сохранить как мой номер телефона?", "Нет", "Да").WaitForResult().OnCompletedOnUI((result) => 
 				{
 					if(result == NotificationResult.Yes)
@@ -99,7 +103,8 @@ namespace Garviza.SaaS.Core
 						var value = _item.Text.Text;
 
 						AppSettings.PatientTelephoneNumber = value;
-						dto.Phone = value;
+						if(!dto.IsNull())
+							dto.Phone = value;
 					}
 
 					Frame.Scenario.Update<PatientSO>("PATIENT", (x) =>  x.Phone = _item.Text.Text);

@@ -299,6 +299,9 @@ namespace Garviza.Tests
             Assert.False(phone.NextCommandBlue.IsVisible());
             App.Type(field.Text, "+791612345678");
             Assert.False(phone.NextCommandBlue.IsVisible());
+            App.Type(field.Text, "1-2-3");
+            App.Press(phone.NextCommandBlue);
+            App.Dialog("Номер телефона введен некорректно", DialogButtonType.Positive);
             App.Type(field.Text, "+79161234567");
             Assert.True(phone.NextCommandBlue.IsVisible());
             App.Press(phone.NextCommandBlue);
