@@ -10,8 +10,9 @@ namespace Garviza.SaaS.Core
             Frame.NextCommandBlue.Execute = OnNextCommandClick;
             Frame.NextCommandBlue.SetHidden(true);
             SubscribeOnPropertyChanged(Frame.Reason, "Text", () => { OnTextChanged(); }); ;
-            // The keyboard's Go action submits the reason the same way as the button.
-            this.ChainInputs(EditorRequestType.Go, () => OnNextCommandClick(), Frame.Reason);
+            // The keyboard's Go action submits the reason the same way as the button, which shows
+            // only for a reason that is not empty.
+            this.ChainInputs(EditorRequestType.Go, () => { if (!Frame.Reason.Text.IsNullOrEmpty()) OnNextCommandClick(); }, Frame.Reason);
         }
 
         private void OnTextChanged()

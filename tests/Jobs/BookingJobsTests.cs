@@ -138,12 +138,16 @@ namespace Garviza.Tests
             var form = App.Page<InputFormPageVM>();
             Fill(form, "Регион", "Московская область");
             Fill(form, "Город", "Химки");
+            Fill(form, "Улица", "Московская");
             Fill(form, "Номер дома", "7");
             Fill(form, "Номер квартиры", "3");
             App.Press(form.ActionButton);
             App.Dialog("Сохранить как мой домашний адрес?", DialogButtonType.Negative);
-            Pick<TelephoneNumberSelectionPageVM>("Мой номер телефона");
+            Assert.Equal("Московская", Pick<TelephoneNumberSelectionPageVM>("Мой номер телефона").Scenario.GetAddress().Street);
             var reason = App.Page<AddReasonCallingDoctorPageVM>();
+            // The keyboard's Go with no reason yet stays on the page, as the hidden button does.
+            App.Run(() => reason.Reason.RequestAction());
+            Assert.Same(reason, App.Page<AddReasonCallingDoctorPageVM>());
             App.Type(reason.Reason, "Температура 38,5");
             App.Press(reason.NextCommandBlue);
             var date = PickFirstSlot();

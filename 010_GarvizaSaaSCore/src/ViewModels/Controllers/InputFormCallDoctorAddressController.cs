@@ -20,7 +20,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 
 			AddAndLink("Регион", "Введите название региона", nameof(AddressDTO.Region), true);
 			AddAndLink("Город", "Введите название города", nameof(AddressDTO.City), true);
-			// There is no street field here, so Street is filled only from presets.
+			AddAndLink("Улица", "Введите название улицы", nameof(AddressDTO.Street), false);
 			AddAndLink("Номер дома", "Введите номер дома", nameof(AddressDTO.House), true);
 			AddAndLink("Корпус", "Введите номер корпуса", nameof(AddressDTO.Housing), false);
 			AddAndLink("Номер квартиры", "Введите номер квартиры", nameof(AddressDTO.Apartment), true);
@@ -92,7 +92,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 				}	
 				else
 					Frame.SimpleInteractions.AskUser("Вы можете сделать это позже в настройках приложения", "Сохранить как мой домашний адрес?", "Нет", "Да")
-					.WaitForResult().OnCompleted(result =>
+					.WaitForResult().OnCompletedOnUI(result =>
 					{
 						if (result == NotificationResult.Yes)
 							AppSettings.PatientAddress = addressDTO;
