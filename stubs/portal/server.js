@@ -640,7 +640,7 @@ booking.post('/waitlist', (req, res) => {
 });
 
 // The staff's side, which the app never calls: a doctor, bot or operator writes in a chat, closes
-// it, or moves a consultation on; the app hears of each through the socket.
+// it, or moves a consultation or a service on; the app hears of each through the socket.
 const staff = express.Router();
 app.use('/staff', staff);
 const staffOf = chat => chat.Participants.find(p => !db.users.some(u => u.Id === p));
@@ -655,6 +655,13 @@ staff.put('/chats/:chatId/status', (req, res) => {
   chat.Status = (req.body || {}).Status;
   chat.LastUpdateDate = now();
   for (const userId of chat.Participants) toUser(userId, 'chat:status-updated', { Id: chat.Id, Status: chat.Status });
+  res.json({});
+});
+
+staff.put('/services/:id/status', (req, res) => {
+  const service = byId(db.services, req.params.id, 'Услуга');
+  Object.assign(service, { Status: (req.body || {}).Status, LastUpdateDate: now() });
+  toUser(service.CreatedBy, 'service:status-updated', serviceOut(service));
   res.json({});
 });
 

@@ -33,6 +33,13 @@ namespace Garviza.Tests
             Assert.Contains(items, x => x.StatusText.Text == "Заявка принята" && x.Specialization.Text == "Запись на прием");
             Assert.Equal(items.Select(x => x.Date.Value).OrderBy(x => x), items.Select(x => x.Date.Value));
             Assert.DoesNotContain(items, x => x.Status.Value == MedServiceStatus.COMPLETED);
+
+            // A service the clinic marks as rendered leaves the list.
+            var slot = CoreContext.Api.GetAppointmentSchedule(default, Guid.NewGuid().ToString(), "doc-4", DateTime.Now, DateTime.Now.AddDays(30)).Result.Last();
+            var created = CoreContext.Api.CreateAppointment(default, Guid.NewGuid().ToString(), slot.Id, null).Result;
+            BookingJobsTests.OnServicesTab(x => x.As<MedServiceItemPart>().MedServiceId == created.Id);
+            Portal.Staff("PUT", $"services/{created.Id}/status", new { Status = MedServiceStatus.COMPLETED });
+            Assert.True(StartedApp.WaitFor(() => App.Run(() => !services.MedServices.DataSource.Any(x => x.As<MedServiceItemPart>().MedServiceId == created.Id))));
         }
     
         [Fact]

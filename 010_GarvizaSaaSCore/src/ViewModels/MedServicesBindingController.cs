@@ -69,13 +69,13 @@ namespace Garviza.SaaS.Core.ViewModels
         }
 
         /// <summary>
-        /// Only Canceled removes the row; any other status, Ended included, inserts the id at the
-        /// top if it is not already listed.
+        /// Canceled and Ended remove the row, as the loading filter drops them; any other status
+        /// inserts the id at the top if it is not already listed.
         /// </summary>
         void ServiceStatusUpdated(string serviceId, MedServiceStatus serviceStatus) {
             RunOnUIThread(() =>
             {
-                if (serviceStatus == MedServiceStatus.CANCELLED)
+                if (serviceStatus == MedServiceStatus.CANCELLED || serviceStatus == MedServiceStatus.COMPLETED)
                 {
                     Frame.MedServices.DataSource.RemoveAll((x) => x.As<MedServiceItemPart>().MedServiceId == serviceId);
                 }
