@@ -55,10 +55,10 @@ namespace Garviza.SaaS.Core
 
         protected void OnSearchChanged(string searchStr)
         {
-            // Filters the list currently shown, not the original data, so narrowing works but
-            // deleting characters cannot bring back hidden items until a reload.
-            ObservableCollection<ExtendedItemVM> filteredProviders = new ObservableCollection<ExtendedItemVM>(Frame.Items.DataSource.Where(x => searchStr == null || FilterItem(x, searchStr)));
-            Frame.Items.DataSource = filteredProviders;
+            // Filters what the list shows and keeps the loaded data, so deleting characters
+            // brings hidden items back.
+            Frame.Items.Filter = x => searchStr == null || FilterItem(x, searchStr);
+            Frame.Items.Refilter();
         }
 
         protected virtual void Refresh()

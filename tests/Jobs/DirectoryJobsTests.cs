@@ -54,6 +54,14 @@ namespace Garviza.Tests
             App.Press(ProfileJobsTests.ProfileTab(App.SignedIn()).DoctorScheduleCommand);
             var clinics = App.Page<ClinicSelectionPageVM>();
             var clinic = Item(clinics, "Подольская городская поликлиника № 1");
+            // A search narrows the clinics; cleared, it lists them all again.
+            var all = App.Run(() => clinics.Items.VisibleItems.Count());
+            foreach (var (search, count) in new[] { ("Подольская", 1), ("", all) })
+            {
+                App.Type((TextEditorFrame)clinics.SearchField, search);
+                App.Run(() => clinics.SearchField.KeyUp());
+                Assert.Equal(count, App.Run(() => clinics.Items.VisibleItems.Count()));
+            }
             App.Run(() => clinics.Items.ItemClick(clinic));
             var specializations = App.Page<SpecializationSelectionPageVM>();
             var therapist = Item(specializations, "Терапевт");
