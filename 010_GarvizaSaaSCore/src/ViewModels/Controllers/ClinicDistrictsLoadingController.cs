@@ -66,7 +66,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			var cancellationToken = this.RecreateToken();
 			var service = CoreContext.Api.GetDistricts(cancellationToken, address.Region, address.City, address.Street, address.House, address.Housing);
 
-			service.OnContinue(() => refreshable?.EndRefresh(true))
+			service.OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(this.Frame.HandleException)
                 .InflateListFrame(this.Frame.Districts, clinic =>
                 {
