@@ -19,7 +19,7 @@ namespace Garviza.SaaS.Core
 				_item = new TitleWithTextFieldItemVM("Номер телефона", "Введите номер телефона", false, InputType.Phone)
 			}.ToObservableCollection();
 
-			_item.Text.InputType = InputType.FullEmail;
+			_item.Text.InputType = InputType.Phone;
             SubscribeOnPropertyChanged(_item.Text, "Text", () => { ItemChanged(); });
 
 			// In personal-data mode the buttons read "Подтвердить" and the field is pre-filled

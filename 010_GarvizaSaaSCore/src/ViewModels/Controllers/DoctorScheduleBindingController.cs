@@ -69,7 +69,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			if (sessionId.IsNullOrEmpty())
 				return;
 
-			Dispatcher.RunOnMainThread(() => Frame.LoadingIndicator.HideIndicator());
+			Dispatcher.RunOnMainThread(() => Frame.LoadingIndicator.ShowIndicator());
 			var doctorId = Frame.Scenario.GetDoctorId();
 			var clinicId = Frame.Scenario.GetClinicId();
 			var specializationId = Frame.Scenario.GetSpecializationId();
