@@ -40,6 +40,8 @@ namespace Garviza.SaaS.Core
         {
             if(_item.Text.Text.IsNullOrEmpty())
 			{
+				Frame.NextCommandGrey.SetHidden(false);
+				Frame.NextCommandBlue.SetHidden(true);
 				return;
 			}
 

@@ -299,6 +299,9 @@ namespace Garviza.Tests
             Pick<TelephoneNumberSelectionPageVM>("Другой номер телефона");
             var phone = App.Page<AddTelephoneNumberPageVM>();
             var field = App.Run(() => phone.Items.DataSource.OfType<TitleWithTextFieldItemVM>().Single());
+            App.Type(field.Text, "12345");
+            App.Type(field.Text, "");
+            Assert.False(phone.NextCommandBlue.IsVisible());
             App.Type(field.Text, "1234");
             Assert.False(phone.NextCommandBlue.IsVisible());
             App.Type(field.Text, "+791612345678");
