@@ -117,7 +117,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // Refresh runs whether the call succeeds or fails; the list is replaced only on
             // success, and the result is then written to the lazy provider.
             CoreContext.Api.GetServices(RecreateToken(), AppSettings.CurrentRegion, -1, -1)
-                .OnContinue(() => refreshable?.EndRefresh(true))
+                .OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(Frame.HandleException)
                 .OnCompletedOnUI((MedServiceDTO[] medService) =>
                 {

@@ -132,7 +132,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			Task<MedServiceDTO[]> medServices = CoreContext.Api.GetServices(cancellationToken);
 
 			medServices
-				.OnContinue(() => refreshable?.EndRefresh(true))
+				.OnContinueOnUI(() => refreshable?.EndRefresh(true))
 				.OnFaultOnUI(this.Frame.HandleException)
 				.OnCompletedOnUI((MedServiceDTO[] medService) =>
 				{

@@ -56,7 +56,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			Task<UserDTO[]> getChildren = CoreContext.Api.GetUsers(cancellationToken, UserType.PATIENT, "", "", AppSettings.CurrentRegion);
 
 			getChildren
-                .OnContinue(() => refreshable?.EndRefresh(true))
+                .OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(this.Frame.HandleException)	
 				.OnCompletedOnUI((UserDTO[] users) =>
                 {

@@ -83,7 +83,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			// The scenario completes whatever the answer is; only saving as the home address
 			// depends on it.
 			Frame.SimpleInteractions.AskUser("Вы можете сделать это позже в настройках приложения", "Сохранить как мой домашний адрес?", "Нет", "Да")
-				.WaitForResult().OnCompleted(result =>
+				.WaitForResult().OnCompletedOnUI(result =>
 				{
 					if (result == NotificationResult.Yes)
 						AppSettings.PatientAddress = addressDTO;
