@@ -52,6 +52,18 @@ namespace Garviza.Tests
             var item = BookingJobsTests.OnServicesTab(x => x.As<MedServiceItemPart>().MedServiceId == created.Id);
             Assert.StartsWith("Орлова М.П.", item.DoctorName.Text);
 
+            // Seen by one who did not book it, an examination with no clinic yet shows the button disabled.
+            var booked = App.Run(() => CoreContext.LazyProvider.GetObject<MedServiceLOM>(created.Id));
+            var (by, clinic) = (booked.CreatedBy, booked.Clinic);
+            App.Run(() => { booked.CreatedBy = "user-renewal"; booked.Type = MedServiceType.EXAMINATION; booked.Clinic = null; });
+            App.Run(() => services.MedServices.ItemClick(item));
+            var seen = App.Page<MedServiceInfoPageVM>();
+            Assert.True(seen.CancelAppointment.Exists && seen.CancelAppointment.State == FrameState.Disabled);
+            App.Back();
+            App.Page<TabsPageVM>();
+            App.Run(() => { booked.CreatedBy = by; booked.Type = MedServiceType.Appointment; booked.Clinic = clinic; });
+
+
             App.Run(() => services.MedServices.ItemClick(item));
             var info = App.Page<MedServiceInfoPageVM>();
             Assert.Equal("Запись на прием", info.Title.Text);

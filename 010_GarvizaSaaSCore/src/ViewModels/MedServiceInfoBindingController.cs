@@ -87,7 +87,7 @@ namespace Garviza.SaaS.Core.ViewModels
                         new TitleWithIconItemVM(type, service.Type),
                         new TitleWithLabelItemVM(position, doctor),
                         new TitleWithLabelItemVM("Пациент", service.Patient.BuildName()),
-                        new TitleWithLabelItemVM("Больница", service.Clinic.Name),
+                        new TitleWithLabelItemVM("Больница", service.Clinic?.Name),
                         new TitleWithLabelItemVM("Дата", service.ScheduleDate.Value.ToLocalTime().ToString("f")),
                     }
                     .ToObservableCollection();
@@ -121,15 +121,15 @@ namespace Garviza.SaaS.Core.ViewModels
                     break;
             }
 
-            // Finished or cancelled services hide the button. Any other status shows and enables
-            // it, including for non-creators.
+            // Finished or cancelled services hide the button. Any other status shows it, enabled
+            // for the creator only.
             if (service.Status == MedServiceStatus.COMPLETED || service.Status == MedServiceStatus.CANCELLED)
             {
                 Frame.CancelAppointment.Hide();
             }
             else
             {
-                Frame.CancelAppointment.ShowAndEnable();
+                Frame.CancelAppointment.SetHidden(false);
             }
         }
 
