@@ -25,12 +25,15 @@ namespace Garviza.Tests
         public void TheChatsTabListsActiveChatsNewestFirstAndAddsCreatedOnes()
         {
             var chats = ChatsTab();
+            // Once the cached chats are shown, a refresh's indicator goes when the refresh ends.
+            Assert.True(StartedApp.WaitFor(() => !chats.LoadingIndicator.Exists));
             App.Run(() => chats.Refreshable.StartRefresh());
             // The portal's active chats, newest activity first; chat-3 is closed.
             var active = Portal.Patient.Send("GET", "api/v2/chats").Where(x => (int)x["Status"] == 0)
                 .OrderByDescending(x => (DateTime)x["LastActivityDate"]).Select(x => (string)x["Id"]).ToList();
             Assert.DoesNotContain("chat-3", active);
             Assert.True(StartedApp.WaitFor(() => Ids(chats).SequenceEqual(active)));
+            Assert.True(StartedApp.WaitFor(() => !chats.LoadingIndicator.Exists));
             var second = chats.Chats.DataSource.First(x => x.As<ChatItemPart>().ChatId == "chat-2");
             Assert.True(StartedApp.WaitFor(() => second.Title.Text == "Помощник поликлиники"));
 

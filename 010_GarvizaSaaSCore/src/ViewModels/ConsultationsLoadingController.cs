@@ -143,7 +143,7 @@ namespace Garviza.SaaS.Core.ViewModels
                                               .ToObservableCollection();
             })
             .OnCompleted(LazyUpdateExtentionMethods.UpdateLazyProvider)
-            .OnContinueOnUI(() => Frame.LoadingIndicator.Hide("chats"));
+            .OnContinueOnUI(() => { Frame.LoadingIndicator.Hide("chats"); Frame.LoadingIndicator.Hide("consultations"); });
         }
 
         /// <summary>
