@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Threading;
+using System.Globalization;
 using Garviza.Api;
 using Garviza.SaaS.Core.ViewModels;
 
@@ -74,16 +75,15 @@ namespace Garviza.SaaS.Core
 			CoreContext.Api.GetGeocode(RecreateToken(), city)
 				.OnCompletedOnUI(yandexData =>
 				{
-					// The point comes back as "longitude latitude"; dots are turned into commas
-					// before conversion with the current culture, e.g. "60.6 56.8" gives latitude
-					// 56,8 and longitude 60,6.
-					var cityPos = yandexData.response?.GeoObjectCollection?.featureMember?.FirstOrDefault()?.GeoObject?.Point?.pos?.Replace(".", ",").Split(' ');
+					// The point comes back as "longitude latitude" with dot decimals, read whatever the
+					// device's culture, e.g. "60.6 56.8" gives latitude 56.8 and longitude 60.6.
+					var cityPos = yandexData.response?.GeoObjectCollection?.featureMember?.FirstOrDefault()?.GeoObject?.Point?.pos?.Split(' ');
 					if (cityPos == null)
 					{
 						Frame.SimpleInteractions.ShowFastNotification("По данному адресу ничего не найдено");
 						return;
 					}
-					var location = new Location(Convert.ToDouble(cityPos[1]), Convert.ToDouble(cityPos[0]));
+					var location = new Location(Convert.ToDouble(cityPos[1], CultureInfo.InvariantCulture), Convert.ToDouble(cityPos[0], CultureInfo.InvariantCulture));
 					Frame.Map.Center = location;
 					_searchedPinPoint.Location = location;
 					// The pin is added only on non-phone devices and never twice.
@@ -152,8 +152,8 @@ namespace Garviza.SaaS.Core
 				return;
 			}
 			Frame.Keyboard.Editing = false;
-			// Matches the clinic by name and address containment, taking the first hit.
-			ClinicDTO selectedClinic = _clinicDTO.FirstOrDefault(x => x.Name.Contains(item.Title.Text) && x.Address.Contains(item.Label.Text));
+			// Matches the clinic by its exact name and address, which the item was built from.
+			ClinicDTO selectedClinic = _clinicDTO.FirstOrDefault(x => x.Name == item.Title.Text && x.Address == item.Label.Text);
 			Frame.GetDefaultNavigationManager().ShowView<MedicalOrganizationsInfoPageVM>(bundle =>
 			{
 				bundle.SetString(nameof(ClinicDTO.Name), selectedClinic.Name);

@@ -120,6 +120,8 @@ namespace Garviza.Tests
             App.Type(page.MapSearchingField, "Тверской проспект");
             App.Run(() => page.MapSearchingField.RequestAction());
             Assert.True(StartedApp.WaitFor(() => page.Map.Center != CoreContext.Features.DefaultLocation));
+            // The point "35.9176 56.8587" of the clinic on that street.
+            Assert.Equal((56.8587, 35.9176), (page.Map.Center.Latitude, page.Map.Center.Longitude));
 
             App.Type(page.MapSearchingField, "Нигде");
             App.Run(() => page.MapSearchingField.RequestAction());
