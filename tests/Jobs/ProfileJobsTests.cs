@@ -53,6 +53,9 @@ namespace Garviza.Tests
                 "Укажите номер полиса ОМС чтобы пользоваться услугами государственных клиник",
             }, prompts);
             Assert.False(data.Authorization.Exists);
+            // Signed out with the page open, the app goes on to the main page.
+            App.Run(() => CoreContext.SessionService.Logout());
+            App.Page<MainPageVM>();
 
             var main = App.SignedOut();
             App.Press(main.SkipLogin);
