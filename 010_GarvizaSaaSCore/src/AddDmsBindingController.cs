@@ -24,10 +24,11 @@ namespace Garviza.SaaS.Core
 		
         private void ItemChanged()
         {
-            // Clearing the field returns early, so the buttons keep the state they had for the
-            // last non-empty text.
+            // Clearing the field shows the grey button again and hides the blue one.
             if (_item.Text.Text.IsNullOrEmpty())
             {
+                Frame.NextCommandGrey.SetHidden(false);
+                Frame.NextCommandBlue.SetHidden(true);
                 return;
             }
 

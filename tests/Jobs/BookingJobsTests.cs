@@ -257,7 +257,11 @@ namespace Garviza.Tests
             Pick<InsuranceSelectionPageVM>("Ингосстрах");
             var dms = App.Page<AddDMSPageVM>();
             Assert.False(dms.NextCommandBlue.IsVisible());
-            App.Type(App.Run(() => dms.Items.DataSource.OfType<TitleWithTextFieldItemVM>().Single()).Text, "DMS-777");
+            var number = App.Run(() => dms.Items.DataSource.OfType<TitleWithTextFieldItemVM>().Single()).Text;
+            App.Type(number, "7");
+            App.Type(number, "");
+            Assert.False(dms.NextCommandBlue.IsVisible());
+            App.Type(number, "DMS-777");
             Assert.True(dms.NextCommandBlue.IsVisible());
             App.Press(dms.NextCommandBlue);
             var clinics = App.Page<ClinicSelectionPageVM>();
