@@ -139,6 +139,11 @@ namespace Garviza.Tests
             var attachment = restarted.GetObject<AttachmentLOM>(attachmentId);
             Assert.Equal("photo.jpg", attachment.Filename);
             Assert.Equal(photo, attachment.Data);
+            // A message whose lists are empty reads back with no attachment and no forward.
+            App.Run(() => CoreContext.LazyProvider.Update("message-no-lists", new ChatMessageLOM { Id = "message-no-lists", Attachments = new string[0], Forwarded = new string[0] }));
+            Assert.True(StartedApp.WaitFor(() => store.Find<ChatMessageDBO>("message-no-lists") != null));
+            var bare = restarted.GetObject<ChatMessageLOM>("message-no-lists");
+            Assert.Equal((0, 0), (bare.Attachments.Length, bare.Forwarded.Length));
             Assert.True(StartedApp.WaitFor(() =>
             {
                 Portal.Staff("PUT", "consultations/cons-1/status", new { Status = ConsultationStatus.Scheduled });
