@@ -63,7 +63,7 @@ namespace Garviza.SaaS.Core
 
 		protected override void OnTrackMessage(IChannel channel, object input)
 		{
-			System.Diagnostics.Debugger.Break();
+			Log.Message(String.Format("=====> [SOCKET] {0} MESSAGE  DATA: {1}", channel.Namespace, input));
 		}
 	}
 }
