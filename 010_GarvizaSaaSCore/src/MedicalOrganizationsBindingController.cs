@@ -168,6 +168,7 @@ namespace Garviza.SaaS.Core
 		{
 			CoreContext.Api.GetClinics(cancelationToken, city, type)
 				.AttachIndicator(Frame.LoadingIndicator)
+				.OnFaultOnUI(Frame.HandleException)
 				.OnCompletedOnUI(clinics =>
 				{
 					_clinicDTO = clinics;

@@ -178,6 +178,7 @@ namespace Garviza.SaaS.Core.ViewModels
             CheckCustomUrlAndContinue(() =>
             {
                 CoreContext.Api.GetApp(RecreateToken())
+                    .OnFaultOnUI(ex => Frame.HandleException(ex))
                     .OnCompletedOnUI(app =>
                 {
                     // An empty or blank address keeps the current IemkURL. A non-empty value that

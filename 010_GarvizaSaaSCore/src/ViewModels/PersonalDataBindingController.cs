@@ -14,7 +14,7 @@ namespace Garviza.SaaS.Core.ViewModels
     public class PersonalDataBindingController : FrameController<PersonalDataPageVM>
     {
         /// <summary>
-        /// Guards against subscribing twice to updates for the same user.
+        /// Set once subscribed to the updates of the user whose id is kept below.
         /// </summary>
         bool _trackingUser = false;
         string _trackedUserId;
@@ -36,9 +36,11 @@ namespace Garviza.SaaS.Core.ViewModels
         void StartUserTrackingIfNeeded()
         {
             // Tracking starts only when signed in; ReloadData calls this again so a later sign-in
-            // starts it.
-            if (CoreContext.SessionService.IsAutentificated && !_trackingUser)
+            // starts it, or moves it to another user who signed in.
+            if (CoreContext.SessionService.IsAutentificated && _trackedUserId != PersonalData.Id)
             {
+                if (_trackingUser)
+                    CoreContext.LazyProvider.UnSubscribeOfUpdates<UserLOM>(_trackedUserId, OnUserUpdated);
                 _trackingUser = true;
                 _trackedUserId = PersonalData.Id;
                 CoreContext.LazyProvider.SubscribeOnUpdates<UserLOM>(_trackedUserId, OnUserUpdated);
