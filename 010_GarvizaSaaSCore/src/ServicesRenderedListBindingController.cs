@@ -52,9 +52,9 @@ namespace Garviza.SaaS.Core
         void Refresh()
         {
             CoreContext.Api.GetCost(RecreateToken())
-                .OnContinue(() =>
+                .OnContinueOnUI(() =>
                 {
-                    // OnContinue ends the refresh spinner whether the request succeeds or fails.
+                    // OnContinueOnUI ends the refresh spinner whether the request succeeds or fails.
                     Frame.Refreshable.EndRefresh();
                 })
                 .OnFaultOnUI(Frame.HandleException)

@@ -63,7 +63,6 @@ namespace Garviza.Tests
             App.Page<TabsPageVM>();
             App.Run(() => { booked.CreatedBy = by; booked.Type = MedServiceType.Appointment; booked.Clinic = clinic; });
 
-
             App.Run(() => services.MedServices.ItemClick(item));
             var info = App.Page<MedServiceInfoPageVM>();
             Assert.Equal("Запись на прием", info.Title.Text);

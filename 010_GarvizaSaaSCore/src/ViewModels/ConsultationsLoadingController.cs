@@ -131,7 +131,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // Refresh ends whether the call succeeds or fails; on success the result is also
             // written back to the lazy cache.
             CoreContext.Api.GetChats(token, AppSettings.CurrentRegion)
-            .OnContinue(() => refreshable?.EndRefresh(result: true))
+            .OnContinueOnUI(() => refreshable?.EndRefresh(result: true))
             .OnFaultOnUI(Frame.HandleException)
             .OnCompletedOnUI(chats =>
             {
