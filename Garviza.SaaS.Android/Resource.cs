@@ -1,8 +1,8 @@
 namespace Garviza.SaaS.Android
 {
     /// <summary>
-    /// The resource ids 006 uses: 011's values where 011 has the resource, else the next free id
-    /// of the resource's type (drawables take type 0x02, which 011 leaves empty).
+    /// The resource ids this project uses: the app's values where the app has the resource, else
+    /// the next free id of the resource's type (drawables take type 0x02, which the app leaves empty).
     /// </summary>
     public class Resource
     {

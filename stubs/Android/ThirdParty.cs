@@ -1,4 +1,4 @@
-// Stand-in for the third-party Android libraries 006 names: Firebase messaging, Google Maps (a map view whose map keeps its markers), SegmentedGroup and Telerik's chart views.
+// Stand-in for the third-party Android libraries Garviza.SaaS.Android names: Firebase messaging, Google Maps (a map view whose map keeps its markers), SegmentedGroup and Telerik's chart views.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
