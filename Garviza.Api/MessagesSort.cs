@@ -7,16 +7,16 @@ namespace Garviza.Api
 		private bool? _createdDate;
 		private bool? _name;
 
-		public MessagesSort AddCreatedDate(bool reversive = true)
+		public MessagesSort AddCreatedDate(bool ascending = true)
 		{
-			_createdDate = reversive;
+			_createdDate = ascending;
 
 			return this;
 		}
 		
-        public MessagesSort AddName(bool reversive = true)
+        public MessagesSort AddName(bool ascending = true)
 		{
-			_name = reversive;
+			_name = ascending;
 			
 			return this;
 		}
