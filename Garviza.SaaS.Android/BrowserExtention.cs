@@ -26,11 +26,11 @@ namespace Garviza.SaaS.Android
     /// </summary>
     public void ShowBrowser(string url)
     {
-      Intent showPDFIntent = new Intent(Intent.ActionView);
-      showPDFIntent.SetData(Uri.Parse(url));
-      showPDFIntent.AddFlags(ActivityFlags.NewTask);
+      Intent browserIntent = new Intent(Intent.ActionView);
+      browserIntent.SetData(Uri.Parse(url));
+      browserIntent.AddFlags(ActivityFlags.NewTask);
       // Throws if called before OnExtended or after CleanUp, since _app is null then.
-      _app.StartActivity(showPDFIntent);
+      _app.StartActivity(browserIntent);
     }
   }
 }

@@ -207,7 +207,7 @@ namespace Garviza.SaaS.Android.Implementations
                         return;
                 }
 
-                var v = (Vibrator)GetSystemService(VibratorService);
+                var vibrator = (Vibrator)GetSystemService(VibratorService);
 
                 // One leading 0 then 20 pulses of 500 ms on and 1000 ms off, about 30 s in total;
                 // repeat index -1 plays it once.
@@ -235,9 +235,9 @@ namespace Garviza.SaaS.Android.Implementations
                             500, 1000};
 
                 if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
-                    v.Vibrate(VibrationEffect.CreateWaveform(pattern, -1));
+                    vibrator.Vibrate(VibrationEffect.CreateWaveform(pattern, -1));
                 else
-                    v.Vibrate(pattern, -1);
+                    vibrator.Vibrate(pattern, -1);
             }
             catch (Exception) { }
         }
