@@ -30,8 +30,8 @@ namespace Garviza.SaaS.Android.Views
             // Must run after base.OnCreate, which is where the bound layout is inflated; before
             // that the lookup finds no view.
             var Page_MedicalOrganizations_SegmentedGroup = FindViewById<SegmentedGroup>(Resource.Id.Page_MedicalOrganizations_SegmentedGroup);
-            // Tint is set in code as RGB 66, 165, 245, a light blue, cast to a packed ARGB int.
-            Page_MedicalOrganizations_SegmentedGroup.SetTintColor((int)(new global::Android.Graphics.Color(66, 165, 245)));
+            // Tint is set in code as RGB 66, 165, 245, a light blue, converted to a packed ARGB int.
+            Page_MedicalOrganizations_SegmentedGroup.SetTintColor(new global::Android.Graphics.Color(66, 165, 245));
             // The segments' binder waits for this view.
             if (ViewModel is MedicalOrganizationsPageVM page)
                 SolmeTix.FrameBinder.Bind(page.Segments, Page_MedicalOrganizations_SegmentedGroup);
