@@ -180,17 +180,16 @@ namespace Garviza.SaaS.Core {
 									scenario.Show<DoctorSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
 								}
 								else {
-									// Holds a DoctorDTO despite its name; zero doctors shows an
-									// error and stops the chain here.
-									DoctorDTO specialization = x.FirstOrDefault();
-									if (specialization.IsNull()) {
+									// Zero doctors shows an error and stops the chain here.
+									DoctorDTO doctor = x.FirstOrDefault();
+									if (doctor.IsNull()) {
 										frame.SimpleInteractions.ShowError("Врачи не найдены");
 									}
 									else {
-										scenario.Set("PRICE", specialization.Price);
-										scenario.Set("DOCTOR_ID", specialization.Id);
-										scenario.Set("DOCTOR_NAME", specialization.BuildFullName());
-										scenario.Set("DOCTOR_POSITION", specialization.Position);
+										scenario.Set("PRICE", doctor.Price);
+										scenario.Set("DOCTOR_ID", doctor.Id);
+										scenario.Set("DOCTOR_NAME", doctor.BuildFullName());
+										scenario.Set("DOCTOR_POSITION", doctor.Position);
 										scenario.Complete(frame);
 									}
 								}
