@@ -41,13 +41,13 @@ namespace Garviza.SaaS.Core {
 					if (scenario.GetSkipSteps().Any(x => x == SingleChoiceScenario.GetClinics)) {
 		// With the clinic step skipped, the first clinic returned is taken without a page; an
 		// empty result shows an error and leaves the scenario on this step.
-		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name).OnCompletedOnUI(ax => {
-							var clinic = ax.FirstOrDefault();
+		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name).OnCompletedOnUI(clinics => {
+							var clinic = clinics.FirstOrDefault();
 							if (clinic.IsNull())
 								frame.SimpleInteractions.ShowError("Клиники не найдены");
 							else
 								scenario.Complete(frame, "CLINIC_ID", clinic.MoId);
-						}).OnFaultOnUI(ax => frame.HandleException(ax)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
+						}).OnFaultOnUI(ex => frame.HandleException(ex)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
 						return;
 					}
 					scenario.Show<ClinicSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
@@ -76,15 +76,15 @@ namespace Garviza.SaaS.Core {
 
 					if (scenarios.Any(x => x == ScenarioType.Departments)) {
 						if (scenario.GetSkipSteps().Any(x => x == SingleChoiceScenario.GetClinics)) {
-							CoreContext.Api.GetAppointmentDepartments(scenario.Token, scenario.GetSessionId(), scenario.GetClinicId()).OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(x => {
+							CoreContext.Api.GetAppointmentDepartments(scenario.Token, scenario.GetSessionId(), scenario.GetClinicId()).OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(departments => {
 								// More than one department still requires a page even when the
 								// step is marked skippable; skipping applies only when exactly one
 								// exists.
-								if (x.Length > 1) {
+								if (departments.Length > 1) {
 									scenario.Show<DepartmentSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
 								}
 								else {
-									DepartmentDTO department = x.FirstOrDefault();
+									DepartmentDTO department = departments.FirstOrDefault();
 									// Zero departments leaves the scenario on this step with an
 									// error instead of completing.
 									if (department.IsNull()) {
@@ -127,12 +127,12 @@ namespace Garviza.SaaS.Core {
 						if (skipSpeciality) {
 							// Specialization is requested for the selected clinic, department and
 							// appointment type, so those steps must run first.
-							System.CoreContext.Api.GetAppointmentSpecializations(scenario.Token, scenario.GetSessionId(), scenario.GetClinicId(), scenario.GetDepartmentId(), scenario.GetAppointmentType(), scenario.GetInstanceId(), clinic?.MoId).OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(x => {
-								if (x.Length > 1) {
+							System.CoreContext.Api.GetAppointmentSpecializations(scenario.Token, scenario.GetSessionId(), scenario.GetClinicId(), scenario.GetDepartmentId(), scenario.GetAppointmentType(), scenario.GetInstanceId(), clinic?.MoId).OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(specializations => {
+								if (specializations.Length > 1) {
 									scenario.Show<SpecializationSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
 								}
 								else {
-									SpecializationDTO specialization = x.FirstOrDefault();
+									SpecializationDTO specialization = specializations.FirstOrDefault();
 									if (specialization.IsNull()) {
 										frame.SimpleInteractions.ShowError("Специализации не найдены");
 									}
@@ -157,13 +157,13 @@ namespace Garviza.SaaS.Core {
 		// Same auto-pick as the earlier clinic step, but for an appointment change the list is
 		// filtered by the specialization chosen, so the clinic is resolved after the
 		// specialization.
-		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name, scenario.GetSpecializationId()).OnCompletedOnUI(ax => {
-							var clinic = ax.FirstOrDefault();
+		System.CoreContext.Api.GetAppointmentClinics(scenario.Token, scenario.GetSessionId(), scenario.GetSelectedPayMethod(), scenario.GetInstanceId(), scenario.GetUserId(), scenario.GetInsuranceId(), UserType.Patient, AppSettings.CurrentRegion?.Name, scenario.GetSpecializationId()).OnCompletedOnUI(clinics => {
+							var clinic = clinics.FirstOrDefault();
 							if (clinic.IsNull())
 								frame.SimpleInteractions.ShowError("Клиники не найдены");
 							else
 								scenario.Complete(frame, "CLINIC_ID", clinic.MoId);
-					}).OnFaultOnUI(ax => frame.HandleException(ax)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
+					}).OnFaultOnUI(ex => frame.HandleException(ex)).AttachIndicator((frame as DefaultPageVM).LoadingIndicator);
 						}
 						else
 							scenario.Show<ClinicSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
@@ -175,13 +175,13 @@ namespace Garviza.SaaS.Core {
 							// Outside an appointment change an empty clinic id is sent, so doctors
 							// are not narrowed by the clinic chosen earlier; in a change flow the
 							// clinic picked in the re-selection step is used.
-							CoreContext.Api.GetAppointmentDoctors(scenario.Token, scenario.GetSessionId(), scenario.GetInstanceId(), scenario.GetSpecializationId(), null, appoinmentChange ? rewriteClinicId : "").OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(x => {
-								if (x.Length > 1) {
+							CoreContext.Api.GetAppointmentDoctors(scenario.Token, scenario.GetSessionId(), scenario.GetInstanceId(), scenario.GetSpecializationId(), null, appoinmentChange ? rewriteClinicId : "").OnFaultOnUI(ex => frame.HandleException(ex)).OnCompletedOnUI(doctors => {
+								if (doctors.Length > 1) {
 									scenario.Show<DoctorSelectionPageVM>(frame.GetDefaultNavigationManager(), NavParams.WaitResult);
 								}
 								else {
 									// Zero doctors shows an error and stops the chain here.
-									DoctorDTO doctor = x.FirstOrDefault();
+									DoctorDTO doctor = doctors.FirstOrDefault();
 									if (doctor.IsNull()) {
 										frame.SimpleInteractions.ShowError("Врачи не найдены");
 									}
