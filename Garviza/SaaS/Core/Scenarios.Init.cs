@@ -57,7 +57,7 @@ public static partial class Scenarios
 				}
 
 
-				// A missing service or pay method leaves serverscenario null, and the clinic is
+				// A missing service or pay method leaves serverScenarios null, and the clinic is
 				// still stored and the flow completes.
 				var service
 					= clinic
@@ -71,7 +71,7 @@ public static partial class Scenarios
 					    ?.FirstOrDefault(p => p.Method == ScenariosKeysExtensionMethods.GetSelectedPayMethod(scenario));
 				
 
-				ScenarioType[]? serverscenario = paymethod?.Scenario;
+				ScenarioType[]? serverScenarios = paymethod?.Scenario;
 
 				// An empty or null InstanceId leaves any earlier INSTANCE_ID value in the scenario
 				// untouched.
@@ -80,9 +80,9 @@ public static partial class Scenarios
 					scenario.Set("INSTANCE_ID", new InstanceId(clinic.InstanceId!));
 				}
 
-				if (serverscenario != null)
+				if (serverScenarios != null)
 				{
-					scenario.Set("SERVER_SCENARIOS", serverscenario);
+					scenario.Set("SERVER_SCENARIOS", serverScenarios);
 				}
 
 				scenario.Set("CLINIC_ID", clinic.Id);
@@ -148,16 +148,16 @@ public static partial class Scenarios
 					    ?.FirstOrDefault(p => p.Method == ScenariosKeysExtensionMethods.GetSelectedPayMethod(scenario));
 				
 
-				ScenarioType[]? serverscenario = paymethod?.Scenario;
+				ScenarioType[]? serverScenarios = paymethod?.Scenario;
 
 				if (!clinic!.InstanceId.IsNullOrEmpty())
 				{
 					scenario.Set("INSTANCE_ID", new InstanceId(clinic.InstanceId!));
 				}
 
-				if (serverscenario != null)
+				if (serverScenarios != null)
 				{
-					scenario.Set("SERVER_SCENARIOS", serverscenario);
+					scenario.Set("SERVER_SCENARIOS", serverScenarios);
 				}
 
 				scenario.Set("CLINIC_ID", clinic.Id);
