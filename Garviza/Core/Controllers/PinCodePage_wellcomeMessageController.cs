@@ -22,7 +22,7 @@ namespace Garviza.Core.Controllers
 
             // The formatter runs on every display, so the greeting reflects the clock at render
             // time, not at bind time.
-            Frame.WellcomeMessage.ValueToString = SetWellcomeMessage;
+            Frame.WellcomeMessage.ValueToString = BuildWellcomeMessage;
             // Kept hidden until the user load completes, so the greeting and name appear together.
             Frame.WellcomeMessage.Hide();
 
@@ -36,7 +36,7 @@ namespace Garviza.Core.Controllers
                 });
         }
 
-        private string SetWellcomeMessage(string value)
+        private string BuildWellcomeMessage(string firstName)
         {
             var message = "Добро пожаловать";
 
@@ -52,10 +52,10 @@ namespace Garviza.Core.Controllers
             else if (time < TimeSpan.FromHours(24))
                 message = "Добрый вечер";
 
-            if (value.IsNullOrEmpty())
+            if (firstName.IsNullOrEmpty())
                 return message;
 
-            return message + ", " + value;
+            return message + ", " + firstName;
         }
     }
 }
