@@ -92,7 +92,7 @@ namespace Garviza.Core
         public CommandFrame RemoveButton { get; } = new CommandFrame();
         #endregion
 
-        #region BiometricCommandNode
+        #region BiometricCommand
         public CommandFrame BiometricCommand { get; } = new CommandFrame();
         #endregion
         #endregion

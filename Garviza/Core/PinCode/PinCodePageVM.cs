@@ -18,7 +18,7 @@ namespace Garviza.Core.PinCode
         public const string PIN_CODE_PAGE_TYPE = "PIN_CODE_PAGE_TYPE";
 
         #region Public properties
-        #region PinCodePageState
+        #region PageType
         internal PinCodePageType PageType { get; private set; }
         #endregion
         #region Title
@@ -37,7 +37,7 @@ namespace Garviza.Core.PinCode
         #region OnError
         public Action OnError;
         #endregion
-        #region MessageBody
+        #region WellcomeMessage
         public ValueFrame<string> WellcomeMessage { get; } = new ValueFrame<string>();
         #endregion
         #region AttemptsLeftMessage

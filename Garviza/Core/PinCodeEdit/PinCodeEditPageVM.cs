@@ -12,7 +12,7 @@ namespace Garviza.Core.PinCodeEdit
     public class PinCodeEditPageVM :
         DefaultPageVM
     {
-        #region Internal properties
+        #region Public properties
         #region Title
         private TextFrame _title = new TextFrame { Text = "PIN-код" };
         public override ITextFrame Title
@@ -38,7 +38,7 @@ namespace Garviza.Core.PinCodeEdit
         #region ErrorMessage
         public TextFrame ErrorMessage { get; } = new TextFrame { Text = "PIN-коды не совпадают" };
         #endregion
-        #region IsFromScenario
+        #region FromScenario
         public bool FromScenario {
             get;
             set;
