@@ -43,7 +43,7 @@ namespace Garviza.Core.PinCode
         #region AttemptsLeftMessage
         /// <summary>
         /// The text agrees in number with the count through DeclensionGenerator, e.g. 1 gives
-        /// "Осталась"-style singular forms "Остался 1 попытка", while 3 gives "Осталось 3 попытки".
+        /// "Остался 1 попытка", while 3 gives "Осталось 3 попытки".
         /// </summary>
         public ValueFrame<int> AttemptsLeftMessage { get; } = new ValueFrame<int>
         {
