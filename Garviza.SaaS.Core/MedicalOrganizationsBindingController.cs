@@ -21,7 +21,7 @@ namespace Garviza.SaaS.Core
 		/// <summary>
 		/// Set only when clinics finish loading; item clicks before that have nothing to look up.
 		/// </summary>
-		ClinicDTO[] _clinicDTO;
+		ClinicDTO[] _clinics;
 		/// <summary>
 		/// One reused pin for the geocoded search result, removed before each new search.
 		/// </summary>
@@ -153,7 +153,7 @@ namespace Garviza.SaaS.Core
 			}
 			Frame.Keyboard.Editing = false;
 			// Matches the clinic by its exact name and address, which the item was built from.
-			ClinicDTO selectedClinic = _clinicDTO.FirstOrDefault(x => x.Name == item.Title.Text && x.Address == item.Label.Text);
+			ClinicDTO selectedClinic = _clinics.FirstOrDefault(x => x.Name == item.Title.Text && x.Address == item.Label.Text);
 			Frame.GetDefaultNavigationManager().ShowView<MedicalOrganizationsInfoPageVM>(bundle =>
 			{
 				bundle.SetString(nameof(ClinicDTO.Name), selectedClinic.Name);
@@ -171,7 +171,7 @@ namespace Garviza.SaaS.Core
 				.OnFaultOnUI(Frame.HandleException)
 				.OnCompletedOnUI(clinics =>
 				{
-					_clinicDTO = clinics;
+					_clinics = clinics;
 					// List and map get separate collections, so adding the search pin to the map
 					// does not add it to the list.
 					var source = clinics.Select(x => new TitleWithLabelItemVM(x.Name, x.Address) { Location = new Location(x.Coordinates.Latitude, x.Coordinates.Longitude) }).ToObservableCollection<MapPinItemVM>();

@@ -47,7 +47,7 @@ namespace Garviza.SaaS.Core
 					foreach (var item in source)
 					{
 						SubscribeOnPropertyChanged(item.CheckBox, nameof(item.CheckBox.Checked), ()
-							=> CheckItemsAndUncheckPressedItems(item, item.Category == _typeCategory ? _typeCategory  : _cityCategory));
+							=> UncheckCategoryAndCheckPressedItem(item, item.Category == _typeCategory ? _typeCategory  : _cityCategory));
 					}
 					Frame.Items.DataSource = source;
 					RestoreSelectedData();
@@ -73,10 +73,10 @@ namespace Garviza.SaaS.Core
 			if(!Frame.SelectedType.IsNullOrEmpty())
 			{
 				// Types are comma-separated; an unparsable entry becomes the enum default value.
-				var selectedType = Frame.SelectedType.Split(',').Select(t => {Enum.TryParse(t, out MedOrganisationType mot); return mot;}).ToArray();
+				var selectedTypes = Frame.SelectedType.Split(',').Select(t => {Enum.TryParse(t, out MedOrganisationType mot); return mot;}).ToArray();
 				Frame.Items.DataSource.Foreach(x =>
 				{
-					foreach (var t in selectedType)
+					foreach (var t in selectedTypes)
 					{
 						if (string.CompareOrdinal(x.Title.Text, GetTypeTitle(t)) == 0)
 						{
@@ -122,14 +122,14 @@ namespace Garviza.SaaS.Core
 		/// Unchecks every item in the category, then checks the pressed one, keeping the selection
 		/// exclusive within that category.
 		/// </summary>
-		void CheckItemsAndUncheckPressedItems(TitleWithRadioButtonItemVM itemVM, string type)
+		void UncheckCategoryAndCheckPressedItem(TitleWithRadioButtonItemVM itemVM, string category)
 		{
 			if(_changeCkecking)
 			{
 				return;
 			}
 			_changeCkecking = true;
-			Frame.Items.DataSource.Where(item => item.Category == type).Foreach(item =>
+			Frame.Items.DataSource.Where(item => item.Category == category).Foreach(item =>
 			{
 				item.CheckBox.Checked = false;
 			});

@@ -25,7 +25,7 @@ namespace Garviza.SaaS.Core
             // The keyboard Done action triggers the same restore flow as the button.
             this.SubscribeOnEvent(this.Frame.Login,
                 nameof(this.Frame.Login.ActionRequested),
-                new Action<EditorRequestType>(obj => this.OnRestoreClicked()));
+                new Action<EditorRequestType>(requestType => this.OnRestoreClicked()));
         }
 
         private void OnCreateNewAccountClicked()

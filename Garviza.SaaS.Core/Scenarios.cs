@@ -188,10 +188,10 @@ namespace Garviza.SaaS.Core
                     frame.SimpleInteractions.ShowError("Номер полиса ОМС ребенка не найден. Добавьте его через Госуслуги", "Ошибка", "Ок");
                     return;
                 }
-                UserDTO user2 = CoreContext.SessionService.Data;
+                UserDTO sessionUser = CoreContext.SessionService.Data;
                 // The OMS page opens when the chosen patient has no OMS number, or when neither
                 // the app settings nor the session user hold one.
-                if ((scenario.GetPatient()?.OmsNumber).IsNullOrEmpty() || (string.IsNullOrEmpty(AppSettings.PatientOms) && (user2?.Oms == null || string.IsNullOrEmpty(user2.Oms.Number))))
+                if ((scenario.GetPatient()?.OmsNumber).IsNullOrEmpty() || (string.IsNullOrEmpty(AppSettings.PatientOms) && (sessionUser?.Oms == null || string.IsNullOrEmpty(sessionUser.Oms.Number))))
                 {
                     scenario.Show<AddOmsPageVM>(frame.NavigationManager);
                 }
@@ -325,11 +325,11 @@ namespace Garviza.SaaS.Core
                 // otherwise the flow just goes back.
                 if (AppSettings.PatientTelephoneNumber != null)
                 {
-                    UserUpdateDTO userUpdateDTO1 = new UserUpdateDTO()
+                    UserUpdateDTO userUpdateDTO = new UserUpdateDTO()
                     {
                         Phone = AppSettings.PatientTelephoneNumber
                     };
-                    CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO1).
+                    CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
                         OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
                         {
@@ -384,11 +384,11 @@ namespace Garviza.SaaS.Core
                 // The address is saved to the account only if the form stored one in app settings.
                 if (AppSettings.PatientAddress != null)
                 {
-                    UserUpdateDTO userUpdateDTO1 = new UserUpdateDTO()
+                    UserUpdateDTO userUpdateDTO = new UserUpdateDTO()
                     {
                         Address = AppSettings.PatientAddress
                     };
-                    CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO1).
+                    CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
                         OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
                         {

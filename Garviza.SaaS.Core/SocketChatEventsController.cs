@@ -56,7 +56,7 @@ namespace Garviza.SaaS.Core
         {
             // The status change is applied without a timestamp check, so a late status update can
             // overwrite a newer one.
-            CoreContext.LazyProvider.UpdateIfExist<ChatLOM>(state.Id, obj => obj.Status = state.Status);
+            CoreContext.LazyProvider.UpdateIfExist<ChatLOM>(state.Id, lom => lom.Status = state.Status);
         }
 
         private void ChatNotificationCountUpdated(ChatNotificationStateDTO dto)
