@@ -52,7 +52,7 @@ namespace Garviza.SaaS.Core
 
 			Frame.MapSearchingField.ReturnKeyType = EditorRequestType.Search;
 
-			SubscribeOnEvent(Frame.MapSearchingField, nameof(Frame.MapSearchingField.ActionRequested), (Action<EditorRequestType>)OnMapSearchRequested);
+			SubscribeOnEvent(Frame.MapSearchingField, nameof(Frame.MapSearchingField.ActionRequested), OnMapSearchRequested);
 			// Applies the initial segment (0, the list) so only one of list or map is visible.
 			OnSelectedSegmentChanged();
 			Frame.Map.Center = CoreContext.Features.DefaultLocation;

@@ -331,11 +331,11 @@ namespace Garviza.SaaS.Core
                     };
                     CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
-                        OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
+                        OnCompletedOnUI(dto =>
                         {
                             DataHelper.UpdateUserData(dto);
                             scenario.Complete(frame);
-                        }));
+                        });
                 }
                 else { scenario.Complete(frame); }
             }).ThenGoBack().Run();
@@ -353,11 +353,11 @@ namespace Garviza.SaaS.Core
                         UserUpdateDTO userUpdateDTO = new UserUpdateDTO() { OMS = new OmsDTO() { Number = omsNumber } };
                         CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
-                        OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
+                        OnCompletedOnUI(dto =>
                         {
                             DataHelper.UpdateUserData(dto);
                             scenario.Complete(frame);
-                        }));
+                        });
                     }
                     else { scenario.Complete(frame); }
                 }).ThenGoBack().Run();
@@ -390,11 +390,11 @@ namespace Garviza.SaaS.Core
                     };
                     CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, userUpdateDTO).
                         OnFaultOnUI(ex => { ex.HandleException(frame); }).
-                        OnCompletedOnUI(new System.Action<UserChangedDTO>(dto =>
+                        OnCompletedOnUI(dto =>
                         {
                             DataHelper.UpdateUserData(dto);
                             scenario.Complete(frame);
-                        }));
+                        });
                 }
                 else { scenario.Complete(frame); }
             }).ThenGoBack().Run();

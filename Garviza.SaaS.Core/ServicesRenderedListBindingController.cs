@@ -30,7 +30,7 @@ namespace Garviza.SaaS.Core
             Frame.Items.AttachEmptySourceFrame(Frame.EmptyMessage, CoreContext.SessionService.IsAutentificated);
 
             // Pull-to-refresh goes through the refresh event, not through a direct callback.
-            SubscribeOnEvent(Frame.Refreshable, nameof(RefreshableFrame.OnRefreshStarted), (Action)Refresh);
+            SubscribeOnEvent(Frame.Refreshable, nameof(RefreshableFrame.OnRefreshStarted), Refresh);
 
             if (CoreContext.SessionService.IsAutentificated)
             {

@@ -24,7 +24,7 @@ namespace Garviza.SaaS.Core
             var agreementVersion = appDTO.TermsOfUse.Version;
             var userId = CoreContext.SessionService.Data.Id;
             RunOnUIThread(() =>
-                ((Frame)SolmeTix.Extended.Core.AppContext.Application.Model).As<IUserAgreementDialog>().ShowUserAgreementNotification(appDTO.TermsOfUse.Url).WaitForResult().OnCompletedOnUI(result => 
+                SolmeTix.Extended.Core.AppContext.Application.Model.As<IUserAgreementDialog>().ShowUserAgreementNotification(appDTO.TermsOfUse.Url).WaitForResult().OnCompletedOnUI(result => 
                 {
                     // Any result other than Ok is treated as a refusal.
                     if (result == NotificationResult.Yes)

@@ -16,7 +16,7 @@ namespace Garviza.SaaS.Core
         {
             Frame.Message.Text = "Мы сделали Здравница.Онлайн еще лучше. Обновите приложение чтобы получить доступ к новой версии.";
             if (Frame.IsMandatoryUpdate)
-                (Frame.SkipUpdate).Hide();
+                Frame.SkipUpdate.Hide();
             // Skipping completes the scenario, and the flow goes on as if no update were needed.
             Frame.SkipUpdate.Execute = OnSkipUpdateClick;
             Frame.UpdateApp.Execute = View.OpenPlayMarketOrAppStore;
