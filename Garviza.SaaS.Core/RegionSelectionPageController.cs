@@ -123,8 +123,7 @@ namespace Garviza.SaaS.Core
 
         private RegionTitleItemVM Create(RegionDTO dto)
         {
-            RegionTitleItemVM item =
-                new RegionTitleItemVM
+            return new RegionTitleItemVM
                 {
                     Title =
                     {
@@ -132,8 +131,6 @@ namespace Garviza.SaaS.Core
                     }
                 }
                 .WithPart(dto);
-
-            return item;
         }
 
         /// <summary>

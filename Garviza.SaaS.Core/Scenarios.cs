@@ -135,17 +135,17 @@ namespace Garviza.SaaS.Core
                 };
                 // The request is sent after the confirmation page; on failure the error is shown
                 // and the flow stays where it is.
-                var observedObject = CoreContext.Api.CreateWaitlist(scenario.Token, scenario.GetSessionId(), createWaitListData, scenario.GetUserId()).
+                CoreContext.Api.CreateWaitlist(scenario.Token, scenario.GetSessionId(), createWaitListData, scenario.GetUserId()).
                 OnFaultOnUI(ex =>
                 {
                     ex.HandleException(frame);
-                });
-            observedObject.OnCompletedOnUI(x =>
+                }).
+            OnCompletedOnUI(x =>
             {
                 // After the notice is dismissed, the services list is refreshed through the
                 // message bus and navigation returns to the root page.
-                var observedObject1 = frame.SimpleInteractions.ShowFastNotification("Запрос на запись в лист ожидания отправлен.").WaitForResult();
-                observedObject1.OnCompletedOnUI(y =>
+                frame.SimpleInteractions.ShowFastNotification("Запрос на запись в лист ожидания отправлен.").WaitForResult().
+                OnCompletedOnUI(y =>
             {
                 SolmeTix.GlobalMessageBus.Publish(new OpenServicesGlobalMessage());
                 frame.GetDefaultNavigationManager().GoBackToRoot(); 
@@ -178,7 +178,6 @@ namespace Garviza.SaaS.Core
                 UserLOM user = userId.IsNullOrEmpty() ? null : CoreContext.LazyProvider.GetObject<UserLOM>(userId);
 
                 UserAgeType ageType = scenario.GetUserAgeType();
-                PayMethodType payMethod = scenario.GetPayMethodType();
 
                 // A child with a stored user but no OMS on it cannot continue here; the step
                 // returns without completing, so the flow stays on the current screen after the
@@ -248,7 +247,7 @@ namespace Garviza.SaaS.Core
                 };
                 // The scenario completes only on a successful update; on failure the error is
                 // shown and the flow stays on the DMS page.
-                var _ = CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, dmsUpdateDTO)
+                CoreContext.Api.UpdateUser(scenario.Token, CoreContext.SessionService.Data.Id, dmsUpdateDTO)
                     .OnFaultOnUI(ex => { ex.HandleException(frame); })
                     .OnCompletedOnUI(dto =>
                     {

@@ -62,10 +62,9 @@ namespace Garviza.SaaS.Core
                 {
                     // Each row shows the date as dd.MM.yyyy and the cost with "р" added, for
                     // example 1500 becomes "1500р". The list is replaced as a whole.
-                    ObservableCollection<TitleAndLabelWithCostItemVM> collection = services.Select(s => new TitleAndLabelWithCostItemVM(s.Name, s.ScheduleDate.ToString("dd.MM.yyyy"), s.Cost + "р")
+                    Frame.Items.DataSource = services.Select(s => new TitleAndLabelWithCostItemVM(s.Name, s.ScheduleDate.ToString("dd.MM.yyyy"), s.Cost + "р")
                         .WithPart(new CostItemPart(s.Id)))
                         .ToObservableCollection();
-                    Frame.Items.DataSource = collection;
                 })
                 .AttachIndicator(Frame.LoadingIndicator);
         }
