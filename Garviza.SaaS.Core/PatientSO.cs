@@ -28,7 +28,7 @@ namespace Garviza.SaaS.Core
 		public string OmsNumber { get; set; }
 
 		/// <summary>
-		/// A single DMS policy alongside the full list; the shown code does not link the two.
+		/// A single DMS policy alongside the full list; the two are set separately and not kept in step.
 		/// </summary>
 		public DmsNumber DmsNumber { get; set; }
 

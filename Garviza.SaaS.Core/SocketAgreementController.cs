@@ -26,7 +26,7 @@ namespace Garviza.SaaS.Core
             RunOnUIThread(() =>
                 SolmeTix.Extended.Core.AppContext.Application.Model.As<IUserAgreementDialog>().ShowUserAgreementNotification(appDTO.TermsOfUse.Url).WaitForResult().OnCompletedOnUI(result => 
                 {
-                    // Any result other than Ok is treated as a refusal.
+                    // Any result other than Yes is treated as a refusal.
                     if (result == NotificationResult.Yes)
                     {
                         CoreContext.Api.AcceptAgreement(CancellationToken.None, userId, agreementVersion)
