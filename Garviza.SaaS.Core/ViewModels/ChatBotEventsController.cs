@@ -106,7 +106,7 @@ namespace Garviza.SaaS.Core.ViewModels
 
                     // The form answer is tied to the message's server id, so the item must already
                     // hold a sent message.
-                    var messageId = (string)vm.As<ChatMessageItemPart>().MessageLOM.Id;
+                    var messageId = vm.As<ChatMessageItemPart>().MessageLOM.Id;
 
                     var t = CoreContext.Api.UpdateMessageForm(RecreateToken(), message.ChatId, messageId, new FormValueDTO { Form = formValue }, instanceIds: new[] { Frame.InstanceId });
                     t.OnContinueOnUI(() =>

@@ -17,7 +17,7 @@ namespace Garviza.SaaS.Core.ViewModels
 			SubscribeOnEvent(CoreContext.NetworkService, "StatusChanged",
 				new System.Action(OnApplicationStateChanged));
 			//Смена foreground-состояния окна чата
-			SubscribeOnPropertyChanged(Frame, "Active", new System.Action(OnApplicationStateChanged));
+			SubscribeOnPropertyChanged(Frame, "Active", OnApplicationStateChanged);
 		}
 
 		/// <summary>

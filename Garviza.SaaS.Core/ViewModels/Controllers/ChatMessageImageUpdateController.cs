@@ -47,7 +47,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
                     {
                         // UpdateIfExist does nothing if the attachment was dropped from the cache
                         // meanwhile, so the image is never set.
-                        CoreContext.LazyProvider.UpdateIfExist<AttachmentLOM>(lom.Id, (Action<AttachmentLOM>) ((attachmentLom) => { attachmentLom.Data = result; }));
+                        CoreContext.LazyProvider.UpdateIfExist<AttachmentLOM>(lom.Id, attachmentLom => { attachmentLom.Data = result; });
                     })
                     .AttachIndicator(Frame.ImageLoadingIndicator);
 
