@@ -20,8 +20,7 @@ namespace Garviza.SaaS.Core.ViewModels
         {
             if (CoreContext.DeviceService.DeviceType != DeviceType.Phone)
             {
-                INavigationManager globalManager = CoreContext.GlobalNavigationManager;
-                return globalManager;
+                return CoreContext.GlobalNavigationManager;
             }
             return CoreContext.GlobalNavigationManager.CurrentManager;
         }

@@ -21,8 +21,7 @@ namespace Garviza.SaaS.Core.ViewModels
             if (CoreContext.DeviceService.DeviceType != DeviceType.Phone)
                 return self.NavigationManager;
 
-            INavigationManager navigationManager = CoreContext.GlobalNavigationManager;
-            return navigationManager;
+            return CoreContext.GlobalNavigationManager;
         }
 
         public static void HandleException(this Exception ex, ExtendedPageVM pageVM)

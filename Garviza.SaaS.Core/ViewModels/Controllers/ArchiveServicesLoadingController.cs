@@ -129,9 +129,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			var cancellationToken = this.RecreateToken();
 
 
-			Task<MedServiceDTO[]> medServices = CoreContext.Api.GetServices(cancellationToken);
-
-			medServices
+			CoreContext.Api.GetServices(cancellationToken)
 				.OnContinueOnUI(() => refreshable?.EndRefresh(true))
 				.OnFaultOnUI(this.Frame.HandleException)
 				.OnCompletedOnUI((MedServiceDTO[] medService) =>

@@ -53,9 +53,7 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 		{
             var cancellationToken = this.RecreateToken();
 
-			Task<UserDTO[]> getChildren = CoreContext.Api.GetUsers(cancellationToken, UserType.PATIENT, "", "", AppSettings.CurrentRegion);
-
-			getChildren
+			CoreContext.Api.GetUsers(cancellationToken, UserType.PATIENT, "", "", AppSettings.CurrentRegion)
                 .OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(this.Frame.HandleException)	
 				.OnCompletedOnUI((UserDTO[] users) =>

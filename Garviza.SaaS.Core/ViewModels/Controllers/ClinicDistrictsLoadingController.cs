@@ -64,9 +64,8 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			}
 
 			var cancellationToken = this.RecreateToken();
-			var service = CoreContext.Api.GetDistricts(cancellationToken, address.Region, address.City, address.Street, address.House, address.Housing);
-
-			service.OnContinueOnUI(() => refreshable?.EndRefresh(true))
+			CoreContext.Api.GetDistricts(cancellationToken, address.Region, address.City, address.Street, address.House, address.Housing)
+                .OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(this.Frame.HandleException)
                 .InflateListFrame(this.Frame.Districts, clinic =>
                 {
