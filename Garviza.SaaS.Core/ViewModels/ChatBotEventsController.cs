@@ -68,10 +68,10 @@ namespace Garviza.SaaS.Core.ViewModels
                         formValue.Values = values;
                     }
 
-					var t = CoreContext.Api.UpdateChatForm(RecreateToken(), message.ChatId, new FormValueDTO { Form = formValue }, instanceIds: new[] { Frame.InstanceId });
+					var formUpdate = CoreContext.Api.UpdateChatForm(RecreateToken(), message.ChatId, new FormValueDTO { Form = formValue }, instanceIds: new[] { Frame.InstanceId });
                     // The flag is cleared when the task completes, whether it succeeded or failed,
                     // so a failed request does not block later actions.
-                    t.OnContinueOnUI(() => _sendingBotAction = false)
+                    formUpdate.OnContinueOnUI(() => _sendingBotAction = false)
                      .OnFaultOnUI(Frame.HandleException);
                 });
             }
@@ -108,8 +108,8 @@ namespace Garviza.SaaS.Core.ViewModels
                     // hold a sent message.
                     var messageId = vm.As<ChatMessageItemPart>().MessageLOM.Id;
 
-                    var t = CoreContext.Api.UpdateMessageForm(RecreateToken(), message.ChatId, messageId, new FormValueDTO { Form = formValue }, instanceIds: new[] { Frame.InstanceId });
-                    t.OnContinueOnUI(() =>
+                    var formUpdate = CoreContext.Api.UpdateMessageForm(RecreateToken(), message.ChatId, messageId, new FormValueDTO { Form = formValue }, instanceIds: new[] { Frame.InstanceId });
+                    formUpdate.OnContinueOnUI(() =>
                      {
                          _sendingBotAction = false;
                          vm.LoadingIndicator.Exists = false;

@@ -24,7 +24,7 @@ namespace Garviza.SaaS.Core.ViewModels
             // UpdateConsultationData.
             RecreateToken();
             SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnConferenceStartEvent), new OnConferenceStart(() => { RunOnUIThread(() => { Frame.TrueConfLoadingIndicator.Exists = false; }); }));
-            SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnRejectEvent), new OnReject((arg1, arg2) => { Log.Message("===> TrueConf Call REJECTED"); RunOnUIThread(() => { Frame.TrueConfLoadingIndicator.Exists = false; }); }));
+            SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnRejectEvent), new OnReject((userId, userName) => { Log.Message("===> TrueConf Call REJECTED"); RunOnUIThread(() => { Frame.TrueConfLoadingIndicator.Exists = false; }); }));
             SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnStateChangedEvent), new OnStateChanged(() => { Log.Message("OnServerStateChanged " + CoreContext.TrueConfService.IsConnectedToServer()); }));
             SubscribeOnEvent(CoreContext.TrueConfService, nameof(CoreContext.TrueConfService.OnServerStatusEvent), new OnServerStatus((connected, serverName, port) => { Log.Message($"OnServerStatus {connected} {serverName}:{port}"); }));
             SubscribeOnPropertyChanged(Frame, nameof(Frame.Active), OnActiveChanged);

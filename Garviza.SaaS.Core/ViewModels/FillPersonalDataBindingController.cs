@@ -101,14 +101,14 @@ namespace Garviza.SaaS.Core.ViewModels
             {
                 // The check returns true when the value is missing, so the validator returns the
                 // inverse.
-                var isVest = check(Frame.Get<T>(key));
+                var isMissing = check(Frame.Get<T>(key));
 
-                if (isVest)
+                if (isMissing)
                 {
                     Frame.SimpleInteractions.ShowFastNotification(message);
                 }
 
-                return !isVest;
+                return !isMissing;
             });
         }
 

@@ -101,9 +101,9 @@ namespace Garviza.SaaS.Core.ViewModels
                         // With start and end dates this gives "С 01.03 по 10.03" in the device's
                         // short date format. Only StartDate is tested, so a missing EndDate leaves
                         // the second placeholder empty.
-                        var dateText1 = service.Schedule.StartDate.HasValue ? string.Format("С {0} по {1}", service.Schedule.StartDate?.ToLocalTime().ToString("d"), service.Schedule.EndDate?.ToLocalTime().ToString("d")) : "Любая дата";
-                        var dateText2 = service.Schedule.StartTime.IsNullOrEmpty() ? "Любое время" : string.Format("С {0} до {1}", service.Schedule.StartTime, service.Schedule.EndTime);
-                        dateText = $"{dateText1}, {dateText2}";
+                        var datesText = service.Schedule.StartDate.HasValue ? string.Format("С {0} по {1}", service.Schedule.StartDate?.ToLocalTime().ToString("d"), service.Schedule.EndDate?.ToLocalTime().ToString("d")) : "Любая дата";
+                        var timesText = service.Schedule.StartTime.IsNullOrEmpty() ? "Любое время" : string.Format("С {0} до {1}", service.Schedule.StartTime, service.Schedule.EndTime);
+                        dateText = $"{datesText}, {timesText}";
                     }
                     else
                     {

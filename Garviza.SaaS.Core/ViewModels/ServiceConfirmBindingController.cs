@@ -89,34 +89,34 @@ namespace Garviza.SaaS.Core.ViewModels
                     break;
                 case MedServiceType.DOCTOR_REQUEST:
                     // Home visits additionally show the address row built above.
-                    var patientName3 = Frame.Scenario.GetPatient().BuildName();
-                    var clinicName3 = Frame.Scenario.GetClinicName().ToDashIfNull();
-                    var scheduleDate3 = (Frame.Scenario.GetScheduleDate() ?? DateTime.MinValue).ToLocalTime().ToString("f");
+                    var doctorRequestPatientName = Frame.Scenario.GetPatient().BuildName();
+                    var doctorRequestClinicName = Frame.Scenario.GetClinicName().ToDashIfNull();
+                    var doctorRequestDate = (Frame.Scenario.GetScheduleDate() ?? DateTime.MinValue).ToLocalTime().ToString("f");
                     Frame.Items.DataSource = new List<ExtendedItemVM>
                     {
                         new TitleWithIconItemVM(serviceTypeName, type),
                         new TitleWithLabelItemVM(specializationName, doctorName, true),
-                        new TitleWithLabelItemVM("Пациент", patientName3, true),
-                        new TitleWithLabelItemVM("Медорганизация", clinicName3, true),
+                        new TitleWithLabelItemVM("Пациент", doctorRequestPatientName, true),
+                        new TitleWithLabelItemVM("Медорганизация", doctorRequestClinicName, true),
                         new TitleWithLabelItemVM("Адрес", addressString, true),
-                        new TitleWithLabelItemVM("Дата", scheduleDate3, true),
+                        new TitleWithLabelItemVM("Дата", doctorRequestDate, true),
                     }.ToObservableCollection();
                     break;
                 case MedServiceType.EXAMINATION:
-                    var patientName4 = Frame.Scenario.GetPatient().BuildName();
-                    var clinicName4 = Frame.Scenario.GetClinicName().ToDashIfNull();
-                    var scheduleDate4 = (Frame.Scenario.GetScheduleDate() ?? DateTime.MinValue).ToLocalTime().ToString("f");
+                    var examinationPatientName = Frame.Scenario.GetPatient().BuildName();
+                    var examinationClinicName = Frame.Scenario.GetClinicName().ToDashIfNull();
+                    var examinationDate = (Frame.Scenario.GetScheduleDate() ?? DateTime.MinValue).ToLocalTime().ToString("f");
                     Frame.Items.DataSource = new List<ExtendedItemVM>
                     {
                         new TitleWithIconItemVM(serviceTypeName, type),
                         new TitleWithLabelItemVM(specializationName, doctorName, true),
-                        new TitleWithLabelItemVM("Пациент", patientName4, true),
-                        new TitleWithLabelItemVM("Медорганизация", clinicName4, true),
-                        new TitleWithLabelItemVM("Дата", scheduleDate4, true),
+                        new TitleWithLabelItemVM("Пациент", examinationPatientName, true),
+                        new TitleWithLabelItemVM("Медорганизация", examinationClinicName, true),
+                        new TitleWithLabelItemVM("Дата", examinationDate, true),
                     }.ToObservableCollection();
                     break;
                 case MedServiceType.Waitlist:
-                    var patientName5 = Frame.Scenario.GetPatient().BuildName();
+                    var waitlistPatientName = Frame.Scenario.GetPatient().BuildName();
                     var startDate = Frame.Scenario.GetStartDate();
                     var endDate = Frame.Scenario.GetEndDate();
                     var startTime = Frame.Scenario.GetStartTime();
@@ -131,7 +131,7 @@ namespace Garviza.SaaS.Core.ViewModels
                     {
                         new TitleWithIconItemVM(serviceTypeName, type),
                         new TitleWithLabelItemVM(specializationName, doctorName, true),
-                        new TitleWithLabelItemVM("Пациент", patientName5, true),
+                        new TitleWithLabelItemVM("Пациент", waitlistPatientName, true),
                         new TitleWithLabelItemVM("Время приема", $"{datesInfo}, {timesInfo}", true),
                     }.ToObservableCollection();
                     break;
