@@ -119,14 +119,14 @@ namespace Garviza.SaaS.Core.ViewModels
             CoreContext.Api.GetServices(RecreateToken(), AppSettings.CurrentRegion, -1, -1)
                 .OnContinueOnUI(() => refreshable?.EndRefresh(true))
                 .OnFaultOnUI(Frame.HandleException)
-                .OnCompletedOnUI((MedServiceDTO[] medService) =>
+                .OnCompletedOnUI((MedServiceDTO[] medServices) =>
                 {
-                    Frame.MedServices.DataSource = medService.Where(x => x.Status != MedServiceStatus.CANCELLED && x.Status != MedServiceStatus.COMPLETED).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
+                    Frame.MedServices.DataSource = medServices.Where(x => x.Status != MedServiceStatus.CANCELLED && x.Status != MedServiceStatus.COMPLETED).OrderBy(x => x.ScheduleDate).Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id))).ToObservableCollection();
 
                 })
-                .OnCompleted((MedServiceDTO[] medService) =>
+                .OnCompleted((MedServiceDTO[] medServices) =>
                 {
-                    medService.UpdateLazyProvider();
+                    medServices.UpdateLazyProvider();
                 }).OnContinueOnUI(() =>
                 {
                     Frame.LoadingIndicator.Hide("medServices");

@@ -171,11 +171,11 @@ namespace Garviza.SaaS.Core.ViewModels
 
             bool isOMSEmpty = PersonalData.Oms.IsNull();
             // With no policy the placeholder is shown; otherwise the policy number.
-            string OMS = isOMSEmpty ? "Номер полиса ОМС" : PersonalData.Oms.Number;
+            string oms = isOMSEmpty ? "Номер полиса ОМС" : PersonalData.Oms.Number;
 
             items.Add(new PersonalDataEditItemVM(
                 "Укажите номер полиса ОМС чтобы пользоваться услугами государственных клиник", 
-                OMS,
+                oms,
                 ShowOMSPage,
                 hideMessage: true,
                 showDivider: isOMSEmpty,

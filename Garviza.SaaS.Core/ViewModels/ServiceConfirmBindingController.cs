@@ -162,15 +162,15 @@ namespace Garviza.SaaS.Core.ViewModels
                                                                                sessionId,
                                                                                scheudleId,
                                                                                userId);
-                    OnDateClick(requestAppointment, token);
+                    CompleteServiceCreation(requestAppointment, token);
                     break;
 
                 case MedServiceType.CONSULTATION:
-                    var requestTelm = CoreContext.Api.CreateGarvizaConsultation(token,
-                                                                                sessionId,
-                                                                                scheudleId,
-                                                                                userId);
-                    OnDateClick(requestTelm, token);
+                    var requestConsultation = CoreContext.Api.CreateGarvizaConsultation(token,
+                                                                                        sessionId,
+                                                                                        scheudleId,
+                                                                                        userId);
+                    CompleteServiceCreation(requestConsultation, token);
                     break;
                 case MedServiceType.EXAMINATION:
                     var requestExamination = CoreContext.Api.CreateExamination(token,
@@ -180,7 +180,7 @@ namespace Garviza.SaaS.Core.ViewModels
                                                                                serviceId,
                                                                                scheudleId,
                                                                                scheduleDateTime);
-                    OnDateClick(requestExamination, token);
+                    CompleteServiceCreation(requestExamination, token);
                     break;
                 case MedServiceType.DOCTOR_REQUEST:
                     // A doctor request returns no service to cache, so it shows a notice, asks the
@@ -214,7 +214,7 @@ namespace Garviza.SaaS.Core.ViewModels
         /// Shared completion for requests that return a created service: cache it, broadcast its
         /// status, return to root.
         /// </summary>
-        private void OnDateClick(Task<MedServiceDTO> requestToCreate, System.Threading.CancellationToken token)
+        private void CompleteServiceCreation(Task<MedServiceDTO> requestToCreate, System.Threading.CancellationToken token)
         {
             // Shown explicitly because this path does not use AttachIndicator; the continuation
             // hides it on success and on fault.

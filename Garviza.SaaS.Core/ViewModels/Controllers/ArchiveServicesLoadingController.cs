@@ -132,9 +132,9 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 			CoreContext.Api.GetServices(cancellationToken)
 				.OnContinueOnUI(() => refreshable?.EndRefresh(true))
 				.OnFaultOnUI(this.Frame.HandleException)
-				.OnCompletedOnUI((MedServiceDTO[] medService) =>
+				.OnCompletedOnUI((MedServiceDTO[] medServices) =>
 				{
-					this.Frame.MedServices.DataSource = medService
+					this.Frame.MedServices.DataSource = medServices
 						.Where(x => x.Status == MedServiceStatus.COMPLETED || x.Status == MedServiceStatus.EXPERT)
 						.OrderBy(x => x.ScheduleDate)
 						.Select(x => new MedServiceItemVM().WithPart(new MedServiceItemPart(x.Id)))

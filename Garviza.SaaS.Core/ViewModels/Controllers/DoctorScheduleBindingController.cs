@@ -109,11 +109,11 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
 					appointment.Reason = Frame.Scenario.GetReason();
 					// The schedule request needs the doctor id returned by the init call, so it
 					// runs only after init completes; a failed init goes to the exception handler.
-					var tasksList = CoreContext.Api.PostDoctorRequestInit(cancelationToken, sessionId, appointment)
+					var doctorRequestSchedule = CoreContext.Api.PostDoctorRequestInit(cancelationToken, sessionId, appointment)
 						.OnFaultOnUI(Frame.HandleException)
 						.ContinueWith(task => CoreContext.Api.GetDoctorRequestShedule(cancelationToken, sessionId, task.Result.Doctor.Id), cancelationToken, TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Current)
 						.Unwrap().OnFaultOnUI(Frame.HandleException);
-					tasksList.InflateListFrame(Frame.Schedules, timeAndID => new ScheduleTimeItemVM(timeAndID.ScheduleDate)
+					doctorRequestSchedule.InflateListFrame(Frame.Schedules, timeAndID => new ScheduleTimeItemVM(timeAndID.ScheduleDate)
 					.WithPart(new ScheduleItemPart(timeAndID, new SlotIdDTO { SlotId = timeAndID.Id })))
 						.OnContinueOnUI(() => { Frame.LoadingIndicator.Exists = false; });
 					break;

@@ -12,9 +12,9 @@ namespace Garviza.SaaS.Core.ViewModels.Controllers
             Update(Part);
         }
 
-        private void Update(InsuranceItemPart dto)
+        private void Update(InsuranceItemPart insurance)
         {
-            RunOnUIThread(() => { Frame.Title.Text = dto.Name; });
+            RunOnUIThread(() => { Frame.Title.Text = insurance.Name; });
         }
     }
 }
