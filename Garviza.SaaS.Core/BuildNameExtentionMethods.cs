@@ -143,11 +143,11 @@ namespace Garviza.SaaS.Core
         /// default(DateTime) is treated as no value and shown as an en dash; other dates are shown
         /// as dd.MM.yyyy.
         /// </summary>
-        public static string ToDashIfNull( this System.DateTime str )
+        public static string ToDashIfNull( this System.DateTime date )
         {
-            if( str != default(System.DateTime) )
+            if( date != default(System.DateTime) )
             {
-                return str.ToString( "dd.MM.yyyy" );
+                return date.ToString( "dd.MM.yyyy" );
             }
 
             return "–";

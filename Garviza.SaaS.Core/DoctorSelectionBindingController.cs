@@ -65,11 +65,11 @@ namespace Garviza.SaaS.Core
 
                 // Only providers of the current clinic are kept; a doctor listed under several of
                 // them appears once per provider.
-                foreach (AvailableProviderDTO spec in service.AvailableProviders.Where(x => x.Clinic.Id == clinicId))
+                foreach (AvailableProviderDTO provider in service.AvailableProviders.Where(x => x.Clinic.Id == clinicId))
                 {
-                    doctors.AddRange(spec.Doctors.Select(y =>
-                      new TitleWithLabelItemVM(y.BuildName(), y.Position)
-                      .WithPart(new DoctorItemPart(y))));
+                    doctors.AddRange(provider.Doctors.Select(doctor =>
+                      new TitleWithLabelItemVM(doctor.BuildName(), doctor.Position)
+                      .WithPart(new DoctorItemPart(doctor))));
                 }
 
                 // This path hides the indicator itself and returns before the switch, which would

@@ -75,8 +75,8 @@ namespace Garviza.SaaS.Core
 					// Writes are started without being awaited, so a later read through the sync
 					// Connection may not yet see them.
 					foreach (var c in chats) AsyncConnection.InsertOrReplaceAsync(c.Value.ToDBO()).NoWarning(); break;
-				case KeyValuePair<object, ConsultationLOM>[] consuls:
-					foreach (var c in consuls) AsyncConnection.InsertOrReplaceAsync(c.Value.ToDBO()).NoWarning(); break;
+				case KeyValuePair<object, ConsultationLOM>[] consultations:
+					foreach (var c in consultations) AsyncConnection.InsertOrReplaceAsync(c.Value.ToDBO()).NoWarning(); break;
 				case KeyValuePair<object, ChatMessageLOM>[] messages:
 					foreach (var c in messages) AsyncConnection.InsertOrReplaceAsync(c.Value.ToDBO()).NoWarning(); break;
 				case KeyValuePair<object, AttachmentLOM>[] attachments:

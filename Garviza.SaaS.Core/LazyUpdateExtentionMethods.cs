@@ -14,17 +14,17 @@ namespace Garviza.SaaS.Core
 		/// <summary>
 		/// Обновление свойств ресурсов в lazy loading провайдере
 		/// </summary>
-		/// <param name="messages">Набор чатов с актуальными свойствами</param>
-		public static void UpdateLazyProvider( this ChatDTO[] messages )
+		/// <param name="chats">Набор чатов с актуальными свойствами</param>
+		public static void UpdateLazyProvider( this ChatDTO[] chats )
 		{
 			// нужно обновить свойства LastMessage. Сообщения в свою очередь также изменились
-			CoreContext.LazyProvider.Update( messages
+			CoreContext.LazyProvider.Update( chats
 				.Where( x => x.LastMessage != null && x.LastMessage?.Id != null )
 				.Select( x => new KeyValuePair<object, ChatMessageLOM>( x.LastMessage.Id, x.LastMessage.ToLOM() ) )
 				.ToArray() );
 
 			// обновляем чаты
-			CoreContext.LazyProvider.Update( messages
+			CoreContext.LazyProvider.Update( chats
 				.Select( x => new KeyValuePair<object, ChatLOM>( x.Id, x.ToLOM() ) )
 				.ToArray() );
 		}
@@ -101,10 +101,10 @@ namespace Garviza.SaaS.Core
 		/// <summary>
 		/// Обновление свойств ресурсов в lazy loading провайдере
 		/// </summary>
-		/// <param name="messages">Набор консультаций с актуальными свойствами</param>
-		public static void UpdateLazyProvider( this ConsultationDTO[] messages )
+		/// <param name="consultations">Набор консультаций с актуальными свойствами</param>
+		public static void UpdateLazyProvider( this ConsultationDTO[] consultations )
 		{
-			CoreContext.LazyProvider.Update( messages
+			CoreContext.LazyProvider.Update( consultations
 				.Select( x => new KeyValuePair<object, ConsultationLOM>( x.Id, x.ToLOM() ) )
 				.ToArray() );
 		}
@@ -123,10 +123,10 @@ namespace Garviza.SaaS.Core
 		/// <summary>
 		/// Обновление свойств ресурсов в lazy loading провайдере
 		/// </summary>
-		/// <param name="messages">Набор консультаций с актуальными свойствами</param>
-		public static void UpdateLazyProvider( this MedServiceDTO[] messages )
+		/// <param name="medServices">Набор консультаций с актуальными свойствами</param>
+		public static void UpdateLazyProvider( this MedServiceDTO[] medServices )
         {
-            CoreContext.LazyProvider.Update( messages
+            CoreContext.LazyProvider.Update( medServices
                 .Select( x => new KeyValuePair<object, MedServiceLOM>( x.Id, x.ToLOM() ) )
                 .ToArray() );
         }
@@ -134,12 +134,12 @@ namespace Garviza.SaaS.Core
 		/// <summary>
 		/// Обновление свойств ресурса в lazy loading провайдере
 		/// </summary>
-		/// <param name="medConsultation">Консультация с актуальными свойствами</param>
+		/// <param name="medService">Консультация с актуальными свойствами</param>
 		/// <returns>Переданная консультаия (для удобства использования с методами для коллекций)</returns>
-		public static MedServiceDTO UpdateLazyProvider( this MedServiceDTO medConsultation )
+		public static MedServiceDTO UpdateLazyProvider( this MedServiceDTO medService )
         {
-            CoreContext.LazyProvider.Update( medConsultation.Id, medConsultation.ToLOM() );
-            return medConsultation;
+            CoreContext.LazyProvider.Update( medService.Id, medService.ToLOM() );
+            return medService;
         }
 
 		/// <summary>
