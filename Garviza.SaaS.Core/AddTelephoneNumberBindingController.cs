@@ -101,12 +101,12 @@ namespace Garviza.SaaS.Core
 				{
 					if(result == NotificationResult.Yes)
 					{
-						var dto = CoreContext.SessionService.Data;
+						var user = CoreContext.SessionService.Data;
 						var value = _item.Text.Text;
 
 						AppSettings.PatientTelephoneNumber = value;
-						if(!dto.IsNull())
-							dto.Phone = value;
+						if(!user.IsNull())
+							user.Phone = value;
 					}
 
 					Frame.Scenario.Update<PatientSO>("PATIENT", (x) =>  x.Phone = _item.Text.Text);

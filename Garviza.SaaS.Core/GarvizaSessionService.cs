@@ -33,21 +33,21 @@ namespace Garviza.SaaS.Core
             }
         }
 
-        private async Task<AuthData> CompleteAuthWithHeaderCheck(CancellationToken token, Uri urlUri, string cookieHeader, AppDTO app = null)
+        private async Task<AuthData> CompleteAuthWithHeaderCheck(CancellationToken token, Uri baseUri, string cookieHeader, AppDTO app = null)
         {
-            String url = urlUri.ToString();
+            String baseUrl = baseUri.ToString();
 
-            Log.Message($"BASE-URL {url}");
+            Log.Message($"BASE-URL {baseUrl}");
             Log.Message($"COOKIE-HEADER {(cookieHeader.IsNullOrWhiteSpace() ? "empty" : "set")}");
 
-            SetupHeader(url, cookieHeader);
+            SetupHeader(baseUrl, cookieHeader);
             // If the token is cancelled, the stored header and cookies are cleared. Without this,
             // a cancelled login could leave a half-set session behind.
             token.Register(DeleteHeader);
 
             // On any failure while checking the user or preparing the app, the header is removed
             // so no failed session cookie stays on the client.
-            UserDTO user = await CheckCookieHeaderAndPrepareApplication(urlUri, token, cookieHeader, app).OnFault(ex => DeleteHeader());
+            UserDTO user = await CheckCookieHeaderAndPrepareApplication(baseUri, token, cookieHeader, app).OnFault(ex => DeleteHeader());
 
             AuthData data = new AuthData
             {
@@ -183,8 +183,8 @@ namespace Garviza.SaaS.Core
 
         private async Task<AuthData> MakeCasAuth(CancellationToken token)
         {
-            Uri baseUriUri = CoreContext.Features.BaseURL;
-            String baseUri = baseUriUri.ToString();
+            Uri baseUri = CoreContext.Features.BaseURL;
+            String baseUrl = baseUri.ToString();
             var app = await CoreContext.Api.GetApp(token);
 
             // This passes this service as the redirect handler, so OnRedirect decides when the
@@ -194,7 +194,7 @@ namespace Garviza.SaaS.Core
             if (authResult.IsAuthenticated)
             {
                 String ticket = authResult.Account.Ticket;
-                var data = await CompleteAuthWithHeaderCheck(token, baseUriUri, ticket, app);
+                var data = await CompleteAuthWithHeaderCheck(token, baseUri, ticket, app);
 
                 return data;
             }
@@ -244,8 +244,8 @@ namespace Garviza.SaaS.Core
                 Log.Message("======== READING COOKIES =======");
                 for (int i = 0; i < cookieCollection.Count; i++)
                 {
-                    var it = cookieCollection[i];
-                    Log.Message($"Cookie {i}  {it.Name} {it.Comment} {it.Domain}");
+                    var cookie = cookieCollection[i];
+                    Log.Message($"Cookie {i}  {cookie.Name} {cookie.Comment} {cookie.Domain}");
                 }
                 Log.Message("======== READING END =======");
 
@@ -263,9 +263,9 @@ namespace Garviza.SaaS.Core
                 {
                     for (int i = 0; i < cookieCollection.Count; i++)
                     {
-                        var it = cookieCollection[i];
-                        if (StringComparer.OrdinalIgnoreCase.Compare(it.Name, "connect.sid") == 0 
-                            || StringComparer.OrdinalIgnoreCase.Compare(it.Name, "sid") == 0)
+                        var cookie = cookieCollection[i];
+                        if (StringComparer.OrdinalIgnoreCase.Compare(cookie.Name, "connect.sid") == 0 
+                            || StringComparer.OrdinalIgnoreCase.Compare(cookie.Name, "sid") == 0)
                         {
                             if (!header.IsNullOrWhiteSpace())
                             {
@@ -305,18 +305,18 @@ namespace Garviza.SaaS.Core
         /// </summary>
         private async Task<AuthData> MakeDirectAuth(CancellationToken token)
         {
-            Uri baseUriUri = CoreContext.Features.BaseURL;
-            String baseUri = baseUriUri.ToString();
+            Uri baseUri = CoreContext.Features.BaseURL;
+            String baseUrl = baseUri.ToString();
 
             var data = await CoreContext.Api.MakeDirectAuth(token, CoreContext.Features.AvoidCasCredentials);
             UserDTO user = data.Item1;
             String cookieHeader = data.Item2;
 
-            SetupHeader(baseUri, cookieHeader);
+            SetupHeader(baseUrl, cookieHeader);
             token.Register(DeleteHeader);
 
             await CheckTermsOfUse(token, user);
-            await LoadDataAndStartTracking(token, baseUriUri, cookieHeader);
+            await LoadDataAndStartTracking(token, baseUri, cookieHeader);
 
             var authData = new AuthData
             {
@@ -333,13 +333,13 @@ namespace Garviza.SaaS.Core
 
         private async Task<AuthData> MakeEmailAuth(Credentials credentials, CancellationToken token)
         {
-            Uri baseUriUri = CoreContext.Features.BaseURL;
+            Uri baseUri = CoreContext.Features.BaseURL;
 
             // The plain-text password is sent as a string, and the response is used as the session
             // cookie header.
             var cookieHeader = await CoreContext.Api.PostPatientAuth(token, credentials.Login, credentials.Password.MarshalToString());
 
-            var data = await CompleteAuthWithHeaderCheck(token, baseUriUri, cookieHeader);
+            var data = await CompleteAuthWithHeaderCheck(token, baseUri, cookieHeader);
 
             return data;
         }
@@ -389,12 +389,12 @@ namespace Garviza.SaaS.Core
 
             var authData = new AuthData();
 
-            UserDTO data = await CheckCookieHeaderAndPrepareApplication(CoreContext.Features.BaseURL, token, cookieHeader);
+            UserDTO user = await CheckCookieHeaderAndPrepareApplication(CoreContext.Features.BaseURL, token, cookieHeader);
 
             // A phone number the server did not return is filled from the locally saved one.
-            data.Phone = data.Phone ?? AppSettings.PatientTelephoneNumber;
+            user.Phone = user.Phone ?? AppSettings.PatientTelephoneNumber;
 
-            authData.Data = data;
+            authData.Data = user;
             authData.Token = cookieHeader.ToSecureString();
 
             return authData;

@@ -20,10 +20,10 @@ namespace Garviza.SaaS.Core
 		{
 			if (cookies != null && cookies.ContainsKey(SID_KEY_NAME))
 			{
-				var returnvalue = new Quobject.SocketIoClientDotNet.Client.IO.Options();
+				var options = new Quobject.SocketIoClientDotNet.Client.IO.Options();
 				// With a cookie value "abc" the query string becomes "connect.sid=abc".
-				returnvalue.QueryString = SID_KEY_NAME + "=" + cookies[SID_KEY_NAME];
-				return returnvalue;
+				options.QueryString = SID_KEY_NAME + "=" + cookies[SID_KEY_NAME];
+				return options;
 			}
 			else
 			{
