@@ -40,10 +40,8 @@ namespace Garviza.SaaS.Core
 
         private void OnNextPageClick()
         {
-            var text = _item.Text.Text;
-
 			// The entered number goes back to the scenario under the key "DMS".
-			Frame.Scenario.Complete(Frame, "DMS", text);
+			Frame.Scenario.Complete(Frame, "DMS", _item.Text.Text);
         }
 
 	    private TitleWithTextFieldItemVM _item;

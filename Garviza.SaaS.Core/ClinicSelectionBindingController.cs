@@ -61,13 +61,11 @@ namespace Garviza.SaaS.Core
             {
                 case MedServiceType.Appointment:
 
-                    var task = CoreContext.Api.GetAppointmentClinics(cancelationToken, sessionId, payMethod, userId, insuranceId);
-                    this.ShowClinics(task);
+                    this.ShowClinics(CoreContext.Api.GetAppointmentClinics(cancelationToken, sessionId, payMethod, userId, insuranceId));
                     break;
 
                 case MedServiceType.CONSULTATION:
-                    var getGarvizaClinicsTask = CoreContext.Api.GetGarvizaClinics(cancelationToken, sessionId, payMethod, insuranceId);
-                    this.ShowClinics(getGarvizaClinicsTask);
+                    this.ShowClinics(CoreContext.Api.GetGarvizaClinics(cancelationToken, sessionId, payMethod, insuranceId));
                     break;
 
                 case MedServiceType.HomeService:

@@ -25,8 +25,7 @@ namespace Garviza.SaaS.Core
         {
             // The picked type is passed as the completion value under "DATE_RANGE_TIME" instead of
             // being stored with Set.
-            var type = itemVM.As<DateRangeTypeItemPart>().DateRangeType;
-            Frame.Scenario.Complete(Frame, "DATE_RANGE_TIME", type);
+            Frame.Scenario.Complete(Frame, "DATE_RANGE_TIME", itemVM.As<DateRangeTypeItemPart>().DateRangeType);
         }
 
         /// <summary>

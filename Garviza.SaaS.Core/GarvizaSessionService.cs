@@ -49,13 +49,11 @@ namespace Garviza.SaaS.Core
             // so no failed session cookie stays on the client.
             UserDTO user = await CheckCookieHeaderAndPrepareApplication(baseUri, token, cookieHeader, app).OnFault(ex => DeleteHeader());
 
-            AuthData data = new AuthData
+            return new AuthData
             {
                 Token = cookieHeader.ToSecureString(),
                 Data = user
             };
-
-            return data;
         }
 
         private async Task<UserDTO> CheckCookieHeaderAndPrepareApplication(Uri url, CancellationToken token, string cookieHeader, AppDTO app = null)
@@ -194,9 +192,7 @@ namespace Garviza.SaaS.Core
             if (authResult.IsAuthenticated)
             {
                 String ticket = authResult.Account.Ticket;
-                var data = await CompleteAuthWithHeaderCheck(token, baseUri, ticket, app);
-
-                return data;
+                return await CompleteAuthWithHeaderCheck(token, baseUri, ticket, app);
             }
             else if (authResult.IsFault)
             {
@@ -318,13 +314,11 @@ namespace Garviza.SaaS.Core
             await CheckTermsOfUse(token, user);
             await LoadDataAndStartTracking(token, baseUri, cookieHeader);
 
-            var authData = new AuthData
+            return new AuthData
             {
                 Token = cookieHeader.ToSecureString(),
                 Data = user
             };
-
-            return authData;
         }
 
         #endregion
@@ -339,9 +333,7 @@ namespace Garviza.SaaS.Core
             // cookie header.
             var cookieHeader = await CoreContext.Api.PostPatientAuth(token, credentials.Login, credentials.Password.MarshalToString());
 
-            var data = await CompleteAuthWithHeaderCheck(token, baseUri, cookieHeader);
-
-            return data;
+            return await CompleteAuthWithHeaderCheck(token, baseUri, cookieHeader);
         }
 
         #endregion
