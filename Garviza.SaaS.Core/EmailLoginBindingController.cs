@@ -22,7 +22,7 @@ namespace Garviza.SaaS.Core
 			SubscribeOnPropertyChanged(Frame.Login, nameof(Frame.Login.Text), () => HideFrame(Frame.Login, Frame.LoginClearField));
 			Frame.LoginClearField.Execute = () => ClearField(Frame.Login);
 			Frame.LoginClearField.SetHidden(true);
-			SubscribeOnPropertyChanged(Frame.Password, nameof(Frame.Login.Text), () => HideFrame(Frame.Password, Frame.PasswordClearField));
+			SubscribeOnPropertyChanged(Frame.Password, nameof(Frame.Password.Text), () => HideFrame(Frame.Password, Frame.PasswordClearField));
 			Frame.PasswordClearField.Execute = () => ClearField(Frame.Password);
 			Frame.PasswordClearField.SetHidden(true);
 			// Return on the last chained input submits the login, so the keyboard path runs the
