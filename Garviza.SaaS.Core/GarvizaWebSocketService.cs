@@ -58,7 +58,7 @@ namespace Garviza.SaaS.Core
 		{
 			// Only the first emit argument is logged; later arguments never appear in the log.
 			Log.Message(String.Format("=====> [SOCKET] {0} SEND {1}  args: {2}", channel.Namespace, @event,
-				args != null && args != null ? args.FirstOrDefault() : null));
+				args != null ? args.FirstOrDefault() : null));
 		}
 
 		protected override void OnTrackMessage(IChannel channel, object input)
