@@ -24,7 +24,7 @@ namespace Garviza.SaaS.Core
 
             switch (authType)
             {
-                case "skip_cas":
+                case CoreContext.SKIP_CAS_FLAG:
                    return MakeDirectAuth(token);
                 case "credentials":
                     return MakeEmailAuth(credentials, token);
