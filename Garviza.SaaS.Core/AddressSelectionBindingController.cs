@@ -79,7 +79,7 @@ namespace Garviza.SaaS.Core
 
 				if (address != null)
 				{
-                    // For a general consultation the address is used only if it has an apartment;
+                    // For a home doctor call the address is used only if it has an apartment;
                     // other service types accept it without one.
                     if (this.Frame.Scenario.GetMedServiceType() != MedServiceType.DOCTOR_REQUEST || !string.IsNullOrEmpty(address.Apartment))
                     {
